@@ -6,9 +6,7 @@ using System.Management;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
-using ExcelLibrary.SpreadSheet;
 using Microsoft.Win32.SafeHandles;
-using ZALRIVIA.EvriRix.Language;
 
 namespace ZALRIVIA.EvriRix
 {

@@ -4,8 +4,6 @@ using System.Management;
 using System.Resources;
 using System.Security.Principal;
 using System.Windows.Forms;
-using ZALRIVIA.EvriRix.Log;
-using ZALRIVIA.EvriRix.Packet;
 using ZALRIVIA.EvriRix.Properties;
 
 namespace ZALRIVIA.EvriRix

@@ -5,7 +5,6 @@ using System.Text;
 using Microsoft.Win32.SafeHandles;
 using System.Management;
 
-using Usb.Unit;
 
 
 namespace ZALRIVIA.EvriRix

@@ -1,12 +1,9 @@
-using ChinChar;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing.Printing;
 using System.Text;
 using System.Windows.Forms;
-using Utility;
-using UtilityDll;
 namespace ZALRIVIA.EvriRix
 {
     public partial class FormMain : System.Windows.Forms.Form

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.IO.Ports;
 using System.Management;
-using ChinToPinYin;
 
 
 namespace ZALRIVIA.EvriRix

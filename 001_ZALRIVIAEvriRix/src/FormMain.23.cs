@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Management;
-using ManagementDriverInstaller;
 using System.Text;
 using System.Resources;
 

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using System.Management;
 using System.Diagnostics;      //引用此命名空间，才可以使用Process类
 
-using UsbLibrary;            //USB类库
 
-using ChnCharInfo;             //引用头文件，以便识别汉字查找字库数组
 
 using ZALRIVIA.EvriRix;
 

@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Encode;
 using System.Management;
 namespace ZALRIVIA.EvriRix
 {

@@ -12,15 +12,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Drawing.Text;
-using ChnCharInfo;
 using System.Runtime.InteropServices.ComTypes;
 using System.Xml.XPath;
-using CPS_HID;
-using MiscOp;
 
-using ProgClone;
-using Rsa;
-using WPF;
 
 namespace ZALRIVIA.EvriRix
 {

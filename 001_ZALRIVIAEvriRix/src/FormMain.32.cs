@@ -1,4 +1,3 @@
-using ChnCharInfo;
 using Microsoft.Win32;
 using System;
 using System.IO.Ports;

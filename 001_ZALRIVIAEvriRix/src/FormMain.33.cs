@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using File_And_String_Processing;
 using Microsoft.Win32;
-using Crc_Calculation;
 using System.Resources;
-using Terminal_Configuration;
 using UserDevice;
 
 namespace ZALRIVIA.EvriRix

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using UserDevice;
-using Bralaza2NN2;
-using ChnCharInfo;
 using System.Security.Cryptography;
 using System.Management;
 

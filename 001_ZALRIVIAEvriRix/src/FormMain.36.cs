@@ -5,7 +5,6 @@ using System.Management;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
-using ChnCharInfo;
 
 namespace ZALRIVIA.EvriRix
 {

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Resources;
 using System.Management;
-using USB_GROUP;
 
 namespace ZALRIVIA.EvriRix
 {

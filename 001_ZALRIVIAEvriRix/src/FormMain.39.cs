@@ -3,7 +3,6 @@ using System.Text;
 using System.Data;
 using System.Windows.Forms;
 using System.Media;
-using ChnCharInfo;
 using UserDevice;
 using System.Management;
 
@@ -11,11 +10,8 @@ using System.Data.OleDb;
 using System.IO.Ports;
 using System.Collections.Generic;
 
-using static ZALRIVIA.EvriRix.Default;
-using static ZALRIVIA.EvriRix.FreqRangeModel;
+using ZALRIVIA.EvriRix.FreqRangeModel;
 using static ZALRIVIA.EvriRix.FreqRangeModel.BaseFreqRangeModel;
-using static ZALRIVIA.EvriRix.CommonMethod;
-using static ZALRIVIA.EvriRix.ProgramSearch;
 
 namespace ZALRIVIA.EvriRix
 {

@@ -10,14 +10,11 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ZALRIVIA;
-using ZALRIVIA.Json;
-using ZALRIVIA.Json.Linq;
 using System.Security.AccessControl;
 using System.Data.OleDb;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
 using Microsoft.Win32;
-using ChnCharInfo;
 
 namespace ZALRIVIA.EvriRix
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Management;
-using UsbLibrary;
 namespace ZALRIVIA.EvriRix
 {
     public partial class FormMain : Form

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using System.Resources;
 using System.IO.Ports;
-using Interactive;
 using System.Management;
-using ChnCharInfo;
 
 namespace ZALRIVIA.EvriRix
 {

@@ -3,7 +3,6 @@ using System.Management;
 using System.Text;
 using System.Windows.Forms;
 using UserDevice;
-using ZALRIVIA.HYT_Driver;
 using System.Data;
 
 
