@@ -91,12 +91,14 @@ namespace UserDevice
             1, 11, 7, 1, 1, 1, 1, 1, 1, 10,
             10, 10, 10, 2, 2, 10, 1, 1, 1, 1,
             10, 10, 1, 10, 10, 10 };
+        // DebugBSExtRFAnalogInfo_Enum: gains of 9 16-bit steps 18, frequency range 8, key combinations 6,
+        // analog function images 11, squelch levels 18, factory tables 18 and 2.
         public byte[] DebugBSExtrfAnalogInfoLenTable = new byte[] {
             1, 7, 18, 18, 18, 2, 2, 1, 2, 4,
             1, 8, 1, 1, 1, 6, 6, 6, 6, 6,
             6, 1, 1, 1, 1, 1, 1, 1, 1, 1,
-            1, 1, 1, 1, 1, 1, 1, 1, 1, 1,
-            1, 1, 1, 1, 1, 18, 18, 18, 18, 18,
+            1, 1, 1, 11, 11, 18, 18, 18, 18, 18,
+            18, 18, 18, 1, 1, 18, 18, 18, 18, 18,
             18, 18, 18, 18, 18, 18, 18, 2, 2, 2,
             2, 2, 2, 2, 2, 1, 1, 1, 1 };
         public byte[] DebugDMRInfoLenTable = new byte[] { 4, 2, 2, 2, 2, 1, 1, 1, 1, 1, 1, 8, 1 };
