@@ -30,7 +30,7 @@ namespace UserDevice
     public partial class UserDevice
     {
         public SerialPort _usedPort;
-        /// <summary>Set by the cancel button; the next wait that sees it fails and clears it.</summary>
+        /// <summary>Set by the cancel button: the request in progress, or else the next one, fails and clears it.</summary>
         public volatile bool _stop = false;
         public int ctl_repeattimes = 3;
         public string dat_path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
@@ -107,10 +107,7 @@ namespace UserDevice
             for (int t = 0; t < Math.Max(tries, 1); t++)
             {
                 if (_stop)
-                {
-                    _stop = false;
-                    return null;
-                }
+                    break;
                 seq++;
                 byte[] frame = new byte[payload.Length + 7];
                 frame[0] = SYNC0;
@@ -136,6 +133,8 @@ namespace UserDevice
                     throw;
                 }
                 byte[] reply = ReadFrame(kind, seq, timeout);
+                if (_stop)
+                    break;
                 if (reply == null)
                     continue;
                 if (!mustBeOk || IsOk(reply))
