@@ -48,7 +48,13 @@ done
 python3 "$here/radio.py" --port "$end" --hold "$port" $radio_args &
 radio_pid=$!
 
-csharp -e "var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(\"Hardware\\\\DeviceMap\\\\SerialComm\"); k.SetValue(\"radio\", \"$port\"); k.Close();"
+if command -v csharp >/dev/null; then
+    csharp -e "var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(\"Hardware\\\\DeviceMap\\\\SerialComm\"); k.SetValue(\"radio\", \"$port\"); k.Close();"
+else    # the same value in Mono's registry store, written directly
+    reg=/etc/mono/registry/LocalMachine/hardware/devicemap/serialcomm
+    mkdir -p "$reg"
+    printf '<values>\n<value name="radio"\ntype="string">%s</value>\n</values>\n' "$port" > "$reg/values.xml"
+fi
 
 if [ $radio_only = 1 ]; then
     echo "$port"
