@@ -11,7 +11,7 @@ namespace ZALRIVIA.EvriRix
     public class FormISP : System.Windows.Forms.Form
     {
         LanguageEnum lang;
-        UserDevice _device = null;
+        UserDevice.UserDevice _device = null;
         private System.Windows.Forms.TextBox textBox_PragramFileName_ISP;
         private System.Windows.Forms.Button button_SelectProgramFile;
         private System.Windows.Forms.Label label_isp_prgfile;
@@ -34,7 +34,7 @@ namespace ZALRIVIA.EvriRix
 
         private System.ComponentModel.IContainer components = null;
 
-        public FormISP(UserDevice dev, LanguageEnum LANG)
+        public FormISP(UserDevice.UserDevice dev, LanguageEnum LANG)
         {
 			this._device = dev;
             InitializeComponent();
@@ -62,7 +62,7 @@ namespace ZALRIVIA.EvriRix
             ApplyResource();
         }
 
-        public FormISP(UserDevice dev, LanguageEnum LANG, bool sTm32ISP_en)
+        public FormISP(UserDevice.UserDevice dev, LanguageEnum LANG, bool sTm32ISP_en)
             : this(dev, LANG) 
         {
             this._sTm32ISP_en = sTm32ISP_en;
@@ -86,7 +86,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     System.Windows.Forms.MessageBox.Show(resources.GetString("ISP_DLOAD_STR[0]"));
                 }
-                else if (lang == LanguageEnum.CHT)
+                else if (lang == LanguageEnum.TW)
                 {
                     System.Windows.Forms.MessageBox.Show(resources.GetString("ISP_DLOAD_STR[0]"));
                 }
@@ -114,7 +114,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     System.Windows.Forms.MessageBox.Show(resources.GetString("ISP_DLOAD_STR[1]"));
                 }
-                else if (lang == LanguageEnum.CHT)
+                else if (lang == LanguageEnum.TW)
                 {
                     System.Windows.Forms.MessageBox.Show(resources.GetString("ISP_DLOAD_STR[1]"));
                 }
@@ -129,7 +129,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     System.Windows.Forms.MessageBox.Show(resources.GetString("ISP_DLOAD_STR[2]"));
                 }
-                else if (lang == LanguageEnum.CHT)
+                else if (lang == LanguageEnum.TW)
                 {
                     System.Windows.Forms.MessageBox.Show(resources.GetString("ISP_DLOAD_STR[2]"));
                 }
@@ -801,7 +801,7 @@ namespace ZALRIVIA.EvriRix
             {
                 tag = "en";
             }
-            else if (lang == LanguageEnum.CHT)
+            else if (lang == LanguageEnum.TW)
             {
                 tag = "zh-TW";
             }

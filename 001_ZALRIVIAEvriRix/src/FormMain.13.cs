@@ -23,7 +23,7 @@ namespace ZALRIVIA.EvriRix
             // This initial array is never read, because TryGetValue always overwrites cfg.
             byte[] cfg = new byte[] { };
             bool ret = false;
-            ret = info.TryGetValue((byte)DebugParamNXDN.BB_tx_500_filter, out cfg);
+            ret = info.TryGetValue((byte)DebugNXDNInfo_Enum.DIGITAL_OOBE_SET, out cfg);
             if (ret)
             {
                 // Two-byte fields are big-endian: high byte first, low byte second. For example,
@@ -33,54 +33,54 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debugNXDN_digoobehi.Value = ((cfg[0] << 8) | cfg[1]);
                 numericUpDown_debugNXDN_digoobelow.Value = ((cfg[2] << 8) | cfg[3]);
             }
-            ret = info.TryGetValue((byte)DebugParamNXDN.DA0_MOD_Ana_Gain, out cfg);
+            ret = info.TryGetValue((byte)DebugNXDNInfo_Enum.Digital_ModGain, out cfg);
             if (ret)
             {
                 numericUpDown_debugNXDN_digitalmodgain.Value = ((cfg[0] << 8) | cfg[1]);
             }
-            ret = info.TryGetValue((byte)DebugParamNXDN.FM_Demodulation, out cfg);
+            ret = info.TryGetValue((byte)DebugNXDNInfo_Enum.Digital_DemodGain, out cfg);
             if (ret)
             {
                 numericUpDown_debugNXDN_digitaldemodgain.Value = ((cfg[0] << 8) | cfg[1]);
             }
-            ret = info.TryGetValue((byte)DebugParamNXDN.DA1_SPK_Ana_Gain, out cfg);
+            ret = info.TryGetValue((byte)DebugNXDNInfo_Enum.Digital_SpeakGain, out cfg);
             if (ret)
             {
                 numericUpDown_debugNXDN_digitalspeekgain.Value = ((cfg[0] << 8) | cfg[1]);
             }
-            ret = info.TryGetValue((byte)DebugParamNXDN.AD1_MIC_Digital_Gain, out cfg);
+            ret = info.TryGetValue((byte)DebugNXDNInfo_Enum.Digital_MicGain, out cfg);
             if (ret)
             {
                 numericUpDown_debugNXDN_digitalmicgain.Value = ((cfg[0] << 8) | cfg[1]);
             }
-            ret = info.TryGetValue((byte)DebugParamNXDN.AIC3204_Codec_MOD_LeftGain, out cfg);
+            ret = info.TryGetValue((byte)DebugNXDNInfo_Enum.Codec_ModLeftGain, out cfg);
             if (ret)
             {
                 // Codec gains are a single unsigned byte from 0 to 255, shown unscaled. Any bytes
                 // after cfg[0] are ignored.
                 numericUpDown_debugNXDN_codecmodleftgain.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamNXDN.AIC3204_Codec_MOD_RightGain, out cfg);
+            ret = info.TryGetValue((byte)DebugNXDNInfo_Enum.Codec_ModRightGain, out cfg);
             if (ret)
             {
                 numericUpDown_debugNXDN_codecmodrightgain.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamNXDN.AIC3204_Codec_DEMOD_Gain, out cfg);
+            ret = info.TryGetValue((byte)DebugNXDNInfo_Enum.Codec_DemodGain, out cfg);
             if (ret)
             {
                 numericUpDown_debugNXDN_codecdemodgain.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamNXDN.AIC3204_Codec_SPK_Gain, out cfg);
+            ret = info.TryGetValue((byte)DebugNXDNInfo_Enum.Codec_SpeakGain, out cfg);
             if (ret)
             {
                 numericUpDown_debugNXDN_codecspeakgain.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamNXDN.AIC3204_Codec_Mic_Gain, out cfg);
+            ret = info.TryGetValue((byte)DebugNXDNInfo_Enum.Codec_MicGain, out cfg);
             if (ret)
             {
                 numericUpDown_debugNXDN_codecmicgain.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamNXDN.AIC3204_Codec_Mic_AGCGain, out cfg);
+            ret = info.TryGetValue((byte)DebugNXDNInfo_Enum.Codec_MicAGCGain, out cfg);
             if (ret)
             {
                 numericUpDown_debugNXDN_codecmicagcgain.Value = cfg[0];
@@ -91,7 +91,7 @@ namespace ZALRIVIA.EvriRix
         #region debug analog page functions
         /// <summary>
         /// Copies analog debug parameters into the analog debug page. Keys come from
-        /// DebugParamAnalog, and each payload is a packed record read at fixed byte offsets. A key
+        /// DebugAnalogInfo_Enum, and each payload is a packed record read at fixed byte offsets. A key
         /// that is absent leaves the matching controls untouched.
         /// </summary>
         private void DebugAnalogInfo_SaveToView(Dictionary<byte, byte[]> info)
@@ -99,7 +99,7 @@ namespace ZALRIVIA.EvriRix
             byte[] cfg = new byte[] { };
             bool ret = false;
             //In_Addr0_MOD_IQC_Sw:Bit0,--Bit1:55hz tail tone
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr0_MOD_IQC_Sw, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.Debug_Para_Option, out cfg);
             if (ret)
             {
                 // Byte 0 is a bit field. Bit 0 is the IQ correction switch and bit 1 is the 55 Hz
@@ -108,7 +108,7 @@ namespace ZALRIVIA.EvriRix
                 checkBox_debuganalog_55hztailtone.Checked = (cfg[0] & (1 << 1)) == 0 ? false : true;
             }
             //In_Addr2_MOD_R2A_Ctrl
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr2_MOD_R2A_Ctrl, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.Analog_Configure, out cfg);
             if (ret)
             {
                 // In cfg[0], bits 0, 2, 4, 5 and 6 each drive one option. Bits 1, 3 and 7 are not
@@ -129,7 +129,7 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debuganalog_dcsgain.Value = ((cfg[7] << 8) | cfg[8]);
                 numericUpDown_debuganalog_rxvolumegain.Value = ((cfg[9] << 8) | cfg[10]);
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr4_R2A_COM, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.COMPANDER_CONFIG, out cfg);
             if (ret)
             {
                 // Byte 0 is a single-byte interval. The three words after it start at offset 1, so
@@ -139,52 +139,52 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debuganalog_comprxreference.Value = ((cfg[3] << 8) | cfg[4]);
                 numericUpDown_debuganalog_compenergyconstant.Value = ((cfg[5] << 8) | cfg[6]);
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr6_MOD_AIC3204_leftgain, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.Codec_ModLeftGain, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_codecmodleftgain.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr7_MOD_AIC3204_rightgain, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.Codec_ModRightGain, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_codecmodrightgain.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr8_DEMOD_AIC3204Gain, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.Codec_DemodGain, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_codecdemodgain.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr9_SPK_AIC3204gain, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.Codec_SpeakGain, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_codecspeakgain.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr10_MIC_AIC3204gain, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.Codec_MicGain, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_codecmicgain.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr11_MIC_AIC3204AGC, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.Codec_MicAGCGain, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_codecmicagcgain.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr12_Analog_gain, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.RSSI_GAIN_ADJUST, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_gainadjust.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr13_Analog_EXT_LNA_gain, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.EXT_LNA_GAIN, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_extlnagian.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr14_Analog_RSSI_Force_Gain, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.RSSI_FORCE_GAIN, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_rssiforcegain.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr15_x10, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.IQC_RXDCI, out cfg);
             if (ret)
             {
                 // These _x10 keys carry a table of big-endian words. This one has six, at offsets
@@ -198,7 +198,7 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debuganalog_iqcrxdci4.Value = ((cfg[8] << 8) | cfg[9]);
                 numericUpDown_debuganalog_iqcrxdci5.Value = ((cfg[10] << 8) | cfg[11]);
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr16_x10, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.IQC_RXDCQ, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_iqcrxdcq0.Value = ((cfg[0] << 8) | cfg[1]);
@@ -209,17 +209,17 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debuganalog_iqcrxdcq5.Value = ((cfg[10] << 8) | cfg[11]);
             }
 
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr17_IQC_DCI, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.IQC_TXDCI, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_iqctxdci.Value = ((cfg[0] << 8) | cfg[1]);
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr18_IQC_DCQ, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.IQC_TXDCQ, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_iqctxdcq.Value = ((cfg[0] << 8) | cfg[1]);
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr19_x10, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.IQC_rx_coef_amp, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_rxcoefamp_0.Value = ((cfg[0] << 8) | cfg[1]);
@@ -229,7 +229,7 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debuganalog_rxcoefamp_4.Value = ((cfg[8] << 8) | cfg[9]);
                 numericUpDown_debuganalog_rxcoefamp_5.Value = ((cfg[10] << 8) | cfg[11]);
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr20_x10, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.IQC_rx_coef_phi, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_rxcoefphi_0.Value = ((cfg[0] << 8) | cfg[1]);
@@ -239,7 +239,7 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debuganalog_rxcoefphi_4.Value = ((cfg[8] << 8) | cfg[9]);
                 numericUpDown_debuganalog_rxcoefphi_5.Value = ((cfg[10] << 8) | cfg[11]);
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr21_x10, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.SQ_OOBE_HI_Level, out cfg);
             if (ret)
             {
                 // Squelch open levels 1 to 5 are five words in 10 bytes. The close levels under
@@ -250,7 +250,7 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debuganalog_sqlevelopen4.Value = ((cfg[6] << 8) | cfg[7]);
                 numericUpDown_debuganalog_sqlevelopen5.Value = ((cfg[8] << 8) | cfg[9]);
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr22_x10, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.SQ_OOBE_LOW_Level, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_sqlevelclose1.Value = ((cfg[0] << 8) | cfg[1]);
@@ -259,7 +259,7 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debuganalog_sqlevelclose4.Value = ((cfg[6] << 8) | cfg[7]);
                 numericUpDown_debuganalog_sqlevelclose5.Value = ((cfg[8] << 8) | cfg[9]);
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr23_x10, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.PA_H_Level, out cfg);
             if (ret)
             {
                 // PA levels are sent as thousandths and shown with three decimals. For example, a
@@ -271,7 +271,7 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debuganalog_pahlevel4.Value = ((cfg[6] << 8) | cfg[7]) / 1000.0m;
                 numericUpDown_debuganalog_pahlevel5.Value = ((cfg[8] << 8) | cfg[9]) / 1000.0m;
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr24_x10, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.PA_L_Level, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_paLlevel1.Value = ((cfg[0] << 8) | cfg[1]) / 1000.0m;
@@ -281,29 +281,29 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debuganalog_paLlevel5.Value = ((cfg[8] << 8) | cfg[9]) / 1000.0m;
             }
 
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr25_poutgain, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.SCT37_POUTGAIN, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_37poutgain.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr26_Agc_T_McuAna, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.Agc_Target_Mcu_Ana, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_Agc_T_McuAna.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr27_Agc_Thresh, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.Agc_Thresh, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_Agc_Thresh.Value = cfg[0];
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr28_filter, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.DC_OFFSET, out cfg);
             if (ret)
             {
                 // The DC offset is scaled by 1000 on this page, the same way as the PA levels: a
                 // raw 1500 shows as 1.500.
                 numericUpDown_debuganalog_dcoffset.Value = ((cfg[0] << 8) | cfg[1]) / 1000.0m;
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr30_x10, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.VOX_LEVEL_HIGH_GAIN, out cfg);
             if (ret)
             {
                 // The VOX open levels come from In_Addr30 and the close levels from In_Addr29
@@ -314,7 +314,7 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debuganalog_voxlevelopen4.Value = ((cfg[6] << 8) | cfg[7]);
                 numericUpDown_debuganalog_voxlevelopen5.Value = ((cfg[8] << 8) | cfg[9]);
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr29_x10, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.VOX_LEVEL_LOW_GAIN, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_voxlevelclose1.Value = ((cfg[0] << 8) | cfg[1]);
@@ -323,7 +323,7 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debuganalog_voxlevelclose4.Value = ((cfg[6] << 8) | cfg[7]);
                 numericUpDown_debuganalog_voxlevelclose5.Value = ((cfg[8] << 8) | cfg[9]);
             }
-            ret = info.TryGetValue((byte)DebugParamAnalog.In_Addr31_anasqdetecttime, out cfg);
+            ret = info.TryGetValue((byte)DebugAnalogInfo_Enum.Analog_Detection_Time, out cfg);
             if (ret)
             {
                 numericUpDown_debuganalog_anasqdetecttime.Value = cfg[0];
@@ -332,16 +332,16 @@ namespace ZALRIVIA.EvriRix
 
         /// <summary>
         /// Fills the combined analog page from the same kind of map as DebugAnalogInfo_SaveToView,
-        /// but only the first few keys use DebugParamAnalog names. From 9 on, the keys are plain
+        /// but only the first few keys use DebugExtRFAnalogInfo_Enum names. From 9 on, the keys are plain
         /// numbers, so this method and the sender must agree on that numbering. Reusing a
-        /// DebugParamAnalog value here only lines up if its numeric value is the same.
+        /// DebugExtRFAnalogInfo_Enum value here only lines up if its numeric value is the same.
         /// </summary>
         private void DebugAnalogcommonInfo_SaveToView(Dictionary<byte, byte[]> info)
         {
             byte[] cfg = new byte[] { };
             bool ret = false;
             //In_Addr0_MOD_IQC_Sw:Bit0,--Bit1:55hz tail tone
-            ret = info.TryGetValue(((byte)DebugParamAnalog.In_Addr0_MOD_IQC_Sw), out cfg);
+            ret = info.TryGetValue(((byte)DebugExtRFAnalogInfo_Enum.Debug_Para_Option), out cfg);
             if (ret)
             {
                 // Only bit 1, the tail tone, is shown here. Bit 0, the IQ switch, has no control
@@ -349,7 +349,7 @@ namespace ZALRIVIA.EvriRix
                 checkBox_debuganalogcommon_55hztailtone.Checked = (cfg[0] & (1 << 1)) == 0 ? false : true;
             }
             //In_Addr2_MOD_R2A_Ctrl
-            ret = info.TryGetValue(((byte)DebugParamAnalog.In_Addr2_MOD_R2A_Ctrl), out cfg);
+            ret = info.TryGetValue(((byte)DebugExtRFAnalogInfo_Enum.Analog_Configure), out cfg);
             if (ret)
             {
                 radioButton_debuganalogcommon_filterbypass_bypass.Checked = (((cfg[0] & (1 << 0)) > 0) ? true : false);
@@ -365,7 +365,7 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debuganalogcommon_dcsgain.Value = ((cfg[7] << 8) | cfg[8]);
                 numericUpDown_debuganalogcommon_rxvolumegain.Value = ((cfg[9] << 8) | cfg[10]);
             }
-            ret = info.TryGetValue(((byte)DebugParamAnalog.In_Addr4_R2A_COM), out cfg);
+            ret = info.TryGetValue(((byte)DebugExtRFAnalogInfo_Enum.COMPANDER_CONFIG), out cfg);
             if (ret)
             {
                 numericUpDown_debuganalogcommon_comupdateinterval.Value = cfg[0];
@@ -373,32 +373,32 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_debuganalogcommon_comprxreference.Value = ((cfg[3] << 8) | cfg[4]);
                 numericUpDown_debuganalogcommon_compenergyconstant.Value = ((cfg[5] << 8) | cfg[6]);
             }
-            ret = info.TryGetValue(((byte)DebugParamAnalog.In_Addr6_MOD_AIC3204_leftgain), out cfg);
+            ret = info.TryGetValue(((byte)DebugExtRFAnalogInfo_Enum.Codec_ModLeftGain), out cfg);
             if (ret)
             {
                 numericUpDown_debuganalogcommon_codecmodleftgain.Value = cfg[0];
             }
-            ret = info.TryGetValue(((byte)DebugParamAnalog.In_Addr7_MOD_AIC3204_rightgain), out cfg);
+            ret = info.TryGetValue(((byte)DebugExtRFAnalogInfo_Enum.Codec_ModRightGain), out cfg);
             if (ret)
             {
                 numericUpDown_debuganalogcommon_codecmodrightgain.Value = cfg[0];
             }
-            ret = info.TryGetValue(((byte)DebugParamAnalog.In_Addr8_DEMOD_AIC3204Gain), out cfg);
+            ret = info.TryGetValue(((byte)DebugExtRFAnalogInfo_Enum.Codec_DemodGain), out cfg);
             if (ret)
             {
                 numericUpDown_debuganalogcommon_codecdemodgain.Value = cfg[0];
             }
-            ret = info.TryGetValue(((byte)DebugParamAnalog.In_Addr9_SPK_AIC3204gain), out cfg);
+            ret = info.TryGetValue(((byte)DebugExtRFAnalogInfo_Enum.Codec_SpeakGain), out cfg);
             if (ret)
             {
                 numericUpDown_debuganalogcommon_codecspeakgain.Value = cfg[0];
             }
-            ret = info.TryGetValue(((byte)DebugParamAnalog.In_Addr10_MIC_AIC3204gain), out cfg);
+            ret = info.TryGetValue(((byte)DebugExtRFAnalogInfo_Enum.Codec_MicGain), out cfg);
             if (ret)
             {
                 numericUpDown_debuganalogcommon_codecmicgain.Value = cfg[0];
             }
-            ret = info.TryGetValue(((byte)DebugParamAnalog.In_Addr11_MIC_AIC3204AGC), out cfg);
+            ret = info.TryGetValue(((byte)DebugExtRFAnalogInfo_Enum.Codec_MicAGCGain), out cfg);
             if (ret)
             {
                 numericUpDown_debuganalogcommon_codecmicagcgain.Value = cfg[0];

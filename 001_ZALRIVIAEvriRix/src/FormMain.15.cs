@@ -18,7 +18,7 @@ namespace ZALRIVIA.EvriRix
             // EXIO_CONFIG holds one combo index per external IO. The first seven are always read,
             // so the record must be at least 7 bytes long, and 18 bytes when the module reports 18
             // IOs.
-            ret = info.TryGetValue((byte)COMMON_MODULE_SETUP_TLVTYPE.EXIO_CONFIG, out setupinfo);
+            ret = info.TryGetValue((byte)ModuleSetup_Enum.EX_IO, out setupinfo);
             if (ret == true)
             {
                 comboBox_ModuleSetupInfo_exio0.SelectedIndex = (int)setupinfo[0];
@@ -46,7 +46,7 @@ namespace ZALRIVIA.EvriRix
                 }
             }
 
-            ret = info.TryGetValue((byte)COMMON_MODULE_SETUP_TLVTYPE.PORTMODE, out setupinfo);
+            ret = info.TryGetValue((byte)ModuleSetup_Enum.MODULE_OPTION, out setupinfo);
             if (ret == true)
             {
                 // Bit 0 of PORTMODE selects the port and bit 1 selects the transfer mode. For
@@ -68,24 +68,24 @@ namespace ZALRIVIA.EvriRix
                     comboBox_ModuleSetupInfo_transmode.SelectedIndex = (int)0;
                 }
             }
-            ret = info.TryGetValue((byte)COMMON_MODULE_SETUP_TLVTYPE.PACKETLEN, out setupinfo);
+            ret = info.TryGetValue((byte)ModuleSetup_Enum.TRANSPARENT_PACKET_LEN, out setupinfo);
             if (ret == true)
             {
                 // The stored byte is used as the value directly, so it must fall within the
                 // control's Minimum..Maximum or the assignment throws.
                 numericUpDown_ModuleSetupInfo_transmode_packetlength.Value = (decimal)setupinfo[0];
             }
-            ret = info.TryGetValue((byte)COMMON_MODULE_SETUP_TLVTYPE.PACKETTIMEOUT, out setupinfo);
+            ret = info.TryGetValue((byte)ModuleSetup_Enum.TRANSPARENT_PACKET_TIMEOUT, out setupinfo);
             if (ret == true)
             {
                 numericUpDown_ModuleSetupInfo_transmode_packettimeout.Value = setupinfo[0];
             }
-            ret = info.TryGetValue((byte)COMMON_MODULE_SETUP_TLVTYPE.TRANSMITRATE, out setupinfo);
+            ret = info.TryGetValue((byte)ModuleSetup_Enum.TRASMIT_RATE, out setupinfo);
             if (ret == true)
             {
                 comboBox_ModuleSetupInfo_transmitrate.SelectedIndex = (int)setupinfo[0];
             }
-            ret = info.TryGetValue((byte)EvriRix_MODULE_SETUP_TLVTYPE.CHMAPPING, out setupinfo);
+            ret = info.TryGetValue((byte)ModuleSetup_Enum.CH_MAPPING_BUFF, out setupinfo);
             if (ret == true)
             {
                 // CHMAPPING must carry at least 16 bytes, one per text box, each shown as its
@@ -116,7 +116,7 @@ namespace ZALRIVIA.EvriRix
         {
             byte[] recvbuff = new byte[] { };
             bool ret = false;
-            ret = info.TryGetValue((byte)DPMR_CHAN_INFO_TLVTYPE.ALIAS, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.CH_ALIAS, out recvbuff);
             if (ret)
             {
                 byte[] aliasbuff = new byte[1];
@@ -131,7 +131,7 @@ namespace ZALRIVIA.EvriRix
                 textBox_DPMRCH_ALIAS.Text = "";
                 textBox_DPMRCH_ALIAS.Text = System.Text.Encoding.Unicode.GetString(aliasbuff);
             }
-            ret = info.TryGetValue((byte)DPMR_CHAN_INFO_TLVTYPE.VOCSEL, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.VOC_SEL, out recvbuff);
             if (ret)
             {
                 // The stored value is a vocoder code, not an index. The combo index is its
@@ -146,11 +146,11 @@ namespace ZALRIVIA.EvriRix
                     }
                 }
             }
-            ret = info.TryGetValue((byte)DPMR_CHAN_INFO_TLVTYPE.SCANLISTNUM, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.ScanList_NUM, out recvbuff);
             if (ret)
             {
                 // The list is rebuilt on every load. Entry 0 is the localized "none", followed by
-                // only those scan lists whose mode is FreqBySelf or UnityFreq.
+                // only those scan lists whose mode is ANALOG or DPMR.
                 comboBox_DPMR_SCANLISTNUM.Items.Clear();
                 comboBox_DPMR_SCANLISTNUM.Items.Add(res.GetString("NONE_STR[0]"));
                 int match_scanlist_num = 0;
@@ -158,10 +158,10 @@ namespace ZALRIVIA.EvriRix
                 {
                     bool iret = false;
                     byte[] algorithm_buff = new byte[] { };
-                    iret = CommonScanList[i].TryGetValue((byte)COMMON_SCAN_LIST_TLVTYPE.SCANMODE, out algorithm_buff);
+                    iret = CommonScanList[i].TryGetValue((byte)CommonScanList_Enum.SCAN_DIG_CHTYPE, out algorithm_buff);
                     if (iret)
                     {
-                        if ((algorithm_buff[0] == (byte)COMMONSCANTYPE.FreqBySelf) || (algorithm_buff[0] == (byte)COMMONSCANTYPE.UnityFreq))
+                        if ((algorithm_buff[0] == (byte)ProtocolEnum.ANALOG) || (algorithm_buff[0] == (byte)ProtocolEnum.DPMR))
                         {
                             byte[] alias_buff = new byte[1];
                             match_scanlist_num++;
@@ -177,7 +177,7 @@ namespace ZALRIVIA.EvriRix
                             // A matching scan list without an ALIAS tag still advances
                             // match_scanlist_num but adds no combo item. In that case the counts
                             // no longer line up with the items.
-                            iret = CommonScanList[i].TryGetValue((byte)COMMON_SCAN_LIST_TLVTYPE.ALIAS, out alias_buff);
+                            iret = CommonScanList[i].TryGetValue((byte)CommonScanList_Enum.SCANLIST_ALIAS, out alias_buff);
                             if (iret)
                             {
                                 byte[] aliasbuff = new byte[1];
@@ -201,7 +201,7 @@ namespace ZALRIVIA.EvriRix
                 }
             }
 
-            ret = info.TryGetValue((byte)DPMR_CHAN_INFO_TLVTYPE.SCANEN, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.DIG_FUNC_OPTION, out recvbuff);
             if (ret)
             {
                 // SCANEN flag bits, byte 0: 0x01 autoscan, 0x02 receive only, 0x04 CSBK, 0x08
@@ -218,7 +218,7 @@ namespace ZALRIVIA.EvriRix
                 checkBox_DPMR_levenet.Checked = ((recvbuff[1] & 0x10) > 0) ? true : false;
             }
 
-            ret = info.TryGetValue((byte)DPMR_CHAN_INFO_TLVTYPE.TXFREQ, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.TX_FREQ, out recvbuff);
             if (ret)
             {
                 // The frequency is stored big-endian in Hz across four bytes and shown in MHz. For
@@ -237,7 +237,7 @@ namespace ZALRIVIA.EvriRix
                 numericUpDown_dpmr_txfreq.Value = (decimal)txfreq;//发射频率
 
             }
-            ret = info.TryGetValue((byte)DPMR_CHAN_INFO_TLVTYPE.RXFREQ, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.RX_FREQ, out recvbuff);
             if (ret)
             {
                 double  rxfreq = recvbuff[0] << 24 | recvbuff[1] << 16 | recvbuff[2] << 8 | recvbuff[3];
@@ -249,20 +249,20 @@ namespace ZALRIVIA.EvriRix
                 }
                 numericUpDown_dpmr_rxfreq.Value = (decimal)rxfreq;
             }
-            ret = info.TryGetValue((byte)DPMR_CHAN_INFO_TLVTYPE.TXCC, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.TX_CC, out recvbuff);
             if (ret)
             {
                 // Only byte 3 of the record is shown here, while the NXDN reader takes byte 0 for
                 // the same field.
                 numericUpDown_dpmr_txcc.Value = (decimal)recvbuff[3];
             }
-            ret = info.TryGetValue((byte)DPMR_CHAN_INFO_TLVTYPE.RXCC, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.RX_CC, out recvbuff);
             if (ret)
             {
                 numericUpDown_dpmr_rx_cc.Value = (decimal)recvbuff[3];
             }
 
-            ret = info.TryGetValue((byte)DPMR_CHAN_INFO_TLVTYPE.CALLLSTNUM, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.CALLIDLIST_NUM, out recvbuff);
             if (ret)
             {
                 // The call list combo has no "none" entry. Its items are the aliases of
@@ -271,7 +271,7 @@ namespace ZALRIVIA.EvriRix
                 for (int i = 0; i < CommonDPMRCallIdList.Count; i++)
                 {
                     byte[] _name = new byte[] { };
-                    ret = CommonDPMRCallIdList[i].TryGetValue((byte)DIG_CALLID_GROUP_INFO_TLVTYPE.ALIAS, out _name);
+                    ret = CommonDPMRCallIdList[i].TryGetValue((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS, out _name);
                     if (ret)
                     {
                         byte[] aliasbuff = new byte[1];
@@ -292,7 +292,7 @@ namespace ZALRIVIA.EvriRix
                     comboBox_DPMR_CALLLIST_NUM.SelectedIndex = (int)recvbuff[0];
                 }
             }
-            ret = info.TryGetValue((byte)DPMR_CHAN_INFO_TLVTYPE.RXGROUPNUM, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.GROUPLIST_NUM, out recvbuff);
             if (ret)
             {
                 comboBox_DPMR_GROUPLIST_NUM.Items.Clear();
@@ -312,30 +312,30 @@ namespace ZALRIVIA.EvriRix
                     comboBox_DPMR_GROUPLIST_NUM.SelectedIndex = (int)recvbuff[0];
                 }
             }
-            ret = info.TryGetValue((byte)COMMON_CHAN_INFO_TLVTYPE.POWERLEVEL, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.PWR_LEVEL, out recvbuff);
             if (ret)
             {
                 // POWERLEVEL, TXADMITTANCE, TXTIMEOUT and URGENCYGROUPLSTNUM are stored directly
                 // as combo indices, so each must be below the item count.
                 comboBox_dpmr_pwrlevel.SelectedIndex = (int)recvbuff[0];
             }
-            ret = info.TryGetValue((byte)COMMON_CHAN_INFO_TLVTYPE.TXADMITTANCE, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.TX_ADMIT, out recvbuff);
             if (ret)
             {
                 comboBox_dpmr_txadmit.SelectedIndex = (int)recvbuff[0];
             }
-            ret = info.TryGetValue((byte)COMMON_EXT_CHAN_INFO_TLVTYPE.TXTIMEOUT, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.TX_TIMEOUT, out recvbuff);
             if (ret)
             {
                 comboBox_dpmr_tx_timeout.SelectedIndex = (int)recvbuff[0];
             }
-            ret = info.TryGetValue((byte)COMMON_EXT_CHAN_INFO_TLVTYPE.TXRESUMETIME, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.TX_RESUME_TIME, out recvbuff);
             if (ret)
             {
                 numericUpDown_dpmr_tx_resumetime.Value = (decimal)recvbuff[0];
             }
             //DIG_CHAN_INFO_TLVTYPE
-            ret = info.TryGetValue((byte)DIG_CHAN_INFO_TLVTYPE.URGENCYGROUPLSTNUM, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.DIGUrgencyListNUM, out recvbuff);
             if (ret)
             {
                 comboBox_dpmr_digurgcalllistnum.SelectedIndex = (int)recvbuff[0];
@@ -344,7 +344,7 @@ namespace ZALRIVIA.EvriRix
             // applied above, since that step sets this check box.
             if (checkBox_DPMR_encrypt_en.Checked)
             {
-                ret = info.TryGetValue((byte)DIG_CHAN_INFO_TLVTYPE.ENCRYPT, out recvbuff);
+                ret = info.TryGetValue((byte)DigParaCH_Enum.EncryptKey, out recvbuff);
                 if (ret)
                 {
                     // Byte 0 equal to 1 marks a 16-bit key held big-endian in bytes 1 and 2. For
@@ -364,7 +364,7 @@ namespace ZALRIVIA.EvriRix
         {
             byte[] recvbuff = new byte[] { };
             bool ret = false;
-            ret = info.TryGetValue((byte)NXDN_CHAN_INFO_TLVTYPE.ALIAS, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.CH_ALIAS, out recvbuff);
             if (ret)
             {
                 byte[] aliasbuff = new byte[1];
@@ -376,7 +376,7 @@ namespace ZALRIVIA.EvriRix
                 textBox_NXDNCH_ALIAS.Text = "";
                 textBox_NXDNCH_ALIAS.Text = System.Text.Encoding.Unicode.GetString(aliasbuff);
             }
-            ret = info.TryGetValue((byte)NXDN_CHAN_INFO_TLVTYPE.VOCSEL, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.VOC_SEL, out recvbuff);
             if (ret)
             {
                 for (int i = 0; i < Vocselvalue.Length; i++)
@@ -388,7 +388,7 @@ namespace ZALRIVIA.EvriRix
                     }
                 }
             }
-            ret = info.TryGetValue((byte)NXDN_CHAN_INFO_TLVTYPE.SCANLISTNUM, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.ScanList_NUM, out recvbuff);
             if (ret)
             {
                 comboBox_NXDN_SCANLISTNUM.Items.Clear();
@@ -398,14 +398,14 @@ namespace ZALRIVIA.EvriRix
                 {
                     bool iret = false;
                     byte[] algorithm_buff = new byte[] { };
-                    iret = CommonScanList[i].TryGetValue((byte)COMMON_SCAN_LIST_TLVTYPE.SCANMODE, out algorithm_buff);
+                    iret = CommonScanList[i].TryGetValue((byte)CommonScanList_Enum.SCAN_DIG_CHTYPE, out algorithm_buff);
                     if (iret)
                     {
                         Console.WriteLine("scantype={0}", algorithm_buff[0]);
-                        // NXDN accepts FreqBySelf and ChannalByself scan lists, whereas DPMR
-                        // accepts FreqBySelf and UnityFreq. This is why the same stored scan lists
+                        // NXDN accepts ANALOG and NXDN scan lists, whereas DPMR
+                        // accepts ANALOG and DPMR. This is why the same stored scan lists
                         // yield different combo contents per mode.
-                        if ((algorithm_buff[0] == (byte)COMMONSCANTYPE.FreqBySelf) || (algorithm_buff[0] == (byte)COMMONSCANTYPE.ChannalByself))
+                        if ((algorithm_buff[0] == (byte)ProtocolEnum.ANALOG) || (algorithm_buff[0] == (byte)ProtocolEnum.NXDN))
                         {
                             byte[] alias_buff = new byte[1];
                             match_scanlist_num++;
@@ -416,7 +416,7 @@ namespace ZALRIVIA.EvriRix
                             {
                                 recvbuff[0] = (byte)match_scanlist_num;
                             }
-                            iret = CommonScanList[i].TryGetValue((byte)COMMON_SCAN_LIST_TLVTYPE.ALIAS, out alias_buff);
+                            iret = CommonScanList[i].TryGetValue((byte)CommonScanList_Enum.SCANLIST_ALIAS, out alias_buff);
                             if (iret)
                             {
                                 byte[] aliasbuff = new byte[1];
@@ -438,7 +438,7 @@ namespace ZALRIVIA.EvriRix
                 }
             }
 
-            ret = info.TryGetValue((byte)NXDN_CHAN_INFO_TLVTYPE.SCANEN, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.DIG_FUNC_OPTION, out recvbuff);
             if (ret)
             {
                 // SCANEN here must carry at least four bytes. Beyond the DPMR bits: byte 1 adds
@@ -466,7 +466,7 @@ namespace ZALRIVIA.EvriRix
                 comboBox_digital_baseband.SelectedIndex = (int)(recvbuff[3] &0x04)>>2;
             }
 
-            ret = info.TryGetValue((byte)NXDN_CHAN_INFO_TLVTYPE.TXFREQ, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.TX_FREQ, out recvbuff);
             if (ret)
             {
                 // The value is big-endian Hz shown as MHz, the same as the DPMR frequency
@@ -482,7 +482,7 @@ namespace ZALRIVIA.EvriRix
                 }
                 numericUpDown_NXDN_txfreq.Value = (decimal)txfreq;//发射频率
             }
-            ret = info.TryGetValue((byte)NXDN_CHAN_INFO_TLVTYPE.RXFREQ, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.RX_FREQ, out recvbuff);
             if (ret)
             {
                 double rxfreq = recvbuff[0] << 24 | recvbuff[1] << 16 | recvbuff[2] << 8 | recvbuff[3];
@@ -494,26 +494,26 @@ namespace ZALRIVIA.EvriRix
                 }
                 numericUpDown_NXDN_rxfreq.Value = (decimal)rxfreq;
             }
-            ret = info.TryGetValue((byte)NXDN_CHAN_INFO_TLVTYPE.TXCC, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.TX_CC, out recvbuff);
             if (ret)
             {
                 // The NXDN colour code is taken from byte 0, unlike DPMR, which uses byte 3.
                 numericUpDown_NXDN_txcc.Value = (decimal)recvbuff[0];
             }
-            ret = info.TryGetValue((byte)NXDN_CHAN_INFO_TLVTYPE.RXCC, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.RX_CC, out recvbuff);
             if (ret)
             {
                 numericUpDown_NXDN_rx_cc.Value = (decimal)recvbuff[0];
             }
 
-            ret = info.TryGetValue((byte)NXDN_CHAN_INFO_TLVTYPE.CALLLSTNUM, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.CALLIDLIST_NUM, out recvbuff);
             if (ret)
             {
                 comboBox_NXDN_CALLLIST_NUM.Items.Clear();
                 for (int i = 0; i < CommonNXDNCallIdList.Count; i++)
                 {
                     byte[] _name = new byte[] { };
-                    ret = CommonNXDNCallIdList[i].TryGetValue((byte)DIG_CALLID_GROUP_INFO_TLVTYPE.ALIAS, out _name);
+                    ret = CommonNXDNCallIdList[i].TryGetValue((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS, out _name);
                     if (ret)
                     {
                         byte[] aliasbuff = new byte[1];
@@ -534,7 +534,7 @@ namespace ZALRIVIA.EvriRix
                     comboBox_NXDN_CALLLIST_NUM.SelectedIndex = (int)recvbuff[0];
                 }
             }
-            ret = info.TryGetValue((byte)NXDN_CHAN_INFO_TLVTYPE.RXGROUPNUM, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.GROUPLIST_NUM, out recvbuff);
             if (ret)
             {
                 comboBox_NXDN_GROUPLIST_NUM.Items.Clear();
@@ -552,35 +552,35 @@ namespace ZALRIVIA.EvriRix
                     comboBox_NXDN_GROUPLIST_NUM.SelectedIndex = (int)recvbuff[0];
                 }
             }                  
-            ret = info.TryGetValue((byte)COMMON_CHAN_INFO_TLVTYPE.POWERLEVEL, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.PWR_LEVEL, out recvbuff);
             if (ret)
             {
                 comboBox_NXDN_pwrlevel.SelectedIndex = (int)recvbuff[0];
             }
-            ret = info.TryGetValue((byte)COMMON_CHAN_INFO_TLVTYPE.TXADMITTANCE, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.TX_ADMIT, out recvbuff);
             if (ret)
             {
                 comboBox_NXDN_txadmit.SelectedIndex = (int)recvbuff[0];
             }
-            ret = info.TryGetValue((byte)COMMON_EXT_CHAN_INFO_TLVTYPE.TXTIMEOUT, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.TX_TIMEOUT, out recvbuff);
             if (ret)
             {
                 comboBox_NXDN_tx_timeout.SelectedIndex = (int)recvbuff[0];
             }
-            ret = info.TryGetValue((byte)COMMON_EXT_CHAN_INFO_TLVTYPE.TXRESUMETIME, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.TX_RESUME_TIME, out recvbuff);
             if (ret)
             {
                 numericUpDown_NXDN_tx_resumetime.Value = (decimal)recvbuff[0];
             }
             //DIG_CHAN_INFO_TLVTYPE
-            ret = info.TryGetValue((byte)DIG_CHAN_INFO_TLVTYPE.URGENCYGROUPLSTNUM, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.DIGUrgencyListNUM, out recvbuff);
             if (ret)
             {
                 comboBox_NXDN_digurgcalllistnum.SelectedIndex = (int)recvbuff[0];
             }
             // ENCRYPTKEYPOS is read regardless of the encrypt check box. The key selection is in
             // byte 1, so the record needs at least two bytes.
-            ret = info.TryGetValue((byte)NXDN_CHAN_INFO_TLVTYPE.ENCRYPTKEYPOS, out recvbuff);
+            ret = info.TryGetValue((byte)DigParaCH_Enum.EncryptKey, out recvbuff);
             if (ret)
             {
                 // The combo has no "none" entry. Its items are the aliases in
@@ -589,7 +589,7 @@ namespace ZALRIVIA.EvriRix
                 for (int i = 0; i < DigEncryptionKeyList.Count; i++)
                 {
                     byte[] _name = new byte[] { };
-                    ret = DigEncryptionKeyList[i].TryGetValue((byte)DIG_ENCRYPTKEY_INFO_TLVTYPE.ALIAS, out _name);
+                    ret = DigEncryptionKeyList[i].TryGetValue((byte)DigEncryptionKeyList_Enum.DIGITAL_ENCRYPTION_KEY_NAME, out _name);
                     if (ret)
                     {
                         byte[] aliasbuff = new byte[1];
@@ -618,69 +618,69 @@ namespace ZALRIVIA.EvriRix
             // The DMR and DFR IDs are converted with true here, while DPMR passes false to
             // StrIDToBytes.
             byte[] buff_ownid = device.StrIDToBytes(ownidstr,true);
-            if (info.ContainsKey((byte)DMR_BASE_INFO_TLVTYPE.OWNID)) info.Remove((byte)DMR_BASE_INFO_TLVTYPE.OWNID);
-            info.Add((byte)DMR_BASE_INFO_TLVTYPE.OWNID, buff_ownid);
+            if (info.ContainsKey((byte)CommonDMRBaseInfo_Enum.OWN_ID)) info.Remove((byte)CommonDMRBaseInfo_Enum.OWN_ID);
+            info.Add((byte)CommonDMRBaseInfo_Enum.OWN_ID, buff_ownid);
             // Each buffer is sized from the length table and zero-filled. Only the leading byte or
             // bytes are set, so any extra length in the table stays zero.
-            byte[] buff_grouphangtime = new byte[device.CommonDMRBaseInfoLenTable[(byte)DMR_BASE_INFO_TLVTYPE.GROUPHANGTIME]];
+            byte[] buff_grouphangtime = new byte[device.CommonDMRBaseInfoLenTable[(byte)CommonDMRBaseInfo_Enum.GROUPCALL_HANGTIME]];
             // The explicit decimal-to-byte casts throw OverflowException above 255, so these
             // controls must stay within 0..255.
             buff_grouphangtime[0] = (byte)numericUpDown_dmrbaseinfo_grouphangtime.Value;
-            if (info.ContainsKey((byte)DMR_BASE_INFO_TLVTYPE.GROUPHANGTIME)) info.Remove((byte)DMR_BASE_INFO_TLVTYPE.GROUPHANGTIME);
-            info.Add((byte)DMR_BASE_INFO_TLVTYPE.GROUPHANGTIME, buff_grouphangtime);
-            byte[] buff_indivhangtime = new byte[device.CommonDMRBaseInfoLenTable[(byte)DMR_BASE_INFO_TLVTYPE.INDIVHANGTIME]];
+            if (info.ContainsKey((byte)CommonDMRBaseInfo_Enum.GROUPCALL_HANGTIME)) info.Remove((byte)CommonDMRBaseInfo_Enum.GROUPCALL_HANGTIME);
+            info.Add((byte)CommonDMRBaseInfo_Enum.GROUPCALL_HANGTIME, buff_grouphangtime);
+            byte[] buff_indivhangtime = new byte[device.CommonDMRBaseInfoLenTable[(byte)CommonDMRBaseInfo_Enum.INDIVCALL_HANGTIME]];
             buff_indivhangtime[0] = (byte)numericUpDown_dmrbaseinfo_indivhangtime.Value;
-            if (info.ContainsKey((byte)DMR_BASE_INFO_TLVTYPE.INDIVHANGTIME)) info.Remove((byte)DMR_BASE_INFO_TLVTYPE.INDIVHANGTIME);
-            info.Add((byte)DMR_BASE_INFO_TLVTYPE.INDIVHANGTIME, buff_indivhangtime);
-            byte[] buff_cnnectwaittime = new byte[device.CommonDMRBaseInfoLenTable[(byte)DMR_BASE_INFO_TLVTYPE.CNNECTWAITTIME]];
+            if (info.ContainsKey((byte)CommonDMRBaseInfo_Enum.INDIVCALL_HANGTIME)) info.Remove((byte)CommonDMRBaseInfo_Enum.INDIVCALL_HANGTIME);
+            info.Add((byte)CommonDMRBaseInfo_Enum.INDIVCALL_HANGTIME, buff_indivhangtime);
+            byte[] buff_cnnectwaittime = new byte[device.CommonDMRBaseInfoLenTable[(byte)CommonDMRBaseInfo_Enum.CONNECT_WAIT_TIME]];
             // The connect wait time is written big-endian into two bytes. For example, 300 gives
             // 0x01 0x2C. The table entry for this tag must be at least 2, and the control must not
             // exceed 32767 for the Int16 cast.
             Int16 ctime = (Int16)numericUpDown_dmrbaseinfo_cnnectwaittime.Value;
             buff_cnnectwaittime[0] = (byte)(ctime >> 8);
             buff_cnnectwaittime[1] = (byte)(ctime & 0xff);
-            if (info.ContainsKey((byte)DMR_BASE_INFO_TLVTYPE.CNNECTWAITTIME)) info.Remove((byte)DMR_BASE_INFO_TLVTYPE.CNNECTWAITTIME);
-            info.Add((byte)DMR_BASE_INFO_TLVTYPE.CNNECTWAITTIME, buff_cnnectwaittime);
-            byte[] buff_cnnectrtxtimes = new byte[device.CommonDMRBaseInfoLenTable[(byte)DMR_BASE_INFO_TLVTYPE.CNNECTRTXTIMES]];
+            if (info.ContainsKey((byte)CommonDMRBaseInfo_Enum.CONNECT_WAIT_TIME)) info.Remove((byte)CommonDMRBaseInfo_Enum.CONNECT_WAIT_TIME);
+            info.Add((byte)CommonDMRBaseInfo_Enum.CONNECT_WAIT_TIME, buff_cnnectwaittime);
+            byte[] buff_cnnectrtxtimes = new byte[device.CommonDMRBaseInfoLenTable[(byte)CommonDMRBaseInfo_Enum.CONNECT_RE_TX_TIMES]];
             buff_cnnectrtxtimes[0] = (byte)numericUpDown_dmrbaseinfo_connectrtxtimes.Value;
-            if (info.ContainsKey((byte)DMR_BASE_INFO_TLVTYPE.CNNECTRTXTIMES)) info.Remove((byte)DMR_BASE_INFO_TLVTYPE.CNNECTRTXTIMES);
-            info.Add((byte)DMR_BASE_INFO_TLVTYPE.CNNECTRTXTIMES, buff_cnnectrtxtimes);
-            byte[] buff_active_repeat_time = new byte[device.CommonDMRBaseInfoLenTable[(byte)DMR_BASE_INFO_TLVTYPE.ACTIVEREPEATTIME]];
+            if (info.ContainsKey((byte)CommonDMRBaseInfo_Enum.CONNECT_RE_TX_TIMES)) info.Remove((byte)CommonDMRBaseInfo_Enum.CONNECT_RE_TX_TIMES);
+            info.Add((byte)CommonDMRBaseInfo_Enum.CONNECT_RE_TX_TIMES, buff_cnnectrtxtimes);
+            byte[] buff_active_repeat_time = new byte[device.CommonDMRBaseInfoLenTable[(byte)CommonDMRBaseInfo_Enum.BSACTIVE_RE_TX_TIMES]];
             buff_active_repeat_time[0] = (byte)numericUpDown_bsactive_repeat_time.Value;
-            if (info.ContainsKey((byte)DMR_BASE_INFO_TLVTYPE.ACTIVEREPEATTIME)) info.Remove((byte)DMR_BASE_INFO_TLVTYPE.ACTIVEREPEATTIME);
-            info.Add((byte)DMR_BASE_INFO_TLVTYPE.ACTIVEREPEATTIME, buff_active_repeat_time);
-            byte[] buff_smsgwaittime = new byte[device.CommonDMRBaseInfoLenTable[(byte)DMR_BASE_INFO_TLVTYPE.SMSGWAITTIME]];
+            if (info.ContainsKey((byte)CommonDMRBaseInfo_Enum.BSACTIVE_RE_TX_TIMES)) info.Remove((byte)CommonDMRBaseInfo_Enum.BSACTIVE_RE_TX_TIMES);
+            info.Add((byte)CommonDMRBaseInfo_Enum.BSACTIVE_RE_TX_TIMES, buff_active_repeat_time);
+            byte[] buff_smsgwaittime = new byte[device.CommonDMRBaseInfoLenTable[(byte)CommonDMRBaseInfo_Enum.CONF_SMSG_WAIT_TIME]];
             buff_smsgwaittime[0] = (byte)numericUpDown_dmrbaseinfo_smsgwaittime.Value;
-            if (info.ContainsKey((byte)DMR_BASE_INFO_TLVTYPE.SMSGWAITTIME)) info.Remove((byte)DMR_BASE_INFO_TLVTYPE.SMSGWAITTIME);
-            info.Add((byte)DMR_BASE_INFO_TLVTYPE.SMSGWAITTIME, buff_smsgwaittime);
-            byte[] buff_smsgretxtimes = new byte[device.CommonDMRBaseInfoLenTable[(byte)DMR_BASE_INFO_TLVTYPE.SMSGRETXTIMES]];
+            if (info.ContainsKey((byte)CommonDMRBaseInfo_Enum.CONF_SMSG_WAIT_TIME)) info.Remove((byte)CommonDMRBaseInfo_Enum.CONF_SMSG_WAIT_TIME);
+            info.Add((byte)CommonDMRBaseInfo_Enum.CONF_SMSG_WAIT_TIME, buff_smsgwaittime);
+            byte[] buff_smsgretxtimes = new byte[device.CommonDMRBaseInfoLenTable[(byte)CommonDMRBaseInfo_Enum.CONF_SMSG_RE_TX_TIMES]];
             buff_smsgretxtimes[0] = (byte)numericUpDown_dmrinfo_smsgretxtimes.Value;
-            if (info.ContainsKey((byte)DMR_BASE_INFO_TLVTYPE.SMSGRETXTIMES)) info.Remove((byte)DMR_BASE_INFO_TLVTYPE.SMSGRETXTIMES);
-            info.Add((byte)DMR_BASE_INFO_TLVTYPE.SMSGRETXTIMES, buff_smsgretxtimes);
-            byte[] buff_voicedelay = new byte[device.CommonDMRBaseInfoLenTable[(byte)DMR_BASE_INFO_TLVTYPE.VOICEDELAY]];
+            if (info.ContainsKey((byte)CommonDMRBaseInfo_Enum.CONF_SMSG_RE_TX_TIMES)) info.Remove((byte)CommonDMRBaseInfo_Enum.CONF_SMSG_RE_TX_TIMES);
+            info.Add((byte)CommonDMRBaseInfo_Enum.CONF_SMSG_RE_TX_TIMES, buff_smsgretxtimes);
+            byte[] buff_voicedelay = new byte[device.CommonDMRBaseInfoLenTable[(byte)CommonDMRBaseInfo_Enum.VOICE_DELAY]];
             int voicedelay = (int)numericUpDown_dmrbasinfo_voicedelay.Value;
             // The voice delay is stored in units of 40. For example, 120 gives 3, and 130 also
             // gives 3 because integer division drops the remainder. The DPMR writer stores its
             // voice delay unscaled.
             buff_voicedelay[0] = (byte)(voicedelay / 40);
-            if (info.ContainsKey((byte)DMR_BASE_INFO_TLVTYPE.VOICEDELAY)) info.Remove((byte)DMR_BASE_INFO_TLVTYPE.VOICEDELAY);
-            info.Add((byte)DMR_BASE_INFO_TLVTYPE.VOICEDELAY, buff_voicedelay);
-            byte[] buff_fid = new byte[device.CommonDMRBaseInfoLenTable[(byte)DMR_BASE_INFO_TLVTYPE.FID]];
+            if (info.ContainsKey((byte)CommonDMRBaseInfo_Enum.VOICE_DELAY)) info.Remove((byte)CommonDMRBaseInfo_Enum.VOICE_DELAY);
+            info.Add((byte)CommonDMRBaseInfo_Enum.VOICE_DELAY, buff_voicedelay);
+            byte[] buff_fid = new byte[device.CommonDMRBaseInfoLenTable[(byte)CommonDMRBaseInfo_Enum.FID]];
             buff_fid[0] = (byte)numericUpDown_dmrbaseinfo_fid.Value;
-            if (info.ContainsKey((byte)DMR_BASE_INFO_TLVTYPE.FID)) info.Remove((byte)DMR_BASE_INFO_TLVTYPE.FID);
-            info.Add((byte)DMR_BASE_INFO_TLVTYPE.FID, buff_fid);
-            byte[] buff_voicelcheadernum = new byte[device.CommonDMRBaseInfoLenTable[(byte)DMR_BASE_INFO_TLVTYPE.VOICELCHEADERNUM]];
+            if (info.ContainsKey((byte)CommonDMRBaseInfo_Enum.FID)) info.Remove((byte)CommonDMRBaseInfo_Enum.FID);
+            info.Add((byte)CommonDMRBaseInfo_Enum.FID, buff_fid);
+            byte[] buff_voicelcheadernum = new byte[device.CommonDMRBaseInfoLenTable[(byte)CommonDMRBaseInfo_Enum.VLCH_NUM]];
             buff_voicelcheadernum[0] = (byte)numericUpDown_dmrbaseinfo_voicelcheadernum.Value;
-            if (info.ContainsKey((byte)DMR_BASE_INFO_TLVTYPE.VOICELCHEADERNUM)) info.Remove((byte)DMR_BASE_INFO_TLVTYPE.VOICELCHEADERNUM);
-            info.Add((byte)DMR_BASE_INFO_TLVTYPE.VOICELCHEADERNUM, buff_voicelcheadernum);
-            byte[] buff_connectpreamblenum = new byte[device.CommonDMRBaseInfoLenTable[(byte)DMR_BASE_INFO_TLVTYPE.CONNECTPREAMBLENUM]];
+            if (info.ContainsKey((byte)CommonDMRBaseInfo_Enum.VLCH_NUM)) info.Remove((byte)CommonDMRBaseInfo_Enum.VLCH_NUM);
+            info.Add((byte)CommonDMRBaseInfo_Enum.VLCH_NUM, buff_voicelcheadernum);
+            byte[] buff_connectpreamblenum = new byte[device.CommonDMRBaseInfoLenTable[(byte)CommonDMRBaseInfo_Enum.CONF_PRE_NUM]];
             buff_connectpreamblenum[0] = (byte)numericUpDown_dmrbaseinfo_connectpreamblenum.Value;
-            if (info.ContainsKey((byte)DMR_BASE_INFO_TLVTYPE.CONNECTPREAMBLENUM)) info.Remove((byte)DMR_BASE_INFO_TLVTYPE.CONNECTPREAMBLENUM);
-            info.Add((byte)DMR_BASE_INFO_TLVTYPE.CONNECTPREAMBLENUM, buff_connectpreamblenum);
-            byte[] buff_ackpreamblenum = new byte[device.CommonDMRBaseInfoLenTable[(byte)DMR_BASE_INFO_TLVTYPE.ACKPREAMBLENUM]];
+            if (info.ContainsKey((byte)CommonDMRBaseInfo_Enum.CONF_PRE_NUM)) info.Remove((byte)CommonDMRBaseInfo_Enum.CONF_PRE_NUM);
+            info.Add((byte)CommonDMRBaseInfo_Enum.CONF_PRE_NUM, buff_connectpreamblenum);
+            byte[] buff_ackpreamblenum = new byte[device.CommonDMRBaseInfoLenTable[(byte)CommonDMRBaseInfo_Enum.ACK_PRE_NUM]];
             buff_ackpreamblenum[0] = (byte)numericUpDown_dmrbaseinfo_ackpreamblenum.Value;
-            if (info.ContainsKey((byte)DMR_BASE_INFO_TLVTYPE.ACKPREAMBLENUM)) info.Remove((byte)DMR_BASE_INFO_TLVTYPE.ACKPREAMBLENUM);
-            info.Add((byte)DMR_BASE_INFO_TLVTYPE.ACKPREAMBLENUM, buff_ackpreamblenum);
+            if (info.ContainsKey((byte)CommonDMRBaseInfo_Enum.ACK_PRE_NUM)) info.Remove((byte)CommonDMRBaseInfo_Enum.ACK_PRE_NUM);
+            info.Add((byte)CommonDMRBaseInfo_Enum.ACK_PRE_NUM, buff_ackpreamblenum);
         }
         /// <summary>
         /// DFR基本信息----保存到本地
@@ -690,42 +690,42 @@ namespace ZALRIVIA.EvriRix
         {
             string ownidstr = textBox_dfrbaseinfo_ownid.Text;
             byte[] buff_ownid = device.StrIDToBytes(ownidstr,true);
-            if (info.ContainsKey((byte)DFR_BASE_INFO_TLVTYPE.OWNID)) info.Remove((byte)DFR_BASE_INFO_TLVTYPE.OWNID);
-            info.Add((byte)DFR_BASE_INFO_TLVTYPE.OWNID, buff_ownid);
+            if (info.ContainsKey((byte)CommonDFRBaseInfo_Enum.OWN_ID)) info.Remove((byte)CommonDFRBaseInfo_Enum.OWN_ID);
+            info.Add((byte)CommonDFRBaseInfo_Enum.OWN_ID, buff_ownid);
             // Although the variable name says indivhangtime, this buffer carries the VCALLHANGTIME
             // tag.
-            byte[] buff_indivhangtime = new byte[device.CommonDFRBaseInfoLenTable[(byte)DFR_BASE_INFO_TLVTYPE.VCALLHANGTIME]];
+            byte[] buff_indivhangtime = new byte[device.CommonDFRBaseInfoLenTable[(byte)CommonDFRBaseInfo_Enum.VCALL_HANGTIME]];
             buff_indivhangtime[0] = (byte)numericUpDown_dfrbaseinfo_vcallhangtime.Value;
-            if (info.ContainsKey((byte)DFR_BASE_INFO_TLVTYPE.VCALLHANGTIME)) info.Remove((byte)DFR_BASE_INFO_TLVTYPE.VCALLHANGTIME);
-            info.Add((byte)DFR_BASE_INFO_TLVTYPE.VCALLHANGTIME, buff_indivhangtime);
-            byte[] buff_cnnectwaittime = new byte[device.CommonDFRBaseInfoLenTable[(byte)DFR_BASE_INFO_TLVTYPE.CNNECTWAITTIME]];
+            if (info.ContainsKey((byte)CommonDFRBaseInfo_Enum.VCALL_HANGTIME)) info.Remove((byte)CommonDFRBaseInfo_Enum.VCALL_HANGTIME);
+            info.Add((byte)CommonDFRBaseInfo_Enum.VCALL_HANGTIME, buff_indivhangtime);
+            byte[] buff_cnnectwaittime = new byte[device.CommonDFRBaseInfoLenTable[(byte)CommonDFRBaseInfo_Enum.CONNECT_WAIT_TIME]];
             buff_cnnectwaittime[0] = (byte)numericUpDown_dfrbaseinfo_cnnectwaittime.Value;
-            if (info.ContainsKey((byte)DFR_BASE_INFO_TLVTYPE.CNNECTWAITTIME)) info.Remove((byte)DFR_BASE_INFO_TLVTYPE.CNNECTWAITTIME);
-            info.Add((byte)DFR_BASE_INFO_TLVTYPE.CNNECTWAITTIME, buff_cnnectwaittime);
-            byte[] buff_cnnectrtxtimes = new byte[device.CommonDFRBaseInfoLenTable[(byte)DFR_BASE_INFO_TLVTYPE.CNNECTRTXTIMES]];
+            if (info.ContainsKey((byte)CommonDFRBaseInfo_Enum.CONNECT_WAIT_TIME)) info.Remove((byte)CommonDFRBaseInfo_Enum.CONNECT_WAIT_TIME);
+            info.Add((byte)CommonDFRBaseInfo_Enum.CONNECT_WAIT_TIME, buff_cnnectwaittime);
+            byte[] buff_cnnectrtxtimes = new byte[device.CommonDFRBaseInfoLenTable[(byte)CommonDFRBaseInfo_Enum.CONNECT_RE_TX_TIMES]];
             buff_cnnectrtxtimes[0] = (byte)numericUpDown_dfrbaseinfo_connectrtxtimes.Value;
-            if (info.ContainsKey((byte)DFR_BASE_INFO_TLVTYPE.CNNECTRTXTIMES)) info.Remove((byte)DFR_BASE_INFO_TLVTYPE.CNNECTRTXTIMES);
-            info.Add((byte)DFR_BASE_INFO_TLVTYPE.CNNECTRTXTIMES, buff_cnnectrtxtimes);
-            byte[] buff_smsgwaittime = new byte[device.CommonDFRBaseInfoLenTable[(byte)DFR_BASE_INFO_TLVTYPE.SMSGWAITTIME]];
+            if (info.ContainsKey((byte)CommonDFRBaseInfo_Enum.CONNECT_RE_TX_TIMES)) info.Remove((byte)CommonDFRBaseInfo_Enum.CONNECT_RE_TX_TIMES);
+            info.Add((byte)CommonDFRBaseInfo_Enum.CONNECT_RE_TX_TIMES, buff_cnnectrtxtimes);
+            byte[] buff_smsgwaittime = new byte[device.CommonDFRBaseInfoLenTable[(byte)CommonDFRBaseInfo_Enum.CONF_SMSG_WAIT_TIME]];
             buff_smsgwaittime[0] = (byte)numericUpDown_dfrbaseinfo_smsgwaittime.Value;
-            if (info.ContainsKey((byte)DFR_BASE_INFO_TLVTYPE.SMSGWAITTIME)) info.Remove((byte)DFR_BASE_INFO_TLVTYPE.SMSGWAITTIME);
-            info.Add((byte)DFR_BASE_INFO_TLVTYPE.SMSGWAITTIME, buff_smsgwaittime);
-            byte[] buff_smsgretxtimes = new byte[device.CommonDFRBaseInfoLenTable[(byte)DFR_BASE_INFO_TLVTYPE.SMSGRETXTIMES]];
+            if (info.ContainsKey((byte)CommonDFRBaseInfo_Enum.CONF_SMSG_WAIT_TIME)) info.Remove((byte)CommonDFRBaseInfo_Enum.CONF_SMSG_WAIT_TIME);
+            info.Add((byte)CommonDFRBaseInfo_Enum.CONF_SMSG_WAIT_TIME, buff_smsgwaittime);
+            byte[] buff_smsgretxtimes = new byte[device.CommonDFRBaseInfoLenTable[(byte)CommonDFRBaseInfo_Enum.CONF_SMSG_RE_TX_TIMES]];
             buff_smsgretxtimes[0] = (byte)numericUpDown_dfrinfo_smsgretxtimes.Value;
-            if (info.ContainsKey((byte)DFR_BASE_INFO_TLVTYPE.SMSGRETXTIMES)) info.Remove((byte)DFR_BASE_INFO_TLVTYPE.SMSGRETXTIMES);
-            info.Add((byte)DFR_BASE_INFO_TLVTYPE.SMSGRETXTIMES, buff_smsgretxtimes);
-            byte[] buff_voicelcheadernum = new byte[device.CommonDFRBaseInfoLenTable[(byte)DFR_BASE_INFO_TLVTYPE.VOICELCHEADERNUM]];
+            if (info.ContainsKey((byte)CommonDFRBaseInfo_Enum.CONF_SMSG_RE_TX_TIMES)) info.Remove((byte)CommonDFRBaseInfo_Enum.CONF_SMSG_RE_TX_TIMES);
+            info.Add((byte)CommonDFRBaseInfo_Enum.CONF_SMSG_RE_TX_TIMES, buff_smsgretxtimes);
+            byte[] buff_voicelcheadernum = new byte[device.CommonDFRBaseInfoLenTable[(byte)CommonDFRBaseInfo_Enum.VLCH_NUM]];
             buff_voicelcheadernum[0] = (byte)numericUpDown_dfrbaseinfo_voicelcheadernum.Value;
-            if (info.ContainsKey((byte)DFR_BASE_INFO_TLVTYPE.VOICELCHEADERNUM)) info.Remove((byte)DFR_BASE_INFO_TLVTYPE.VOICELCHEADERNUM);
-            info.Add((byte)DFR_BASE_INFO_TLVTYPE.VOICELCHEADERNUM, buff_voicelcheadernum);
-            byte[] buff_connectpreamblenum = new byte[device.CommonDFRBaseInfoLenTable[(byte)DFR_BASE_INFO_TLVTYPE.CONNECTPREAMBLENUM]];
+            if (info.ContainsKey((byte)CommonDFRBaseInfo_Enum.VLCH_NUM)) info.Remove((byte)CommonDFRBaseInfo_Enum.VLCH_NUM);
+            info.Add((byte)CommonDFRBaseInfo_Enum.VLCH_NUM, buff_voicelcheadernum);
+            byte[] buff_connectpreamblenum = new byte[device.CommonDFRBaseInfoLenTable[(byte)CommonDFRBaseInfo_Enum.CONF_PRE_NUM]];
             buff_connectpreamblenum[0] = (byte)numericUpDown_dfrbaseinfo_connectpreamblenum.Value;
-            if (info.ContainsKey((byte)DFR_BASE_INFO_TLVTYPE.CONNECTPREAMBLENUM)) info.Remove((byte)DFR_BASE_INFO_TLVTYPE.CONNECTPREAMBLENUM);
-            info.Add((byte)DFR_BASE_INFO_TLVTYPE.CONNECTPREAMBLENUM, buff_connectpreamblenum);
-            byte[] buff_ackpreamblenum = new byte[device.CommonDFRBaseInfoLenTable[(byte)DFR_BASE_INFO_TLVTYPE.ACKPREAMBLENUM]];
+            if (info.ContainsKey((byte)CommonDFRBaseInfo_Enum.CONF_PRE_NUM)) info.Remove((byte)CommonDFRBaseInfo_Enum.CONF_PRE_NUM);
+            info.Add((byte)CommonDFRBaseInfo_Enum.CONF_PRE_NUM, buff_connectpreamblenum);
+            byte[] buff_ackpreamblenum = new byte[device.CommonDFRBaseInfoLenTable[(byte)CommonDFRBaseInfo_Enum.ACK_PRE_NUM]];
             buff_ackpreamblenum[0] = (byte)numericUpDown_dfrbaseinfo_ackpreamblenum.Value;
-            if (info.ContainsKey((byte)DFR_BASE_INFO_TLVTYPE.ACKPREAMBLENUM)) info.Remove((byte)DFR_BASE_INFO_TLVTYPE.ACKPREAMBLENUM);
-            info.Add((byte)DFR_BASE_INFO_TLVTYPE.ACKPREAMBLENUM, buff_ackpreamblenum);
+            if (info.ContainsKey((byte)CommonDFRBaseInfo_Enum.ACK_PRE_NUM)) info.Remove((byte)CommonDFRBaseInfo_Enum.ACK_PRE_NUM);
+            info.Add((byte)CommonDFRBaseInfo_Enum.ACK_PRE_NUM, buff_ackpreamblenum);
         }
         /// <summary>
         /// DPMR基本信息----保存到本地
@@ -735,47 +735,47 @@ namespace ZALRIVIA.EvriRix
         {
             string ownidstr = textBox_dpmrbaseinfo_ownid.Text;
             byte[] buff_ownid = device.StrIDToBytes(ownidstr,false);
-            if (info.ContainsKey((byte)DPMR_BASE_INFO_TLVTYPE.OWNID)) info.Remove((byte)DPMR_BASE_INFO_TLVTYPE.OWNID);
-            info.Add((byte)DPMR_BASE_INFO_TLVTYPE.OWNID, buff_ownid);
-            byte[] buff_grouphangtime = new byte[device.CommonDPMRBaseInfoLenTable[(byte)DPMR_BASE_INFO_TLVTYPE.GROUPHANGTIME]];
+            if (info.ContainsKey((byte)CommonDPMRBaseInfo_Enum.OWN_ID)) info.Remove((byte)CommonDPMRBaseInfo_Enum.OWN_ID);
+            info.Add((byte)CommonDPMRBaseInfo_Enum.OWN_ID, buff_ownid);
+            byte[] buff_grouphangtime = new byte[device.CommonDPMRBaseInfoLenTable[(byte)CommonDPMRBaseInfo_Enum.GROUPCALL_HANGTIME]];
             buff_grouphangtime[0] = (byte)numericUpDown_dpmrbaseinfo_grouphangtime.Value;
-            if (info.ContainsKey((byte)DPMR_BASE_INFO_TLVTYPE.GROUPHANGTIME)) info.Remove((byte)DPMR_BASE_INFO_TLVTYPE.GROUPHANGTIME);
-            info.Add((byte)DPMR_BASE_INFO_TLVTYPE.GROUPHANGTIME, buff_grouphangtime);
-            byte[] buff_indivhangtime = new byte[device.CommonDPMRBaseInfoLenTable[(byte)DPMR_BASE_INFO_TLVTYPE.INDIVHANGTIME]];
+            if (info.ContainsKey((byte)CommonDPMRBaseInfo_Enum.GROUPCALL_HANGTIME)) info.Remove((byte)CommonDPMRBaseInfo_Enum.GROUPCALL_HANGTIME);
+            info.Add((byte)CommonDPMRBaseInfo_Enum.GROUPCALL_HANGTIME, buff_grouphangtime);
+            byte[] buff_indivhangtime = new byte[device.CommonDPMRBaseInfoLenTable[(byte)CommonDPMRBaseInfo_Enum.INDIVCALL_HANGTIME]];
             buff_indivhangtime[0] = (byte)numericUpDown_dpmrbaseinfo_indivhangtime.Value;
-            if (info.ContainsKey((byte)DPMR_BASE_INFO_TLVTYPE.INDIVHANGTIME)) info.Remove((byte)DPMR_BASE_INFO_TLVTYPE.INDIVHANGTIME);
-            info.Add((byte)DPMR_BASE_INFO_TLVTYPE.INDIVHANGTIME, buff_indivhangtime);
-            byte[] buff_cnnectwaittime = new byte[device.CommonDPMRBaseInfoLenTable[(byte)DPMR_BASE_INFO_TLVTYPE.CNNECTWAITTIME]];
+            if (info.ContainsKey((byte)CommonDPMRBaseInfo_Enum.INDIVCALL_HANGTIME)) info.Remove((byte)CommonDPMRBaseInfo_Enum.INDIVCALL_HANGTIME);
+            info.Add((byte)CommonDPMRBaseInfo_Enum.INDIVCALL_HANGTIME, buff_indivhangtime);
+            byte[] buff_cnnectwaittime = new byte[device.CommonDPMRBaseInfoLenTable[(byte)CommonDPMRBaseInfo_Enum.CONNECT_WAIT_TIME]];
             buff_cnnectwaittime[0] = (byte)numericUpDown_dpmrbaseinfo_cnnectwaittime.Value;
-            if (info.ContainsKey((byte)DPMR_BASE_INFO_TLVTYPE.CNNECTWAITTIME)) info.Remove((byte)DPMR_BASE_INFO_TLVTYPE.CNNECTWAITTIME);
-            info.Add((byte)DPMR_BASE_INFO_TLVTYPE.CNNECTWAITTIME, buff_cnnectwaittime);
-            byte[] buff_cnnectrtxtimes = new byte[device.CommonDPMRBaseInfoLenTable[(byte)DPMR_BASE_INFO_TLVTYPE.CNNECTRTXTIMES]];
+            if (info.ContainsKey((byte)CommonDPMRBaseInfo_Enum.CONNECT_WAIT_TIME)) info.Remove((byte)CommonDPMRBaseInfo_Enum.CONNECT_WAIT_TIME);
+            info.Add((byte)CommonDPMRBaseInfo_Enum.CONNECT_WAIT_TIME, buff_cnnectwaittime);
+            byte[] buff_cnnectrtxtimes = new byte[device.CommonDPMRBaseInfoLenTable[(byte)CommonDPMRBaseInfo_Enum.CONNECT_RE_TX_TIMES]];
             buff_cnnectrtxtimes[0] = (byte)numericUpDown_dpmrbaseinfo_connectrtxtimes.Value;
-            if (info.ContainsKey((byte)DPMR_BASE_INFO_TLVTYPE.CNNECTRTXTIMES)) info.Remove((byte)DPMR_BASE_INFO_TLVTYPE.CNNECTRTXTIMES);
-            info.Add((byte)DPMR_BASE_INFO_TLVTYPE.CNNECTRTXTIMES, buff_cnnectrtxtimes);
-            byte[] buff_smsgwaittime = new byte[device.CommonDPMRBaseInfoLenTable[(byte)DPMR_BASE_INFO_TLVTYPE.SMSGWAITTIME]];
+            if (info.ContainsKey((byte)CommonDPMRBaseInfo_Enum.CONNECT_RE_TX_TIMES)) info.Remove((byte)CommonDPMRBaseInfo_Enum.CONNECT_RE_TX_TIMES);
+            info.Add((byte)CommonDPMRBaseInfo_Enum.CONNECT_RE_TX_TIMES, buff_cnnectrtxtimes);
+            byte[] buff_smsgwaittime = new byte[device.CommonDPMRBaseInfoLenTable[(byte)CommonDPMRBaseInfo_Enum.CONF_SMSG_WAIT_TIME]];
             buff_smsgwaittime[0] = (byte)numericUpDown_dpmrbaseinfo_smsgwaittime.Value;
-            if (info.ContainsKey((byte)DPMR_BASE_INFO_TLVTYPE.SMSGWAITTIME)) info.Remove((byte)DPMR_BASE_INFO_TLVTYPE.SMSGWAITTIME);
-            info.Add((byte)DPMR_BASE_INFO_TLVTYPE.SMSGWAITTIME, buff_smsgwaittime);
-            byte[] buff_smsgretxtimes = new byte[device.CommonDPMRBaseInfoLenTable[(byte)DPMR_BASE_INFO_TLVTYPE.SMSGRETXTIMES]];
+            if (info.ContainsKey((byte)CommonDPMRBaseInfo_Enum.CONF_SMSG_WAIT_TIME)) info.Remove((byte)CommonDPMRBaseInfo_Enum.CONF_SMSG_WAIT_TIME);
+            info.Add((byte)CommonDPMRBaseInfo_Enum.CONF_SMSG_WAIT_TIME, buff_smsgwaittime);
+            byte[] buff_smsgretxtimes = new byte[device.CommonDPMRBaseInfoLenTable[(byte)CommonDPMRBaseInfo_Enum.CONF_SMSG_RE_TX_TIMES]];
             buff_smsgretxtimes[0] = (byte)numericUpDown_dpmrinfo_smsgretxtimes.Value;
-            if (info.ContainsKey((byte)DPMR_BASE_INFO_TLVTYPE.SMSGRETXTIMES)) info.Remove((byte)DPMR_BASE_INFO_TLVTYPE.SMSGRETXTIMES);
-            info.Add((byte)DPMR_BASE_INFO_TLVTYPE.SMSGRETXTIMES, buff_smsgretxtimes);
-            byte[] buff_voicedelay = new byte[device.CommonDPMRBaseInfoLenTable[(byte)DPMR_BASE_INFO_TLVTYPE.VOICEDELAY]];
+            if (info.ContainsKey((byte)CommonDPMRBaseInfo_Enum.CONF_SMSG_RE_TX_TIMES)) info.Remove((byte)CommonDPMRBaseInfo_Enum.CONF_SMSG_RE_TX_TIMES);
+            info.Add((byte)CommonDPMRBaseInfo_Enum.CONF_SMSG_RE_TX_TIMES, buff_smsgretxtimes);
+            byte[] buff_voicedelay = new byte[device.CommonDPMRBaseInfoLenTable[(byte)CommonDPMRBaseInfo_Enum.VOICE_DELAY]];
             // Unlike DMR, the voice delay here is stored as entered, without dividing by 40.
             buff_voicedelay[0] = (byte)numericUpDown_dpmrbasinfo_voicedelay.Value;
-            if (info.ContainsKey((byte)DPMR_BASE_INFO_TLVTYPE.VOICEDELAY)) info.Remove((byte)DPMR_BASE_INFO_TLVTYPE.VOICEDELAY);
-            info.Add((byte)DPMR_BASE_INFO_TLVTYPE.VOICEDELAY, buff_voicedelay);
-            byte[] buff_txwaittime = new byte[device.CommonDPMRBaseInfoLenTable[(byte)DPMR_BASE_INFO_TLVTYPE.TXWAITTIME]];
+            if (info.ContainsKey((byte)CommonDPMRBaseInfo_Enum.VOICE_DELAY)) info.Remove((byte)CommonDPMRBaseInfo_Enum.VOICE_DELAY);
+            info.Add((byte)CommonDPMRBaseInfo_Enum.VOICE_DELAY, buff_voicedelay);
+            byte[] buff_txwaittime = new byte[device.CommonDPMRBaseInfoLenTable[(byte)CommonDPMRBaseInfo_Enum.TX_WAIT_TIME]];
             // The wait time is stored as the combo's selected index, not as a time value. A
             // selection of -1 would be stored as 0xFF.
             buff_txwaittime[0] = (byte)comboBox_dpmrbaseinfo_txwaittime.SelectedIndex;
-            if (info.ContainsKey((byte)DPMR_BASE_INFO_TLVTYPE.TXWAITTIME)) info.Remove((byte)DPMR_BASE_INFO_TLVTYPE.TXWAITTIME);
-            info.Add((byte)DPMR_BASE_INFO_TLVTYPE.TXWAITTIME, buff_txwaittime);
-            byte[] buff_txpreambletime = new byte[device.CommonDPMRBaseInfoLenTable[(byte)DPMR_BASE_INFO_TLVTYPE.TXPREAMBLETIME]];
+            if (info.ContainsKey((byte)CommonDPMRBaseInfo_Enum.TX_WAIT_TIME)) info.Remove((byte)CommonDPMRBaseInfo_Enum.TX_WAIT_TIME);
+            info.Add((byte)CommonDPMRBaseInfo_Enum.TX_WAIT_TIME, buff_txwaittime);
+            byte[] buff_txpreambletime = new byte[device.CommonDPMRBaseInfoLenTable[(byte)CommonDPMRBaseInfo_Enum.TX_PRE_TIME]];
             buff_txpreambletime[0] = (byte)numericUpDown_dpmrbaseinfo_txpreambletime.Value;
-            if (info.ContainsKey((byte)DPMR_BASE_INFO_TLVTYPE.TXPREAMBLETIME)) info.Remove((byte)DPMR_BASE_INFO_TLVTYPE.TXPREAMBLETIME);
-            info.Add((byte)DPMR_BASE_INFO_TLVTYPE.TXPREAMBLETIME, buff_txpreambletime);
+            if (info.ContainsKey((byte)CommonDPMRBaseInfo_Enum.TX_PRE_TIME)) info.Remove((byte)CommonDPMRBaseInfo_Enum.TX_PRE_TIME);
+            info.Add((byte)CommonDPMRBaseInfo_Enum.TX_PRE_TIME, buff_txpreambletime);
         }
     }
 }

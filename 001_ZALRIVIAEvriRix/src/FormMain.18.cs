@@ -16,33 +16,33 @@ namespace ZALRIVIA.EvriRix
             // bytes 1..n hold the low byte of each UTF-16 char. The block size comes from
             // CommonBSBaseInfoLenTable, so text longer than the block length minus one throws
             // IndexOutOfRangeException, and non-ASCII characters lose their high byte.
-            byte[] temp = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_MACHINE_SERIAL]];
+            byte[] temp = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.RADIO_SN]];
             char[] charsx = textBox_baseinfo_sn.Text.ToCharArray();
             temp[0] = (byte)(charsx.Length);
             for (int i = 0; i < charsx.Length; i++) temp[i + 1] = (byte)charsx[i];
 
             // Every entry is removed first and then added, because Dictionary.Add throws on an
             // existing key; this makes the method safe to call repeatedly on the same dictionary.
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACHINE_SERIAL)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACHINE_SERIAL);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACHINE_SERIAL, temp);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.RADIO_SN)) info.Remove((byte)CommonBSBaseInfo_Enum.RADIO_SN);
+            info.Add((byte)CommonBSBaseInfo_Enum.RADIO_SN, temp);
 
-            byte[] temp1 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_NAME]];
+            byte[] temp1 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.MACH_NAME]];
             char[] chars1x = textBox_baseinfo_radioname.Text.ToCharArray();
             temp1[0] = (byte)(chars1x.Length);
             for (int i = 0; i < chars1x.Length; i++) temp1[i + 1] = (byte)chars1x[i];
 
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_NAME)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_NAME);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_NAME, temp1);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.MACH_NAME)) info.Remove((byte)CommonBSBaseInfo_Enum.MACH_NAME);
+            info.Add((byte)CommonBSBaseInfo_Enum.MACH_NAME, temp1);
 
-            byte[] temp2 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_SIM_NUMBER]];
+            byte[] temp2 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.MACH_NUMBER]];
             char[] chars2x = textBox_baseinfo_radionum.Text.ToCharArray();
             temp2[0] = (byte)(chars2x.Length);
             for (int i = 0; i < chars2x.Length; i++) temp2[i + 1] = (byte)chars2x[i];
 
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_SIM_NUMBER)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_SIM_NUMBER);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_SIM_NUMBER, temp2);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.MACH_NUMBER)) info.Remove((byte)CommonBSBaseInfo_Enum.MACH_NUMBER);
+            info.Add((byte)CommonBSBaseInfo_Enum.MACH_NUMBER, temp2);
 
-            byte[] temp3 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_DUAL_SLOT]];
+            byte[] temp3 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.MACH_TYPE]];
             // Bit 0x0100 of the machine type flags decides dual slot; the setting is not taken
             // from the view.
             if ((programe_f1type & 0x0100)>0)
@@ -54,10 +54,10 @@ namespace ZALRIVIA.EvriRix
                 temp3[0] = 0;
             }
 
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_DUAL_SLOT)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_DUAL_SLOT);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_DUAL_SLOT, temp3);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.MACH_TYPE)) info.Remove((byte)CommonBSBaseInfo_Enum.MACH_TYPE);
+            info.Add((byte)CommonBSBaseInfo_Enum.MACH_TYPE, temp3);
 
-            byte[] temp4 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_FREQ_MODE]];
+            byte[] temp4 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.FREQ_AREA]];
             // Band strings must match the displayed text exactly; any other text, including an
             // empty box, falls back to code 0. Code 4 is not produced by any listed band.
             temp4[0] = 0;
@@ -86,75 +86,75 @@ namespace ZALRIVIA.EvriRix
                 temp4[0] = 6;
             }
 
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_FREQ_MODE)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_FREQ_MODE);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_FREQ_MODE, temp4);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.FREQ_AREA)) info.Remove((byte)CommonBSBaseInfo_Enum.FREQ_AREA);
+            info.Add((byte)CommonBSBaseInfo_Enum.FREQ_AREA, temp4);
 
-            byte[] temp5 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_BB_VER]];
+            byte[] temp5 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.BASEBAND_VER]];
             char[] chars5x = textBox_baseinfo_bbver.Text.ToCharArray();
             temp5[0] = (byte)(chars5x.Length);
             for (int i = 0; i < chars5x.Length; i++) temp5[i + 1] = (byte)chars5x[i];
 
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_BB_VER)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_BB_VER);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_BB_VER, temp5);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.BASEBAND_VER)) info.Remove((byte)CommonBSBaseInfo_Enum.BASEBAND_VER);
+            info.Add((byte)CommonBSBaseInfo_Enum.BASEBAND_VER, temp5);
 
-            byte[] temp6 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_MCU_VER]];
+            byte[] temp6 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.HOST_VER]];
             char[] chars6x = textBox_baseinfo_mcuver.Text.ToCharArray();
             temp6[0] = (byte)(chars6x.Length);
             for (int i = 0; i < chars6x.Length; i++) temp6[i + 1] = (byte)chars6x[i];
 
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_MCU_VER)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_MCU_VER);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_MCU_VER, temp6);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.HOST_VER)) info.Remove((byte)CommonBSBaseInfo_Enum.HOST_VER);
+            info.Add((byte)CommonBSBaseInfo_Enum.HOST_VER, temp6);
 
-            byte[] temp7 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_MISC_1]];
+            byte[] temp7 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.BASE_OPTION]];
             temp7[0] = 0;
             // Only bit 0 of the misc byte is set, and only when the second language entry is
             // selected.
             temp7[0] |= (byte)(comboBox_bsbaseinfo_languge.SelectedIndex == 1 ? 1 : 0);
 
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_MISC_1)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_MISC_1);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_MISC_1, temp7);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.BASE_OPTION)) info.Remove((byte)CommonBSBaseInfo_Enum.BASE_OPTION);
+            info.Add((byte)CommonBSBaseInfo_Enum.BASE_OPTION, temp7);
 
             string strtemp = textBox_bsbaseinfo_radioalias.Text;
             // The alias is stored as UTF-16LE, two bytes per character, with byte 0 holding the
             // byte count rather than the character count, e.g. "AB" gives 4, 0x41, 0x00, 0x42,
             // 0x00. A byte count above 255 wraps in the cast.
             byte[] temp8 = Encoding.Unicode.GetBytes(strtemp);
-            byte[] temp8_1 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_RADIO_ALIAS]];
+            byte[] temp8_1 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.RADIO_ALIAS]];
             temp8_1[0] =(byte)(temp8.Length);
             for (int i = 0; i < temp8.Length; i++) temp8_1[i + 1] = temp8[i];
 
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_RADIO_ALIAS)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_RADIO_ALIAS);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_RADIO_ALIAS, temp8_1);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.RADIO_ALIAS)) info.Remove((byte)CommonBSBaseInfo_Enum.RADIO_ALIAS);
+            info.Add((byte)CommonBSBaseInfo_Enum.RADIO_ALIAS, temp8_1);
 
             // The ID block comes from StrIDToBytes as is, so its length is set there, not by
             // CommonBSBaseInfoLenTable.
             byte[] temp9 = device.StrIDToBytes(textBox_bsbaseinfo_deviceid.Text,true);
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_RADIO_ID)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_RADIO_ID);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_RADIO_ID, temp9);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.DEVICE_ID)) info.Remove((byte)CommonBSBaseInfo_Enum.DEVICE_ID);
+            info.Add((byte)CommonBSBaseInfo_Enum.DEVICE_ID, temp9);
 
-            byte[] temp14 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY1]];
+            byte[] temp14 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.FUNCKEY1_INDEX]];
             // Key functions are stored as the combo box index; with nothing selected, -1 is stored
             // as 0xff.
             temp14[0] = (byte)(comboBox_bsbaseinfo_key1.SelectedIndex);
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY1)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY1);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY1, temp14);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.FUNCKEY1_INDEX)) info.Remove((byte)CommonBSBaseInfo_Enum.FUNCKEY1_INDEX);
+            info.Add((byte)CommonBSBaseInfo_Enum.FUNCKEY1_INDEX, temp14);
 
-            byte[] temp15 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY2]];
+            byte[] temp15 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.FUNCKEY2_INDEX]];
             temp15[0] = (byte)(comboBox_bsbaseinfo_key2.SelectedIndex);
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY2)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY2);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY2, temp15);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.FUNCKEY2_INDEX)) info.Remove((byte)CommonBSBaseInfo_Enum.FUNCKEY2_INDEX);
+            info.Add((byte)CommonBSBaseInfo_Enum.FUNCKEY2_INDEX, temp15);
 
-            byte[] temp16 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY3]];
+            byte[] temp16 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.FUNCKEY3_INDEX]];
             temp16[0] = (byte)(comboBox_bsbaseinfo_key3.SelectedIndex);
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY3)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY3);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY3, temp16);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.FUNCKEY3_INDEX)) info.Remove((byte)CommonBSBaseInfo_Enum.FUNCKEY3_INDEX);
+            info.Add((byte)CommonBSBaseInfo_Enum.FUNCKEY3_INDEX, temp16);
 
-            byte[] temp17 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY4]];
+            byte[] temp17 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.FUNCKEY4_INDEX]];
             temp17[0] = (byte)(comboBox_bsbaseinfo_key4.SelectedIndex);
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY4)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY4);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_MACRHINE_KEY4, temp17);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.FUNCKEY4_INDEX)) info.Remove((byte)CommonBSBaseInfo_Enum.FUNCKEY4_INDEX);
+            info.Add((byte)CommonBSBaseInfo_Enum.FUNCKEY4_INDEX, temp17);
 
-            byte[] temp18 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_LED_FUNC]];
+            byte[] temp18 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.LED_OPTION]];
             temp18[0] = 0;
             // LED flags share one byte: 0x01 slot 1 TX, 0x02 slot 1 RX, 0x04 slot 2 TX, 0x08 slot
             // 2 RX.
@@ -162,30 +162,30 @@ namespace ZALRIVIA.EvriRix
             temp18[0] |= (byte)(checkBox_bsbaseinfo_slot1rxled.Checked ? (0x02) : (0x00));
             temp18[0] |= (byte)(checkBox_bsbaseinfo_slot2txled.Checked ? (0x04) : (0x00));
             temp18[0] |= (byte)(checkBox_bsbaseinfo_slot2rxled.Checked ? (0x08) : (0x00));
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_LED_FUNC)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_LED_FUNC);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_LED_FUNC, temp18);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.LED_OPTION)) info.Remove((byte)CommonBSBaseInfo_Enum.LED_OPTION);
+            info.Add((byte)CommonBSBaseInfo_Enum.LED_OPTION, temp18);
 
-            byte[] temp19 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_PR_TIME]];
+            byte[] temp19 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.PR_TIME]];
             // Numeric values are cast straight to a byte, so anything above 255 wraps; the
             // control's range must keep the value within one byte.
             temp19[0] = (byte)(numericUpDown_bsbaseinfo_prtime.Value);
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_PR_TIME)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_PR_TIME);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_PR_TIME, temp19);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.PR_TIME)) info.Remove((byte)CommonBSBaseInfo_Enum.PR_TIME);
+            info.Add((byte)CommonBSBaseInfo_Enum.PR_TIME, temp19);
 
-            byte[] temp20 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_HANGUP_TIME]];
+            byte[] temp20 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.CALL_HANGTIME]];
             temp20[0] = (byte)numericUpDown_bsbaseinfo_hangtime.Value;
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_HANGUP_TIME)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_HANGUP_TIME);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_HANGUP_TIME, temp20);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.CALL_HANGTIME)) info.Remove((byte)CommonBSBaseInfo_Enum.CALL_HANGTIME);
+            info.Add((byte)CommonBSBaseInfo_Enum.CALL_HANGTIME, temp20);
 
-            byte[] temp21 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_RX_CC]];
+            byte[] temp21 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.RX_CC]];
             temp21[0] = (byte)numericUpDown_bsbaseinfo_rxcc.Value;
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_RX_CC)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_RX_CC);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_RX_CC, temp21);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.RX_CC)) info.Remove((byte)CommonBSBaseInfo_Enum.RX_CC);
+            info.Add((byte)CommonBSBaseInfo_Enum.RX_CC, temp21);
 
-            byte[] temp22 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_TX_CC]];
+            byte[] temp22 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.TX_CC]];
             temp22[0] = (byte)numericUpDown_bsbaseinfo_txcc.Value;
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_TX_CC)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_TX_CC);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_TX_CC, temp22);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.TX_CC)) info.Remove((byte)CommonBSBaseInfo_Enum.TX_CC);
+            info.Add((byte)CommonBSBaseInfo_Enum.TX_CC, temp22);
 
             // The tone squelch block is fixed at 8 bytes. Byte 0 holds flags: 0x40 tone on, 0x80
             // DCS instead of CTCSS, 0x20 set only for the fourth entry (index 3), plus 0x02 or
@@ -232,8 +232,8 @@ namespace ZALRIVIA.EvriRix
             {
                 temp23[0] |= 0x04;
             }
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_RX_QT)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_RX_QT);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_RX_QT, temp23);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.RX_ASUBAUDIO)) info.Remove((byte)CommonBSBaseInfo_Enum.RX_ASUBAUDIO);
+            info.Add((byte)CommonBSBaseInfo_Enum.RX_ASUBAUDIO, temp23);
 
             byte[] temp24 = new byte[8];
             if (comboBox_bsbaseinfo_txvocietype.SelectedIndex == 0)
@@ -275,15 +275,15 @@ namespace ZALRIVIA.EvriRix
             {
                 temp24[0] |= 0x04;
             }
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_TX_QT)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_TX_QT);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_TX_QT, temp24);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.TX_ASUBAUDIO)) info.Remove((byte)CommonBSBaseInfo_Enum.TX_ASUBAUDIO);
+            info.Add((byte)CommonBSBaseInfo_Enum.TX_ASUBAUDIO, temp24);
 
             // The squelch level block is one byte holding the selected list index; -1 when nothing
             // is selected casts to 0xff.
             byte[] temp25 = new byte[1];
             temp25[0] = (byte)comboBox_bsbaseinfo_sqlevel.SelectedIndex;
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_SQ_LEVEL)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_SQ_LEVEL);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_SQ_LEVEL, temp25);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.SQLEVEL)) info.Remove((byte)CommonBSBaseInfo_Enum.SQLEVEL);
+            info.Add((byte)CommonBSBaseInfo_Enum.SQLEVEL, temp25);
 
             byte[] temp26 = new byte[4];
             // The frequency in MHz is stored as an integer in Hz, big-endian, e.g. 409.75 MHz
@@ -294,8 +294,8 @@ namespace ZALRIVIA.EvriRix
             temp26[1] = (byte)((value1 & 0x00ff0000) >> 16);
             temp26[2] = (byte)((value1 & 0x0000ff00) >> 8);
             temp26[3] = (byte)((value1 & 0x000000ff));
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_RX_FREQ)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_RX_FREQ);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_RX_FREQ, temp26);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.RX_FREQ)) info.Remove((byte)CommonBSBaseInfo_Enum.RX_FREQ);
+            info.Add((byte)CommonBSBaseInfo_Enum.RX_FREQ, temp26);
 
             byte[] temp27 = new byte[4];
             int value2 = (int)(numericUpDown_bsbaseinfo_txfreq.Value * 1000000);
@@ -303,50 +303,50 @@ namespace ZALRIVIA.EvriRix
             temp27[1] = (byte)((value2 & 0x00ff0000) >> 16);
             temp27[2] = (byte)((value2 & 0x0000ff00) >> 8);
             temp27[3] = (byte)((value2 & 0x000000ff));
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_TX_FREQ)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_TX_FREQ);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_TX_FREQ, temp27);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.TX_FREQ)) info.Remove((byte)CommonBSBaseInfo_Enum.TX_FREQ);
+            info.Add((byte)CommonBSBaseInfo_Enum.TX_FREQ, temp27);
 
-            byte[] temp28 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_CALL_TYPE]];
+            byte[] temp28 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.CALL_MODE]];
             temp28[0] = (byte)comboBox_bsbaseinfo_callmode.SelectedIndex;
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_TYPE)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_TYPE);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_TYPE, temp28);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.CALL_MODE)) info.Remove((byte)CommonBSBaseInfo_Enum.CALL_MODE);
+            info.Add((byte)CommonBSBaseInfo_Enum.CALL_MODE, temp28);
 
 
-            byte[] temp29 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_CALL_BAND]];
+            byte[] temp29 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.CHANNEL_BAND]];
             temp29[0] = (byte)comboBox_bsbaseinfo_channelband.SelectedIndex;
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_BAND)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_BAND);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_BAND, temp29);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.CHANNEL_BAND)) info.Remove((byte)CommonBSBaseInfo_Enum.CHANNEL_BAND);
+            info.Add((byte)CommonBSBaseInfo_Enum.CHANNEL_BAND, temp29);
 
-            byte[] temp30 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_CALL_MODE]];
+            byte[] temp30 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.DIG_CALLTYPE]];
             temp30[0] = (byte)comboBox_bsbaseinfo_calltype.SelectedIndex;
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_MODE)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_MODE);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_MODE, temp30);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.DIG_CALLTYPE)) info.Remove((byte)CommonBSBaseInfo_Enum.DIG_CALLTYPE);
+            info.Add((byte)CommonBSBaseInfo_Enum.DIG_CALLTYPE, temp30);
 
 
             byte[] temp31 = device.StrIDToBytes(textBox_bsbaseinfo_callid.Text,true);
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_ID)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_ID);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_ID, temp31);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.DIG_CALLID)) info.Remove((byte)CommonBSBaseInfo_Enum.DIG_CALLID);
+            info.Add((byte)CommonBSBaseInfo_Enum.DIG_CALLID, temp31);
 
-            byte[] temp32 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_CALL_PRIORITY]];
+            byte[] temp32 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.CALL_PRIORITY]];
             temp32[0] = (byte)comboBox_bsbaseinfo_callpriority.SelectedIndex;
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_PRIORITY)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_PRIORITY);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_PRIORITY, temp32);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.CALL_PRIORITY)) info.Remove((byte)CommonBSBaseInfo_Enum.CALL_PRIORITY);
+            info.Add((byte)CommonBSBaseInfo_Enum.CALL_PRIORITY, temp32);
 
-            byte[] temp33 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_CALL_MONITORING]];
+            byte[] temp33 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.CALL_MONITOR]];
             temp33[0] = checkBox_bsbaseinfo_callmonitor.Checked ? (byte)1 : (byte)0;
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_MONITORING)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_MONITORING);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_MONITORING, temp33);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.CALL_MONITOR)) info.Remove((byte)CommonBSBaseInfo_Enum.CALL_MONITOR);
+            info.Add((byte)CommonBSBaseInfo_Enum.CALL_MONITOR, temp33);
 
-            byte[] temp34 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_CALL_PTT]];
+            byte[] temp34 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.PTTCALL]];
             temp34[0] = checkBox_bsbaseinfo_pttcall.Checked ? (byte)1 : (byte)0;
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_PTT)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_PTT);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_PTT, temp34);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.PTTCALL)) info.Remove((byte)CommonBSBaseInfo_Enum.PTTCALL);
+            info.Add((byte)CommonBSBaseInfo_Enum.PTTCALL, temp34);
 
 
-            byte[] temp35 = new byte[device.CommonBSBaseInfoLenTable[(int)BSTERMCOMMONBaseInfoIndex.TERM_CALL_MISC]];
+            byte[] temp35 = new byte[device.CommonBSBaseInfoLenTable[(int)CommonBSBaseInfo_Enum.MISC_CALL_TXMODE]];
             temp35[0] = (byte)comboBox_bsbaseinfo_misctxcallmode.SelectedIndex;
-            if (info.ContainsKey((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_MISC)) info.Remove((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_MISC);
-            info.Add((byte)BSTERMCOMMONBaseInfoIndex.TERM_CALL_MISC, temp35);
+            if (info.ContainsKey((byte)CommonBSBaseInfo_Enum.MISC_CALL_TXMODE)) info.Remove((byte)CommonBSBaseInfo_Enum.MISC_CALL_TXMODE);
+            info.Add((byte)CommonBSBaseInfo_Enum.MISC_CALL_TXMODE, temp35);
         }
 
         public byte GetQuicklyCall_modeindex(byte qmodeindex)

@@ -104,14 +104,14 @@ namespace ZALRIVIA.EvriRix
             process_show(0);
             form_process.Focus();
             byte[] data = new byte[0];
-            data = device.FW_READ(ParameterType.PCDateTimeInfo, 0);
+            data = device.FW_READ(ParameterType.PC_NOW_datetime, 0);
             // The reply must exceed 8 bytes. The first 6 are dropped as framing, and the rest is
             // passed to readinfo_process, which itself skips two more header bytes.
             if (data != null && data.Length > 8)
             {
                 byte[] info = new byte[data.Length - 6];
                 Array.Copy(data, 6, info, 0, info.Length);
-                if (!readinfo_process(ParameterType.PCDateTimeInfo, PC_Now_datetime[0], device.PCDATETIMETable, info))
+                if (!readinfo_process(ParameterType.PC_NOW_datetime, PC_Now_datetime[0], device.PCDATETIMETable, info))
                 {
                     Console.WriteLine("time");
                     string caption = res.GetString("MESSAGEBOX_STR[12]");

@@ -37,7 +37,7 @@ public partial class FormMain : Form
         }
         this.PC_Now_datetime[0].Add(0, bcd_time);
 
-        ret2 = this.CreatFWriteCmd(ParameterType.时间参数, 0, PC_Now_datetime[0], this.device.PCDATETIMETable);
+        ret2 = this.CreatFWriteCmd(ParameterType.PC_NOW_datetime, 0, PC_Now_datetime[0], this.device.PCDATETIMETable);
         ret1 = this.device.FW_WRITE(ret2);
         if (ret1 != null)
         {

@@ -296,7 +296,7 @@ namespace ZALRIVIA.EvriRix
             if ((programe_f1type & (1 << 8)) > 0)
             {
                 #region 4.0*
-                send = CreatFWriteCmd(ParameterType.COM_BS_BASE_INFO, 0, CommonBSBaseInfo, device.CommonBSBaseInfoLenTable);
+                send = CreatFWriteCmd(ParameterType.COMMONBSBASE_TYPE, 0, CommonBSBaseInfo, device.CommonBSBaseInfoLenTable);
                 receive = null;
                 receive = device.FW_WRITE(send);
                 if (receive != null)
@@ -315,7 +315,7 @@ namespace ZALRIVIA.EvriRix
                 // Bit 5 gates every debug block written in this method.
                 if ((programe_f1type & (1 << 5)) != 0)
                 {
-                    send = CreatFWriteCmd(ParameterType.EEP_DBG_BS_ANA_COM_INFO, 0, BSDebugAnalogInfo, device.DebugBSExtrfAnalogInfoLenTable);
+                    send = CreatFWriteCmd(ParameterType.BSDEBUGANALOGBASEINFO_TYPE, 0, BSDebugAnalogInfo, device.DebugBSExtrfAnalogInfoLenTable);
                     receive = null;
                     receive = device.FW_WRITE(send);
                     if (receive != null)
@@ -363,11 +363,11 @@ namespace ZALRIVIA.EvriRix
                         // index 300 as 45.
                         if (i <= 255)
                         {
-                            send = CreatFWriteCmd(ParameterType.NSN_DIG_CH, (Byte)i, this.RadioDMRChInfoList[i], device.DigChParaLenTable);
+                            send = CreatFWriteCmd(ParameterType.CHANNELDMR_TYPE, (Byte)i, this.RadioDMRChInfoList[i], device.DigChParaLenTable);
                         }
                         else
                         {
-                            send = CreatFWriteCmd(ParameterType.NSN_DIG_CH_2, (Byte)(i - 255), this.RadioDMRChInfoList[i], device.DigChParaLenTable);
+                            send = CreatFWriteCmd(ParameterType.CHANNELDMR_TYPE_H, (Byte)(i - 255), this.RadioDMRChInfoList[i], device.DigChParaLenTable);
                         }
                         receive = null;
                         // A null reply aborts the whole write; channels already sent stay on the
@@ -393,11 +393,11 @@ namespace ZALRIVIA.EvriRix
                     {
                         if (i <= 255)
                         {
-                            send = CreatFWriteCmd(ParameterType.TY_DIG_CH, (Byte)i, this.RadioDPMRChInfoList[i], device.DigChParaLenTable);
+                            send = CreatFWriteCmd(ParameterType.CHANNELDPMR_TYPE, (Byte)i, this.RadioDPMRChInfoList[i], device.DigChParaLenTable);
                         }
                         else
                         {
-                            send = CreatFWriteCmd(ParameterType.TY_DIG_CH_2, (Byte)(i - 255), this.RadioDPMRChInfoList[i], device.DigChParaLenTable);
+                            send = CreatFWriteCmd(ParameterType.CHANNELDPMR_TYPE_H, (Byte)(i - 255), this.RadioDPMRChInfoList[i], device.DigChParaLenTable);
                         }
                         receive = null;
                         receive = device.FW_WRITE(send);
@@ -423,11 +423,11 @@ namespace ZALRIVIA.EvriRix
                     {
                         if (i <= 255)
                         {
-                            send = CreatFWriteCmd(ParameterType.RADIO_NXDN_CH, (Byte)i, this.RadioNXDNChInfoList[i], device.DigChParaLenTable);
+                            send = CreatFWriteCmd(ParameterType.CHANNELNXDN_TYPE, (Byte)i, this.RadioNXDNChInfoList[i], device.DigChParaLenTable);
                         }
                         else
                         {
-                            send = CreatFWriteCmd(ParameterType.RADIO_NXDN_CH_2, (Byte)(i - 255), this.RadioNXDNChInfoList[i], device.DigChParaLenTable);
+                            send = CreatFWriteCmd(ParameterType.CHANNELNXDN_TYPE_H, (Byte)(i - 255), this.RadioNXDNChInfoList[i], device.DigChParaLenTable);
                         }
                         receive = null;
                         receive = device.FW_WRITE(send);
@@ -451,11 +451,11 @@ namespace ZALRIVIA.EvriRix
                     {
                         if (i <= 255)
                         {
-                            send = CreatFWriteCmd(ParameterType.ANA_CH, (Byte)i, this.RadioAnalogChInfoList[i], device.AnalogChParaLenTable);
+                            send = CreatFWriteCmd(ParameterType.CHANNELANALOG_TYPE, (Byte)i, this.RadioAnalogChInfoList[i], device.AnalogChParaLenTable);
                         }
                         else
                         {
-                            send = CreatFWriteCmd(ParameterType.ANA_CH_2, (Byte)(i - 255), this.RadioAnalogChInfoList[i], device.AnalogChParaLenTable);
+                            send = CreatFWriteCmd(ParameterType.CHANNELANALOG_TYPE_H, (Byte)(i - 255), this.RadioAnalogChInfoList[i], device.AnalogChParaLenTable);
                         }
                         receive = null;
                         receive = device.FW_WRITE(send);
@@ -479,11 +479,11 @@ namespace ZALRIVIA.EvriRix
                     {
                         if (i <= 255)
                         {
-                            send = CreatFWriteCmd(ParameterType.COM_CH, (Byte)i, this.RadioMiscChInfoList[i], device.MiscChParaLenTable);
+                            send = CreatFWriteCmd(ParameterType.CHANNELMISC_TYPE, (Byte)i, this.RadioMiscChInfoList[i], device.MiscChParaLenTable);
                         }
                         else
                         {
-                            send = CreatFWriteCmd(ParameterType.COM_CH_2, (Byte)(i - 255), this.RadioMiscChInfoList[i], device.MiscChParaLenTable);
+                            send = CreatFWriteCmd(ParameterType.CHANNELMISC_TYPE_H, (Byte)(i - 255), this.RadioMiscChInfoList[i], device.MiscChParaLenTable);
                         }
                         receive = null;
                         receive = device.FW_WRITE(send);
@@ -507,11 +507,11 @@ namespace ZALRIVIA.EvriRix
                     {
                         if (i <= 255)
                         {
-                            send = CreatFWriteCmd(ParameterType.FUSION_CH, (Byte)i, this.RadioDFRChInfoList[i], device.DigChParaLenTable);
+                            send = CreatFWriteCmd(ParameterType.CHANNELDFR_TYPE, (Byte)i, this.RadioDFRChInfoList[i], device.DigChParaLenTable);
                         }
                         else
                         {
-                            send = CreatFWriteCmd(ParameterType.FUSION_CH_2, (Byte)(i - 255), this.RadioDFRChInfoList[i], device.DigChParaLenTable);
+                            send = CreatFWriteCmd(ParameterType.CHANNELDFR_TYPE_H, (Byte)(i - 255), this.RadioDFRChInfoList[i], device.DigChParaLenTable);
                         }
                         receive = null;
                         receive = device.FW_WRITE(send);
@@ -532,7 +532,7 @@ namespace ZALRIVIA.EvriRix
 
                 // Base info is always written in this layout, between the channel lists and the
                 // optional private settings.
-                send = CreatFWriteCmd(ParameterType.COM_BASE_INFO, 0, CommonBaseInfo, device.CommonBaseInfoLenTable);
+                send = CreatFWriteCmd(ParameterType.COMMONBASE_TYPE, 0, CommonBaseInfo, device.CommonBaseInfoLenTable);
                 receive = null;
                 receive = device.FW_WRITE(send);
                 if (receive != null)
@@ -553,7 +553,7 @@ namespace ZALRIVIA.EvriRix
                 // handling above.
                 if ((programe_f1type & (1 << 9)) > 0)
                 {
-                    send = CreatFWriteCmd(ParameterType.EEP_PRIVATE_SETTINGS, 0, EncryptionInfo, device.PrivateSettingsLenTable);
+                    send = CreatFWriteCmd(ParameterType.ENCRYPTION_TYPE, 0, EncryptionInfo, device.PrivateSettingsLenTable);
                     receive = null;
                     receive = device.FW_WRITE(send);
                     if (receive != null)
@@ -574,7 +574,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     // List indexes are cast to a byte, so only indexes 0 to 255 are distinct on
                     // the wire.
-                    send = CreatFWriteCmd(ParameterType.COM_SMSG, (Byte)i, this.CommonSmsgList[i], device.CommonSMSGListLenTable);
+                    send = CreatFWriteCmd(ParameterType.SMSGLIST, (Byte)i, this.CommonSmsgList[i], device.CommonSMSGListLenTable);
                     receive = null;
                     receive = device.FW_WRITE(send);
                     if (receive != null)
@@ -594,7 +594,7 @@ namespace ZALRIVIA.EvriRix
 
                 for (int i = 0; i < this.CommonZoneList.Count; i++)
                 {
-                    send = CreatFWriteCmd(ParameterType.COM_ZONE, (Byte)i, this.CommonZoneList[i], device.CommonZoneLenTable);
+                    send = CreatFWriteCmd(ParameterType.ZONELIST, (Byte)i, this.CommonZoneList[i], device.CommonZoneLenTable);
                     receive = null;
                     receive = device.FW_WRITE(send);
                     if (receive != null)
@@ -618,7 +618,7 @@ namespace ZALRIVIA.EvriRix
                     // The on-screen values are copied into the stored VFO A zone first, so what is
                     // sent matches the form rather than the last saved state.
                     CommonVFOAZoneInfo_ViewToSave(this.CommonVFOAZoneList[0]);
-                    send = CreatFWriteCmd(ParameterType.DEBUG_VFOA_COM, device.zone_max_leng, this.CommonVFOAZoneList[0], device.CommonZoneLenTable);
+                    send = CreatFWriteCmd(ParameterType.ZONE_VFOA, device.zone_max_leng, this.CommonVFOAZoneList[0], device.CommonZoneLenTable);
                     textBox10.Text = "";
                     receive = null;
                     receive = device.FW_WRITE(send);
@@ -648,11 +648,11 @@ namespace ZALRIVIA.EvriRix
                     VFOA_DmrCHinfo_ViewToSave(this.RadioVFOADIGChInfoList[0]);
                     // The three VFO A frames share one parameter type and differ by index: 1
                     // digital, 2 analog, 3 misc.
-                    VFOA_Dig_send = CreatFWriteCmd(ParameterType.DEBUG_VFOA_CH, 1, this.RadioVFOADIGChInfoList[0], device.DigChParaLenTable);
+                    VFOA_Dig_send = CreatFWriteCmd(ParameterType.CHANNEL_VFOA_TYPE, 1, this.RadioVFOADIGChInfoList[0], device.DigChParaLenTable);
                     VFOA_AnaCHinfo_ViewToSave(this.RadioVFOAANAChInfoList[0]);
-                    VFOA_Ana_send = CreatFWriteCmd(ParameterType.DEBUG_VFOA_CH, 2, this.RadioVFOAANAChInfoList[0], device.AnalogChParaLenTable);
+                    VFOA_Ana_send = CreatFWriteCmd(ParameterType.CHANNEL_VFOA_TYPE, 2, this.RadioVFOAANAChInfoList[0], device.AnalogChParaLenTable);
                     VFOAMiscCHinfo_ViewToSave(this.RadioVFOAMICChInfoList[0]);
-                    VFOAMic_send = CreatFWriteCmd(ParameterType.DEBUG_VFOA_CH, 3, this.RadioVFOAMICChInfoList[0], device.MiscChParaLenTable);
+                    VFOAMic_send = CreatFWriteCmd(ParameterType.CHANNEL_VFOA_TYPE, 3, this.RadioVFOAMICChInfoList[0], device.MiscChParaLenTable);
 
                     textBox3.Text = "";
                     for (int i = 0; i < VFOA_Dig_send.Length; i++)
@@ -679,11 +679,11 @@ namespace ZALRIVIA.EvriRix
                     Byte[] VFOB_Ana_send = new Byte[0];
                     Byte[] VFOBMic_send = new Byte[0];
                     VFOB_DmrCHinfo_ViewToSave(this.RadioVFOBDIGChInfoList[0]);
-                    VFOB_Dig_send = CreatFWriteCmd(ParameterType.DEBUG_VFOB_CH, 1, this.RadioVFOBDIGChInfoList[0], device.DigChParaLenTable);
+                    VFOB_Dig_send = CreatFWriteCmd(ParameterType.CHANNEL_VFOB_TYPE, 1, this.RadioVFOBDIGChInfoList[0], device.DigChParaLenTable);
                     VFOB_AnaCHinfo_ViewToSave(this.RadioVFOBANAChInfoList[0]);
-                    VFOB_Ana_send = CreatFWriteCmd(ParameterType.DEBUG_VFOB_CH, 2, this.RadioVFOBANAChInfoList[0], device.AnalogChParaLenTable);
+                    VFOB_Ana_send = CreatFWriteCmd(ParameterType.CHANNEL_VFOB_TYPE, 2, this.RadioVFOBANAChInfoList[0], device.AnalogChParaLenTable);
                     VFOBMiscCHinfo_ViewToSave(this.RadioVFOBMICChInfoList[0]);
-                    VFOBMic_send = CreatFWriteCmd(ParameterType.DEBUG_VFOB_CH, 3, this.RadioVFOBMICChInfoList[0], device.MiscChParaLenTable);
+                    VFOBMic_send = CreatFWriteCmd(ParameterType.CHANNEL_VFOB_TYPE, 3, this.RadioVFOBMICChInfoList[0], device.MiscChParaLenTable);
 
                     textBox16.Text = "";
                     for (int i = 0; i < VFOB_Dig_send.Length; i++)
@@ -704,7 +704,7 @@ namespace ZALRIVIA.EvriRix
                 if (checkBox_appoint_initZONE.Checked)
                 {
                     AppointZoneInfo_ViewToSave(this.AppointZoneList[0]);
-                    send = CreatFWriteCmd(ParameterType.COM_APPOINT_ZONE, 0, this.AppointZoneList[0], device.AppointZoneLenTable);
+                    send = CreatFWriteCmd(ParameterType.APPOINT_INIT, 0, this.AppointZoneList[0], device.AppointZoneLenTable);
                     textBox6.Text = "";
                     for (int i = 0; i < send.Length; i++)
                         textBox6.Text += send[i].ToString("X2") + " ";
@@ -799,7 +799,7 @@ namespace ZALRIVIA.EvriRix
                         AppointZoneList[0].Remove(4);
                     }
                     AppointZoneList[0].Add(4, onebuf4);
-                    send = CreatFWriteCmd(ParameterType.COM_APPOINT_ZONE, 0, this.AppointZoneList[0], device.AppointZoneLenTable);
+                    send = CreatFWriteCmd(ParameterType.APPOINT_INIT, 0, this.AppointZoneList[0], device.AppointZoneLenTable);
                     textBox6.Text = "";
                     for (int i = 0; i < send.Length; i++)
                         textBox6.Text += send[i].ToString("X2") + " ";
@@ -824,7 +824,7 @@ namespace ZALRIVIA.EvriRix
                 // The alarm settings are copied from the form before being packed and sent; a
                 // failed reply stops the write.
                 DIG_ALARM_ViewToSave(this.DigAlarmList[0]);
-                send = CreatFWriteCmd(ParameterType.COM_DIG_ALARM, 0, this.DigAlarmList[0], device.DigAlarmLenTable);
+                send = CreatFWriteCmd(ParameterType.DIG_ALARM, 0, this.DigAlarmList[0], device.DigAlarmLenTable);
                 receive = null;
                 receive = device.FW_WRITE(send);
                 if (receive != null)
@@ -856,7 +856,7 @@ namespace ZALRIVIA.EvriRix
                 Menu_Dis_3_ViewToSave(this.Menu_Dis_3[0]);
                 Menu_Dis_4_ViewToSave(this.Menu_Dis_4[0]);
 
-                send = CreatFWriteCmd(ParameterType.COM_DIG_MENU_DISPLAY, 0, Menu_Dis_0[0], device.Menu_DisLenTable0);
+                send = CreatFWriteCmd(ParameterType.Menu_Dis, 0, Menu_Dis_0[0], device.Menu_DisLenTable0);
                 // Menu page replies are not checked, so a failed page does not stop the write and
                 // does not advance the progress bar.
                 device.FW_WRITE(send);
@@ -867,7 +867,7 @@ namespace ZALRIVIA.EvriRix
                         textBox9.Text += send[i].ToString("X2") + " ";
                 }
 
-                send = CreatFWriteCmd(ParameterType.COM_DIG_MENU_DISPLAY, 1, Menu_Dis_1[0], device.Menu_DisLenTable1);
+                send = CreatFWriteCmd(ParameterType.Menu_Dis, 1, Menu_Dis_1[0], device.Menu_DisLenTable1);
                 device.FW_WRITE(send);
                 // "____" separates the menu page frames in the hex display.
                 textBox9.Text += "____";
@@ -876,7 +876,7 @@ namespace ZALRIVIA.EvriRix
                     for (int i = 0; i < send.Length; i++)
                         textBox9.Text += send[i].ToString("X2") + " ";
                 }
-                send = CreatFWriteCmd(ParameterType.COM_DIG_MENU_DISPLAY, 2, Menu_Dis_2[0], device.Menu_DisLenTable2);
+                send = CreatFWriteCmd(ParameterType.Menu_Dis, 2, Menu_Dis_2[0], device.Menu_DisLenTable2);
                 device.FW_WRITE(send);
                 textBox9.Text += "____";
                 if (send != null)
@@ -884,7 +884,7 @@ namespace ZALRIVIA.EvriRix
                     for (int i = 0; i < send.Length; i++)
                         textBox9.Text += send[i].ToString("X2") + " ";
                 }
-                send = CreatFWriteCmd(ParameterType.COM_DIG_MENU_DISPLAY, 3, Menu_Dis_3[0], device.Menu_DisLenTable3);
+                send = CreatFWriteCmd(ParameterType.Menu_Dis, 3, Menu_Dis_3[0], device.Menu_DisLenTable3);
                 device.FW_WRITE(send);
                 textBox9.Text += "____";
                 if (send != null)
@@ -892,7 +892,7 @@ namespace ZALRIVIA.EvriRix
                     for (int i = 0; i < send.Length; i++)
                         textBox9.Text += send[i].ToString("X2") + " ";
                 }
-                send = CreatFWriteCmd(ParameterType.COM_DIG_MENU_DISPLAY, 4, Menu_Dis_4[0], device.Menu_DisLenTable4);
+                send = CreatFWriteCmd(ParameterType.Menu_Dis, 4, Menu_Dis_4[0], device.Menu_DisLenTable4);
                 device.FW_WRITE(send);
                 textBox9.Text += "____";
                 if (send != null)
@@ -903,7 +903,7 @@ namespace ZALRIVIA.EvriRix
                 
                 for (int i = 0; i < this.CommonScanList.Count; i++)
                 {
-                    send = CreatFWriteCmd(ParameterType.COM_SCAN, (Byte)i, this.CommonScanList[i], device.CommonScanListLenTable);
+                    send = CreatFWriteCmd(ParameterType.SCANLIST, (Byte)i, this.CommonScanList[i], device.CommonScanListLenTable);
                     receive = null;
                     receive = device.FW_WRITE(send);
                     if (receive != null)
@@ -925,7 +925,7 @@ namespace ZALRIVIA.EvriRix
                 // bit 1 like the dPMR channels.
                 if ((programe_f1type & (1 << 1)) != 0)
                 {
-                    send = CreatFWriteCmd(ParameterType.TY_BS_INFO, 0, CommonDPMRBaseInfo, device.CommonDPMRBaseInfoLenTable);
+                    send = CreatFWriteCmd(ParameterType.COMMONDPMRBASE_TYPE, 0, CommonDPMRBaseInfo, device.CommonDPMRBaseInfoLenTable);
                     receive = null;
                     receive = device.FW_WRITE(send);
                     if (receive != null)
@@ -947,7 +947,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     for (int i = 0; i < this.CommonDPMRCallIdList.Count; i++)
                     {
-                        send = CreatFWriteCmd(ParameterType.TY_CALLID, (Byte)i, this.CommonDPMRCallIdList[i], device.CommonCallIdListLenTable);
+                        send = CreatFWriteCmd(ParameterType.DPMR_CALLIDLIST, (Byte)i, this.CommonDPMRCallIdList[i], device.CommonCallIdListLenTable);
                         receive = null;
                         receive = device.FW_WRITE(send);
                         if (receive != null)
@@ -969,7 +969,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     for (int i = 0; i < this.CommonDPMRRxGroupList.Count; i++)
                     {
-                        send = CreatFWriteCmd(ParameterType.TY_RXGRP, (Byte)i, this.CommonDPMRRxGroupList[i], device.CommonRxGroupListLenTable);
+                        send = CreatFWriteCmd(ParameterType.DPMR_GROUPLIST, (Byte)i, this.CommonDPMRRxGroupList[i], device.CommonRxGroupListLenTable);
                         receive = null;
                         receive = device.FW_WRITE(send);
                         if (receive != null)
@@ -989,7 +989,7 @@ namespace ZALRIVIA.EvriRix
 
                 if ((programe_f1type & DBT_DEVICEARRIVAL) != 0)
                 {
-                    send = CreatFWriteCmd(ParameterType.NXDN_BS_INFO, 0, CommonNXDNBaseInfo, device.CommonNXDNBaseInfoLenTable);
+                    send = CreatFWriteCmd(ParameterType.COMMONNXDNBASE_TYPE, 0, CommonNXDNBaseInfo, device.CommonNXDNBaseInfoLenTable);
                     receive = null;
                     receive = device.FW_WRITE(send);
                     if (receive != null)
@@ -1010,7 +1010,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     for (int i = 0; i < this.CommonNXDNCallIdList.Count; i++)
                     {
-                        send = CreatFWriteCmd(ParameterType.NXDN_CALL_ID, (Byte)i, this.CommonNXDNCallIdList[i], device.CommonCallIdListLenTable);
+                        send = CreatFWriteCmd(ParameterType.NXDN_CALLIDLIST, (Byte)i, this.CommonNXDNCallIdList[i], device.CommonCallIdListLenTable);
                         receive = null;
                         receive = device.FW_WRITE(send);
                         if (receive != null)
@@ -1032,7 +1032,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     for (int i = 0; i < this.CommonNXDNRxGroupList.Count; i++)
                     {
-                        send = CreatFWriteCmd(ParameterType.NXDN_RX_GROUP, (Byte)i, this.CommonNXDNRxGroupList[i], device.CommonRxGroupListLenTable);
+                        send = CreatFWriteCmd(ParameterType.NXDN_GROUPLIST, (Byte)i, this.CommonNXDNRxGroupList[i], device.CommonRxGroupListLenTable);
                         receive = null;
                         receive = device.FW_WRITE(send);
                         if (receive != null)
@@ -1052,7 +1052,7 @@ namespace ZALRIVIA.EvriRix
 
                 if ((programe_f1type & (1 << 2)) != 0)
                 {
-                    send = CreatFWriteCmd(ParameterType.HYT_BS_INFO, 0, CommonDMRBaseInfo, device.CommonDMRBaseInfoLenTable);
+                    send = CreatFWriteCmd(ParameterType.COMMONDMRBASE_TYPE, 0, CommonDMRBaseInfo, device.CommonDMRBaseInfoLenTable);
                     receive = null;
                     receive = device.FW_WRITE(send);
                     if (receive != null)
@@ -1073,7 +1073,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     for (int i = 0; i < this.CommonDMRRxGroupList.Count; i++)
                     {
-                        send = CreatFWriteCmd(ParameterType.HYT_RXGRP, (Byte)i, this.CommonDMRRxGroupList[i], device.CommonRxGroupListLenTable);
+                        send = CreatFWriteCmd(ParameterType.DMR_GROUPLIST, (Byte)i, this.CommonDMRRxGroupList[i], device.CommonRxGroupListLenTable);
                         receive = null;
                         receive = device.FW_WRITE(send);
                         if (receive != null)
@@ -1096,7 +1096,7 @@ namespace ZALRIVIA.EvriRix
                     for (int i = 0; i < this.CommonDMRCallIdList.Count; i++)
                     {
 
-                        send = CreatFWriteCmd(ParameterType.HYT_CALLID, (Byte)i, this.CommonDMRCallIdList[i], device.CommonCallIdListLenTable);
+                        send = CreatFWriteCmd(ParameterType.DMR_CALLIDLIST, (Byte)i, this.CommonDMRCallIdList[i], device.CommonCallIdListLenTable);
 
                         receive = null;
                         receive = device.FW_WRITE(send);
@@ -1120,7 +1120,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     for (int i = 0; i < this.DigEncryptionKeyList.Count; i++)
                     {
-                        send = CreatFWriteCmd(ParameterType.EEP_DIGKEY, (Byte)i, this.DigEncryptionKeyList[i], device.DigEncryptionKeyListLenTable);
+                        send = CreatFWriteCmd(ParameterType.DIG_ENCRYPTION_KEYLIST, (Byte)i, this.DigEncryptionKeyList[i], device.DigEncryptionKeyListLenTable);
                         receive = null;
                         receive = device.FW_WRITE(send);
                         if (receive != null)
@@ -1144,7 +1144,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     if ((programe_f1type & (1 << 5)) != 0)
                     {
-                        send = CreatFWriteCmd(ParameterType.EEP_DBG_DPMR_COM_INFO, 0, DebugDPMRInfo, device.DebugDPMRInfoLenTable);
+                        send = CreatFWriteCmd(ParameterType.DEBUGDPMRINFO_TYPE, 0, DebugDPMRInfo, device.DebugDPMRInfoLenTable);
                         receive = null;
                         receive = device.FW_WRITE(send);
                         if (receive != null)
@@ -1164,7 +1164,7 @@ namespace ZALRIVIA.EvriRix
 
                 if ((programe_f1type & (1 << 11)) != 0)
                 {
-                    send = CreatFWriteCmd(ParameterType.FUSION_BS_INFO, 0, CommonDFRBaseInfo, device.CommonDFRBaseInfoLenTable);
+                    send = CreatFWriteCmd(ParameterType.COMMONDFRBASE_TYPE, 0, CommonDFRBaseInfo, device.CommonDFRBaseInfoLenTable);
                     receive = null;
                     receive = device.FW_WRITE(send);
                     if (receive != null)
@@ -1185,7 +1185,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     for (int i = 0; i < this.CommonDFRRxGroupList.Count; i++)
                     {
-                        send = CreatFWriteCmd(ParameterType.FUSION_RX_GROUP, (Byte)i, this.CommonDFRRxGroupList[i], device.CommonRxGroupListLenTable);
+                        send = CreatFWriteCmd(ParameterType.DFR_GROUPLIST, (Byte)i, this.CommonDFRRxGroupList[i], device.CommonRxGroupListLenTable);
                         receive = null;
                         receive = device.FW_WRITE(send);
                         if (receive != null)
@@ -1207,7 +1207,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     for (int i = 0; i < this.CommonDFRCallIdList.Count; i++)
                     {
-                        send = CreatFWriteCmd(ParameterType.FUSION_CALL_ID, (Byte)i, this.CommonDFRCallIdList[i], device.CommonCallIdListLenTable);
+                        send = CreatFWriteCmd(ParameterType.DFR_CALLIDLIST, (Byte)i, this.CommonDFRCallIdList[i], device.CommonCallIdListLenTable);
                         receive = null;
                         receive = device.FW_WRITE(send);
                         if (receive != null)
@@ -1233,7 +1233,7 @@ namespace ZALRIVIA.EvriRix
                     // feature bits, provided bit 5 is set.
                     if ((((programe_f1type & DBT_DEVICEARRIVAL) != 0)||(versionType==VersionType.THREE_MODE)) && (programe_f1type & (1 << 5)) != 0)
                     {
-                        send = CreatFWriteCmd(ParameterType.EEP_DBG_NSN_INFO, 0, DebugNXDNInfo, device.DebugNXDNInfoLenTable);
+                        send = CreatFWriteCmd(ParameterType.DEBUGNXDNINFO_TYPE, 0, DebugNXDNInfo, device.DebugNXDNInfoLenTable);
                         receive = null;
                         receive = device.FW_WRITE(send);
                         if (receive != null)
@@ -1253,7 +1253,7 @@ namespace ZALRIVIA.EvriRix
 
                     if (((programe_f1type & (1 << 2)) != 0 || versionType == VersionType.THREE_MODE) && (programe_f1type & (1 << 5)) != 0)
                     {
-                        send = CreatFWriteCmd(ParameterType.EEP_DBG_DMR_COM_INFO_NEW, 0, DebugDMRInfo, device.DebugDMRInfoLenTable);
+                        send = CreatFWriteCmd(ParameterType.DEBUGDMRINFO_TYPE, 0, DebugDMRInfo, device.DebugDMRInfoLenTable);
                         receive = null;
                         receive = device.FW_WRITE(send);
                         if (receive != null)
@@ -1277,11 +1277,11 @@ namespace ZALRIVIA.EvriRix
                         // parameter type stays the same.
                         if ((programe_f1type & (1 << 7)) == 0)
                         {
-                            send = CreatFWriteCmd(ParameterType.EEP_DBG_ANA_COM_INFO, 0, DebugAnalogInfo, device.DebugAnalogInfoLenTable);
+                            send = CreatFWriteCmd(ParameterType.DEBUGANALOGBASEINFO_TYPE, 0, DebugAnalogInfo, device.DebugAnalogInfoLenTable);
                         }
                         else
                         {
-                            send = CreatFWriteCmd(ParameterType.EEP_DBG_ANA_COM_INFO, 0, DebugAnalogInfo, device.DebugExtrfAnalogInfoLenTable);
+                            send = CreatFWriteCmd(ParameterType.DEBUGANALOGBASEINFO_TYPE, 0, DebugAnalogInfo, device.DebugExtrfAnalogInfoLenTable);
                         }
                         receive = null;
                         receive = device.FW_WRITE(send);
@@ -1302,7 +1302,7 @@ namespace ZALRIVIA.EvriRix
 
                 if ((programe_f1type & (1 << 11)) != 0 && (programe_f1type & (1 << 5)) != 0)
                 {
-                    send = CreatFWriteCmd(ParameterType.EEP_DBG_DFR_COM_INFO, 0, DebugDFRInfo, device.DebugDFRInfoLenTable);
+                    send = CreatFWriteCmd(ParameterType.DEBUGDFRINFO_TYPE, 0, DebugDFRInfo, device.DebugDFRInfoLenTable);
                     receive = null;
                     receive = device.FW_WRITE(send);
                     if (receive != null)
@@ -1322,7 +1322,7 @@ namespace ZALRIVIA.EvriRix
                 // Module setup info goes out only with bit 6.
                 if ((programe_f1type & (1 << 6)) != 0)
                 {
-                    send = CreatFWriteCmd(ParameterType.COM_BSExT_SETUP_INFO, 0, ModuleSetupInfo, device.ModuleSetupInfoLenTable);
+                    send = CreatFWriteCmd(ParameterType.MODULESETUP_TYPE, 0, ModuleSetupInfo, device.ModuleSetupInfoLenTable);
                     receive = null;
                     receive = device.FW_WRITE(send);
                     if (receive != null)
@@ -1357,7 +1357,7 @@ namespace ZALRIVIA.EvriRix
                         PC_Now_datetime[0].Remove(0);
                     }
                     PC_Now_datetime[0].Add(0, timedata);
-                    send = CreatFWriteCmd(ParameterType.EEP_PCT_TIME, 0, this.PC_Now_datetime[0], device.PCDATETIMETable);
+                    send = CreatFWriteCmd(ParameterType.PC_NOW_datetime, 0, this.PC_Now_datetime[0], device.PCDATETIMETable);
                     receive = null;
                     receive = device.FW_WRITE(send);
                     if (receive != null)
@@ -1413,7 +1413,7 @@ namespace ZALRIVIA.EvriRix
                     // The own ID steps up by one only after a successful write, e.g. 1000 becomes
                     // 1001, so the next radio gets the next ID; int.Parse throws if the box does
                     // not hold a plain integer.
-                    if (FormPreload.preload_protocol == PreloadProtocol.PRO_DMR && this.checkBox_dmr_id_increase.Checked)
+                    if (FormPreload.preload_protocol == PreloadProtocol.PRO_DMR_AND_ANA && this.checkBox_dmr_id_increase.Checked)
                     {
                         this.textBox_dmrbaseinfo_ownid.Text = IDcheck((int.Parse(this.textBox_dmrbaseinfo_ownid.Text) + 1).ToString(),1);
                     }

@@ -316,7 +316,7 @@ namespace ZALRIVIA.EvriRix
             // language. The checks, including the Russian item's, are then reset so that only one
             // language is shown as selected.
             Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo("zh-CN");
-            lang = LanguageEnum.ZH_S;
+            lang = LanguageEnum.CHS;
             help_dir = "/help doc";
             ApplyResource();
             简体中文ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -329,7 +329,7 @@ namespace ZALRIVIA.EvriRix
         private void 繁体中文ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo("zh-TW");
-            lang = LanguageEnum.ZH_T;
+            lang = LanguageEnum.TW;
             help_dir = "/help doc";
             ApplyResource();
             简体中文ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Unchecked;

@@ -226,9 +226,9 @@ namespace ZALRIVIA.EvriRix
                     treeView.SelectedNode.Parent.Nodes.Insert(index, chnode);
                     Miscchinfo_InitSet(RadioMiscChInfoList[index], chindex);
                     //调整区域信息中的通道编号
-                    CommonZoneInfochindexAdjust((int)ProtocolEnum.MIXED, index, treeView.SelectedNode.Parent.Nodes.Count - 1, true);
+                    CommonZoneInfochindexAdjust((int)ProtocolEnum.MISC, index, treeView.SelectedNode.Parent.Nodes.Count - 1, true);
                     //调整扫描列表信息中的通道编号
-                    CommonScanListInfochindexAdjust((int)ProtocolEnum.MIXED, index, treeView.SelectedNode.Parent.Nodes.Count - 1, true);
+                    CommonScanListInfochindexAdjust((int)ProtocolEnum.MISC, index, treeView.SelectedNode.Parent.Nodes.Count - 1, true);
                 }
             }
             else if (treeView.SelectedNode.Name.IndexOf("DFR数字信道节点") != -1)

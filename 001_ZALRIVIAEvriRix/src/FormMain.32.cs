@@ -35,7 +35,7 @@ namespace ZALRIVIA.EvriRix
                     byte[] ar = new byte[3];
                     byte[] br = new byte[3];
 
-                    ret = CommonZoneList[CurrentSelcetNode.Index].TryGetValue((byte)CommonZone.信道内容地址, out tmp);
+                    ret = CommonZoneList[CurrentSelcetNode.Index].TryGetValue((byte)CommonZone_Enum.ZONE_CH_info, out tmp);
                     
                     if (ret)
                     {
@@ -61,11 +61,11 @@ namespace ZALRIVIA.EvriRix
                         tmp[((idx + 1) * 3) + 0] = ar[0];
                         tmp[((idx + 1) * 3) + 1] = ar[1];
                         tmp[((idx + 1) * 3) + 2] = ar[2];
-                        if (CommonZoneList[CurrentSelcetNode.Index].ContainsKey((byte)CommonZone.信道内容地址))
+                        if (CommonZoneList[CurrentSelcetNode.Index].ContainsKey((byte)CommonZone_Enum.ZONE_CH_info))
                         {
-                            CommonZoneList[CurrentSelcetNode.Index].Remove((byte)CommonZone.信道内容地址);
+                            CommonZoneList[CurrentSelcetNode.Index].Remove((byte)CommonZone_Enum.ZONE_CH_info);
                         }
-                        CommonZoneList[CurrentSelcetNode.Index].Add((byte)CommonZone.信道内容地址, tmp);
+                        CommonZoneList[CurrentSelcetNode.Index].Add((byte)CommonZone_Enum.ZONE_CH_info, tmp);
                         // Column 0 holds a 1-based position number, so both swapped rows are
                         // renumbered.
                         this.dataGridView_zone_en_ch.Rows[idx + 1].Cells[0].Value = (idx + 2).ToString();
@@ -663,7 +663,7 @@ namespace ZALRIVIA.EvriRix
             else if((currentprotocol == res.GetString("混合信道节点.Text"))
                 && ((this.programe_f1type & 0x08) > 0))
             {
-                cur_ch_type = ProtocolEnum.DIGITAL_MISC;
+                cur_ch_type = ProtocolEnum.MISC;
             }
             Console.WriteLine("Nodes[{0}], cur_ch_type={1}", ChsNode.Text, cur_ch_type);
             return cur_ch_type;
@@ -704,7 +704,7 @@ namespace ZALRIVIA.EvriRix
                 ProtocalNodeIndex_view = 0;
 
                 
-                ret = CommonScanList[CurrentSelcetNode.Index].TryGetValue((byte)CommonScanSub.扫描资料, out lisab);
+                ret = CommonScanList[CurrentSelcetNode.Index].TryGetValue((byte)CommonScanList_Enum.SCAN_DIG_CHTYPE, out lisab);
                 if (ret)
                 {
                     TreeNode[] ChsNodes = this.treeView.Nodes.Find("信道节点", true);
@@ -726,13 +726,13 @@ namespace ZALRIVIA.EvriRix
                                 // checked against and stored as the digital protocol its stored
                                 // type byte selects. Type bytes 0, 1, 4 and 5 map to DPMR, DMR,
                                 // DFR and NXDN, each only when its model flag is set.
-                                if (ProtocalType_view == ProtocolEnum.DIGITAL_MISC)
+                                if (ProtocalType_view == ProtocolEnum.MISC)
                                 {
                                     byte[] miscch_type_byte = new byte[0];
                                     // This reads the entry at the channel's index in the mixed
                                     // group. The lookup result is not checked, so a missing key
                                     // leaves the array empty and indexing it throws.
-                                    RadioMiscChInfoList[j].TryGetValue((byte)RadioMiscChInfo.数字信道类型, out miscch_type_byte);
+                                    RadioMiscChInfoList[j].TryGetValue((byte)MiscCHParaCH_Enum.DIGCH_TYPE, out miscch_type_byte);
                                     Console.WriteLine("MiscCHinfo_SaveToView, DIGCH_TYPE:{0}", miscch_type_byte[0]);
                                     if (ret == true)
                                     {
@@ -796,16 +796,16 @@ namespace ZALRIVIA.EvriRix
                     // The new count is stored as one byte, so it wraps past 255. It also sets
                     // where the new entry is written below.
                     scan_lisab[0] = (byte)this.dataGridView_scan_en_ch.Rows.Count;
-                    if (CommonScanList[CurrentSelcetNode.Index].ContainsKey((byte)CommonScanSub.扫描信道数量))
+                    if (CommonScanList[CurrentSelcetNode.Index].ContainsKey((byte)CommonScanList_Enum.SCANLIST_CH_LEN))
                     {
-                        CommonScanList[CurrentSelcetNode.Index].Remove((byte)CommonScanSub.扫描信道数量);
+                        CommonScanList[CurrentSelcetNode.Index].Remove((byte)CommonScanList_Enum.SCANLIST_CH_LEN);
                     }
-                    CommonScanList[CurrentSelcetNode.Index].Add((byte)CommonScanSub.扫描信道数量, scan_lisab);
+                    CommonScanList[CurrentSelcetNode.Index].Add((byte)CommonScanList_Enum.SCANLIST_CH_LEN, scan_lisab);
                     // For a mixed channel whose digital type mapped to a known protocol, the
                     // list's first byte takes that protocol. Otherwise it takes the view protocol,
                     // so a list that held only analog channels switches to the first digital
                     // protocol added.
-                    if ((ProtocalType_view == ProtocolEnum.DIGITAL_MISC) && ((int)ProtocalType_storage != 0xFF))
+                    if ((ProtocalType_view == ProtocolEnum.MISC) && ((int)ProtocalType_storage != 0xFF))
                     {
                         lisab[0] = (byte)ProtocalType_storage;
                     }
@@ -814,7 +814,7 @@ namespace ZALRIVIA.EvriRix
                         lisab[0] = (byte)ProtocalType_view;
                     }
                     byte[] Conversion = new byte[0];
-                    ret = CommonScanList[CurrentSelcetNode.Index].TryGetValue((byte)CommonScanSub.扫描信道内容地址, out Conversion);
+                    ret = CommonScanList[CurrentSelcetNode.Index].TryGetValue((byte)CommonScanList_Enum.SCANLIST_CH_info, out Conversion);
                     if (ret)
                     {
                         // Each scan entry is 3 bytes: the view protocol, then the node index
@@ -824,18 +824,18 @@ namespace ZALRIVIA.EvriRix
                         Conversion[(scan_lisab[0]) * 3 - 3] = (byte)ProtocalType_view;
                         Conversion[(scan_lisab[0]) * 3 - 2] = (byte)((ProtocalNodeIndex_view >> 8) & 0xff);
                         Conversion[(scan_lisab[0]) * 3 - 1] = (byte)((ProtocalNodeIndex_view) & 0xff);
-                        if (CommonScanList[CurrentSelcetNode.Index].ContainsKey((byte)CommonScanSub.扫描信道内容地址))
+                        if (CommonScanList[CurrentSelcetNode.Index].ContainsKey((byte)CommonScanList_Enum.SCANLIST_CH_info))
                         {
-                            CommonScanList[CurrentSelcetNode.Index].Remove((byte)CommonScanSub.扫描信道内容地址);
+                            CommonScanList[CurrentSelcetNode.Index].Remove((byte)CommonScanList_Enum.SCANLIST_CH_info);
                         }
-                        CommonScanList[CurrentSelcetNode.Index].Add((byte)CommonScanSub.扫描信道内容地址, Conversion);
+                        CommonScanList[CurrentSelcetNode.Index].Add((byte)CommonScanList_Enum.SCANLIST_CH_info, Conversion);
                         // Remove then Add replaces the dictionary value under the same key,
                         // because Add throws when the key is already present.
-                        if (CommonScanList[CurrentSelcetNode.Index].ContainsKey((byte)CommonScanSub.扫描资料))
+                        if (CommonScanList[CurrentSelcetNode.Index].ContainsKey((byte)CommonScanList_Enum.SCAN_DIG_CHTYPE))
                         {
-                            CommonScanList[CurrentSelcetNode.Index].Remove((byte)CommonScanSub.扫描资料);
+                            CommonScanList[CurrentSelcetNode.Index].Remove((byte)CommonScanList_Enum.SCAN_DIG_CHTYPE);
                         }
-                        CommonScanList[CurrentSelcetNode.Index].Add((byte)CommonScanSub.扫描资料, lisab);
+                        CommonScanList[CurrentSelcetNode.Index].Add((byte)CommonScanList_Enum.SCAN_DIG_CHTYPE, lisab);
 
                     }
 

@@ -23,7 +23,7 @@ namespace ZALRIVIA.EvriRix
             {
                 bool istrue = false;
                 byte[] list = new byte[0];
-                ProtocolEnum ctype = ProtocolEnum.UnknownCh;
+                ProtocolEnum ctype = ProtocolEnum.UNKNOWN;
                 int cnode = 0;
                 // The handler does nothing unless the current scan list has key 6. The array read
                 // here is the one written back further down when the list type changes.
@@ -73,7 +73,7 @@ namespace ZALRIVIA.EvriRix
                     }
                     // The list type is recomputed only when the removed channel was not ALLFMCh.
                     // Removing an ALLFMCh channel cannot turn the remaining set into all-ALLFMCh.
-                    if (ctype != ProtocolEnum.ALLFMCh)
+                    if (ctype != ProtocolEnum.ANALOG)
                     {
                         byte[] length = new byte[0];
                         byte[] type = new byte[0];
@@ -89,7 +89,7 @@ namespace ZALRIVIA.EvriRix
                                     // Each scan entry takes 3 bytes in key 2, and its first byte
                                     // is tested as the channel type. So entry i starts at i*3.
                                     // With length[0] == 4, bytes 0, 3, 6 and 9 are checked.
-                                    if (type[i * 3] != (int)ProtocolEnum.ALLFMCh)
+                                    if (type[i * 3] != (int)ProtocolEnum.ANALOG)
                                     {
                                         istrue = false;
                                         break;
@@ -103,7 +103,7 @@ namespace ZALRIVIA.EvriRix
                                     // This writes into the array read from key 6, so the
                                     // dictionary already holds this change. The Remove and Add
                                     // pair after it stores the same array again under key 6.
-                                    list[0] = (byte)ProtocolEnum.ALLFMCh;
+                                    list[0] = (byte)ProtocolEnum.ANALOG;
                                     if (CommonScanList[CurrentSelcetNode.Index].ContainsKey(6))
                                     {
                                         CommonScanList[CurrentSelcetNode.Index].Remove(6);

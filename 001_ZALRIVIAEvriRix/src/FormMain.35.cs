@@ -284,7 +284,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     byte[] ch_mapping;
 
-                    ch_mapping = device.FW_READ(PARAMETER_TYPE_MODULE, 0);
+                    ch_mapping = device.FW_READ(ParameterType.MODULESETUP_TYPE, 0);
                     // A null block or one of 8 bytes or fewer counts as a failed read. The exact
                     // bound is checked again once the offset is known.
                     if ((ch_mapping != null) && (ch_mapping.Length > 8))

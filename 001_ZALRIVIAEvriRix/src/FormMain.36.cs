@@ -628,7 +628,7 @@ namespace ZALRIVIA.EvriRix
                     #region 数字VFO区域
                     // The zone read asks for device.zone_max_leng bytes. A null reply means
                     // nothing came back and ends with the error box.
-                    rtdata = device.FW_READ(ParameterType.CUR_VFO_ZONEINFO, device.zone_max_leng);
+                    rtdata = device.FW_READ(ParameterType.ZONE_VFOA, device.zone_max_leng);
                     if (rtdata != null)
                     {
 
@@ -648,7 +648,7 @@ namespace ZALRIVIA.EvriRix
                             // readinfo_process only sees the bytes from offset 6 on. Example: a
                             // 40-byte reply gives a 34-byte array.
                             Array.Copy(rtdata, 6, newrtdatarun22222, 0, newrtdatarun22222.Length);
-                            if (!readinfo_process(ParameterType.CUR_VFO_ZONEINFO, CommonVFOAZoneList[0], device.CommonZoneLenTable, newrtdatarun22222))
+                            if (!readinfo_process(ParameterType.ZONE_VFOA, CommonVFOAZoneList[0], device.CommonZoneLenTable, newrtdatarun22222))
                             {
                                 process_bottom();
                                 Console.WriteLine("10");
@@ -696,12 +696,12 @@ namespace ZALRIVIA.EvriRix
 
                     #region 数字VFO信道
                     //读VFOA A区数据
-                    RADIO_VFOA_A_Data = device.FW_READ(ParameterType.CUR_VFO_CHAINFO, 0x1);
+                    RADIO_VFOA_A_Data = device.FW_READ(ParameterType.CHANNEL_VFOA_TYPE, 0x1);
                     //读VFOA B区数据
-                    RADIO_VFOA_B_Data = device.FW_READ(ParameterType.CUR_VFO_CHAINFO, 0x2);
+                    RADIO_VFOA_B_Data = device.FW_READ(ParameterType.CHANNEL_VFOA_TYPE, 0x2);
 
                     //读VFOA C区数据
-                    RADIO_VFOA_C_Data = device.FW_READ(ParameterType.CUR_VFO_CHAINFO, 0x3);
+                    RADIO_VFOA_C_Data = device.FW_READ(ParameterType.CHANNEL_VFOA_TYPE, 0x3);
                     // A null from any of the three reads fails the whole channel step, even if the
                     // other two returned data.
                     if (
@@ -744,7 +744,7 @@ namespace ZALRIVIA.EvriRix
                             Array.Copy(RADIO_VFOA_A_Data, 6, newrtdatarun22222, 0, newrtdatarun22222.Length);
                             Array.Copy(RADIO_VFOA_B_Data, 6, newrtdatarun33333, 0, newrtdatarun33333.Length);
                             Array.Copy(RADIO_VFOA_C_Data, 6, newrtdatarun44444, 0, newrtdatarun44444.Length);
-                            if (!readinfo_process(ParameterType.CUR_VFO_CHAINFO, RadioVFOADIGChInfoList[0], device.DigChParaLenTable, newrtdatarun22222))
+                            if (!readinfo_process(ParameterType.CHANNEL_VFOA_TYPE, RadioVFOADIGChInfoList[0], device.DigChParaLenTable, newrtdatarun22222))
                             {
                                 Console.WriteLine("10");
                                 string title = res.GetString("MESSAGEBOX_STR[12]");
@@ -753,7 +753,7 @@ namespace ZALRIVIA.EvriRix
                                 process_dispose();
                                 return;
                             }
-                            if (!readinfo_process(ParameterType.CUR_VFO_CHAINFO, RadioVFOAANAChInfoList[0], device.AnalogChParaLenTable, newrtdatarun33333))
+                            if (!readinfo_process(ParameterType.CHANNEL_VFOA_TYPE, RadioVFOAANAChInfoList[0], device.AnalogChParaLenTable, newrtdatarun33333))
                             {
                                 Console.WriteLine("10");
                                 string title = res.GetString("MESSAGEBOX_STR[12]");
@@ -762,7 +762,7 @@ namespace ZALRIVIA.EvriRix
                                 process_dispose();
                                 return;
                             }
-                            if (!readinfo_process(ParameterType.CUR_VFO_CHAINFO, RadioVFOAMICChInfoList[0], device.MiscChParaLenTable, newrtdatarun44444))
+                            if (!readinfo_process(ParameterType.CHANNEL_VFOA_TYPE, RadioVFOAMICChInfoList[0], device.MiscChParaLenTable, newrtdatarun44444))
                             {
                                 Console.WriteLine("10");
                                 string title = res.GetString("MESSAGEBOX_STR[12]");

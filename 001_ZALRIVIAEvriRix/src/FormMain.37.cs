@@ -38,17 +38,17 @@ namespace ZALRIVIA.EvriRix
                     
                     // The sub-index after the address tells the three channel blocks apart: 1 is
                     // digital, 2 is analog and 3 is misc. Each block uses its own length table.
-                    dig_ch_info_temp = CreatFWriteCmd(ParameterType.RADIO_CH_INFO_START_ADDRESS, 1, 
+                    dig_ch_info_temp = CreatFWriteCmd(ParameterType.CHANNEL_VFOA_TYPE, 1, 
                         RadioVFOADIGChInfoList[0], device.DigChParaLenTable);
                     
                     VFOA_AnaCHinfo_ViewToSave(RadioVFOAANAChInfoList[0]);
                     
-                    hyt_an_ch_info_temp = CreatFWriteCmd(ParameterType.RADIO_CH_INFO_START_ADDRESS, 2, 
+                    hyt_an_ch_info_temp = CreatFWriteCmd(ParameterType.CHANNEL_VFOA_TYPE, 2, 
                         RadioVFOAANAChInfoList[0], device.AnalogChParaLenTable);
                     
                     VFOAMiscCHinfo_ViewToSave(RadioVFOAMICChInfoList[0]);
                     
-                    misc_ch_info_again = CreatFWriteCmd(ParameterType.RADIO_CH_INFO_START_ADDRESS, 3, 
+                    misc_ch_info_again = CreatFWriteCmd(ParameterType.CHANNEL_VFOA_TYPE, 3, 
                         RadioVFOAMICChInfoList[0], device.MiscChParaLenTable);
                     
                     // The hex dump shows the three frames in the order they are written, separated
@@ -75,7 +75,7 @@ namespace ZALRIVIA.EvriRix
                     // device.zone_max_leng, where the channel blocks pass a small sub-index.
                     byte[] common_zone_system_temp = new byte[0];
                     CommonVFOAZoneInfo_ViewToSave(CommonVFOAZoneList[0]);
-                    common_zone_system_temp = CreatFWriteCmd(ParameterType.RADIO_ZONE_START_ADDRESS, device.zone_max_leng, 
+                    common_zone_system_temp = CreatFWriteCmd(ParameterType.ZONE_VFOA, device.zone_max_leng, 
                         CommonVFOAZoneList[0], device.CommonZoneLenTable);
                     textBox10.Text = "";
                     for (int i = 0; i < common_zone_system_temp.Length; i++)
@@ -178,7 +178,7 @@ namespace ZALRIVIA.EvriRix
                 byte[] appoint = new byte[0];
                 // Appoint (start-up) zone and wait (standby) zone share the RADIO_ZONE_APPOINT
                 // address. Sub-index 0 selects appoint and 1 selects wait.
-                appoint = CreatFWriteCmd(ParameterType.RADIO_ZONE_APPOINT, 0, AppointZoneList[0], device.AppointZoneLenTable);
+                appoint = CreatFWriteCmd(ParameterType.APPOINT_INIT, 0, AppointZoneList[0], device.AppointZoneLenTable);
                 textBox6.Text = "";
                 for (int i = 0; i < appoint.Length; i++)
                     textBox6.Text += appoint[i].ToString("X2") + " ";
@@ -206,7 +206,7 @@ namespace ZALRIVIA.EvriRix
                 byte[] wait = new byte[0];
                 // Sub-index 1 is the standby zone, which is the counterpart of sub-index 0 used by
                 // the appoint write.
-                wait = CreatFWriteCmd(ParameterType.RADIO_ZONE_APPOINT, 1, WaitZoneList[0], device.WaitZoneLenTable);
+                wait = CreatFWriteCmd(ParameterType.APPOINT_INIT, 1, WaitZoneList[0], device.WaitZoneLenTable);
                 /*写守候区号*/
                 device.FW_WRITE(wait);
                 textBox13.Text = "";
@@ -240,7 +240,7 @@ namespace ZALRIVIA.EvriRix
                 if (dataReturn != null)//成功
                 {
                     // Sub-index 0 reads the start-up (appoint) zone block.
-                    temp = device.FW_READ(ParameterType.RADIO_ZONE_APPOINT, 0x00);
+                    temp = device.FW_READ(ParameterType.APPOINT_INIT, 0x00);
                     textBox7.Text = "";
                     if (temp != null)
                     {
@@ -255,7 +255,7 @@ namespace ZALRIVIA.EvriRix
                             Array.Copy(temp, 6, contact_temp_again, 0, contact_temp_again.Length);
                             // Reply layout: the first 6 bytes are a header and are dropped; the
                             // payload starts at index 6. A 10-byte reply gives a 4-byte payload.
-                            if (readinfo_process(ParameterType.RADIO_ZONE_APPOINT ,AppointZoneList[0], device.AppointZoneLenTable, contact_temp_again) == false)
+                            if (readinfo_process(ParameterType.APPOINT_INIT ,AppointZoneList[0], device.AppointZoneLenTable, contact_temp_again) == false)
                             {
                                 Console.WriteLine("10");
                                 string messageStr1 = res.GetString("MESSAGEBOX_STR[12]");
@@ -460,7 +460,7 @@ namespace ZALRIVIA.EvriRix
                 reciveData = device.FWCtl(new byte[] { 0x00, 0x01, 0x00 }); //读取MCU去激活的状态   
                 DIG_ALARM_ViewToSave(DigAlarmList[0]);
                 byte[] digital_alarm = new byte[0];
-                digital_alarm = CreatFWriteCmd(ParameterType.DIGTAL_ALARM, 0, DigAlarmList[0], device.DigAlarmLenTable);
+                digital_alarm = CreatFWriteCmd(ParameterType.DIG_ALARM, 0, DigAlarmList[0], device.DigAlarmLenTable);
                 // The frame is sent before its hex dump is shown. The null check below guards only
                 // the display, not the write.
                 device.FW_WRITE(digital_alarm);  //数字报警写
@@ -490,7 +490,7 @@ namespace ZALRIVIA.EvriRix
                 // The read-mode reply is not checked. A failed entry shows up only as a null or
                 // short read below.
                 dataReturn = device.FWCtl(new byte[] { 0x00, 0x00, 0x00 }); //进入读模式      
-                temp = device.FW_READ(ParameterType.DIGTAL_ALARM, 0x00);
+                temp = device.FW_READ(ParameterType.DIG_ALARM, 0x00);
                 textBox12.Text = "";
                 if (temp != null)
                 {
@@ -500,7 +500,7 @@ namespace ZALRIVIA.EvriRix
                     {
                         byte[] alarm_temp_again = new byte[temp.Length - 6];
                         Array.Copy(temp, 6, alarm_temp_again, 0, alarm_temp_again.Length);
-                        if (readinfo_process(ParameterType.DIGTAL_ALARM, DigAlarmList[0], device.DigAlarmLenTable, alarm_temp_again) == false)
+                        if (readinfo_process(ParameterType.DIG_ALARM, DigAlarmList[0], device.DigAlarmLenTable, alarm_temp_again) == false)
                         {
                             System.Console.WriteLine("10");
                             string messageStr1 = res.GetString("MESSAGEBOX_STR[12]");
@@ -570,7 +570,7 @@ namespace ZALRIVIA.EvriRix
 
                    // The five menu sub-indexes 0 to 4 each go with a matching Menu_DisLenTable.
                    // The dumps are separated by "____".
-                   ui_setup_temp = CreatFWriteCmd(ParameterType.USER_UI_SETUP, 0, Menu_Dis_0[0], device.Menu_DisLenTable0);
+                   ui_setup_temp = CreatFWriteCmd(ParameterType.Menu_Dis, 0, Menu_Dis_0[0], device.Menu_DisLenTable0);
                    device.FW_WRITE(ui_setup_temp);
                    textBox9.Text = "";
 
@@ -580,7 +580,7 @@ namespace ZALRIVIA.EvriRix
                            textBox9.Text += ui_setup_temp[j].ToString("X2") + " ";
                    }
 
-                   ui_setup_temp = CreatFWriteCmd(ParameterType.USER_UI_SETUP, 1, Menu_Dis_1[0], device.Menu_DisLenTable1);
+                   ui_setup_temp = CreatFWriteCmd(ParameterType.Menu_Dis, 1, Menu_Dis_1[0], device.Menu_DisLenTable1);
                    device.FW_WRITE(ui_setup_temp);
                    textBox9.Text += "____";
                    if (ui_setup_temp != null)
@@ -589,7 +589,7 @@ namespace ZALRIVIA.EvriRix
                            textBox9.Text += ui_setup_temp[j].ToString("X2") + " ";
                    }
 
-                   ui_setup_temp = CreatFWriteCmd(ParameterType.USER_UI_SETUP, 2, Menu_Dis_2[0], device.Menu_DisLenTable2);
+                   ui_setup_temp = CreatFWriteCmd(ParameterType.Menu_Dis, 2, Menu_Dis_2[0], device.Menu_DisLenTable2);
                    device.FW_WRITE(ui_setup_temp);
                    textBox9.Text += "____";
                    if (ui_setup_temp != null)
@@ -598,7 +598,7 @@ namespace ZALRIVIA.EvriRix
                            textBox9.Text += ui_setup_temp[j].ToString("X2") + " ";
                    }
 
-                   ui_setup_temp = CreatFWriteCmd(ParameterType.USER_UI_SETUP, 3, Menu_Dis_3[0], device.Menu_DisLenTable3);
+                   ui_setup_temp = CreatFWriteCmd(ParameterType.Menu_Dis, 3, Menu_Dis_3[0], device.Menu_DisLenTable3);
                    device.FW_WRITE(ui_setup_temp);
                    textBox9.Text += "____";
                    if (ui_setup_temp != null)
@@ -607,7 +607,7 @@ namespace ZALRIVIA.EvriRix
                            textBox9.Text += ui_setup_temp[j].ToString("X2") + " ";
                    }
 
-                   ui_setup_temp = CreatFWriteCmd(ParameterType.USER_UI_SETUP, 4, Menu_Dis_4[0], device.Menu_DisLenTable4);
+                   ui_setup_temp = CreatFWriteCmd(ParameterType.Menu_Dis, 4, Menu_Dis_4[0], device.Menu_DisLenTable4);
                    device.FW_WRITE(ui_setup_temp);
                    textBox9.Text += "____";
                    if (ui_setup_temp != null)
@@ -638,7 +638,7 @@ namespace ZALRIVIA.EvriRix
                    {
                        // Sub-index 1 reads the standby zone, matching the sub-index 1 used by the
                        // write.
-                       temp = device.FW_READ(ParameterType.RADIO_ZONE_APPOINT, 0x01);
+                       temp = device.FW_READ(ParameterType.APPOINT_INIT, 0x01);
                        textBox14.Text = "";
                        if (temp != null)
                        {
@@ -648,7 +648,7 @@ namespace ZALRIVIA.EvriRix
                            {
                                byte[] contact_temp_again = new byte[temp.Length - 6];
                                Array.Copy(temp, 6, contact_temp_again, 0, contact_temp_again.Length);
-                               if (readinfo_process(ParameterType.RADIO_ZONE_APPOINT, WaitZoneList[0], device.WaitZoneLenTable, contact_temp_again) == false)
+                               if (readinfo_process(ParameterType.APPOINT_INIT, WaitZoneList[0], device.WaitZoneLenTable, contact_temp_again) == false)
                                {
                                    System.Console.WriteLine("10");
                                    string messageStr1 = res.GetString("MESSAGEBOX_STR[12]");
@@ -708,7 +708,7 @@ namespace ZALRIVIA.EvriRix
                    // returns, so the blocks read before it are parsed but not shown.
                    for (int j = 0; j < 5; j++)
                    {
-                       temp = device.FW_READ(ParameterType.USER_UI_SETUP, Convert.ToByte(j));
+                       temp = device.FW_READ(ParameterType.Menu_Dis, Convert.ToByte(j));
                        if (temp != null)
                        {
                            if(temp.Length > 8)
@@ -717,7 +717,7 @@ namespace ZALRIVIA.EvriRix
                                    Array.Copy(temp, 6, Menu_temp, 0, Menu_temp.Length);
                                    if (j == 0)
                                    {
-                                       if (readinfo_process(ParameterType.USER_UI_SETUP, Menu_Dis_0[0], device.Menu_DisLenTable0, Menu_temp) == false)
+                                       if (readinfo_process(ParameterType.Menu_Dis, Menu_Dis_0[0], device.Menu_DisLenTable0, Menu_temp) == false)
                                        {
                                            // Names the failed block: 第一段 through 第五段 stand for
                                            // blocks 0 to 4. It replaces the hex dump collected so
@@ -735,7 +735,7 @@ namespace ZALRIVIA.EvriRix
                                    }
                                    else if (j == 1)
                                    {
-                                       if (readinfo_process(ParameterType.USER_UI_SETUP, Menu_Dis_1[0], device.Menu_DisLenTable1, Menu_temp) == false)
+                                       if (readinfo_process(ParameterType.Menu_Dis, Menu_Dis_1[0], device.Menu_DisLenTable1, Menu_temp) == false)
                                        {
                                            process_bottom();
                                            System.Console.WriteLine("10");
@@ -750,7 +750,7 @@ namespace ZALRIVIA.EvriRix
                                    }
                                    else if (j == 2)
                                    {
-                                       if (readinfo_process(ParameterType.USER_UI_SETUP, Menu_Dis_2[0], device.Menu_DisLenTable2, Menu_temp) == false)
+                                       if (readinfo_process(ParameterType.Menu_Dis, Menu_Dis_2[0], device.Menu_DisLenTable2, Menu_temp) == false)
                                        {
                                            process_bottom();
                                            System.Console.WriteLine("10");
@@ -765,7 +765,7 @@ namespace ZALRIVIA.EvriRix
                                    }
                                    else if (j == 3)
                                    {
-                                       if (readinfo_process(ParameterType.USER_UI_SETUP, Menu_Dis_3[0], device.Menu_DisLenTable3, Menu_temp) == false)
+                                       if (readinfo_process(ParameterType.Menu_Dis, Menu_Dis_3[0], device.Menu_DisLenTable3, Menu_temp) == false)
                                        {
                                            process_bottom();
                                            System.Console.WriteLine("10");
@@ -780,7 +780,7 @@ namespace ZALRIVIA.EvriRix
                                    }
                                    else if (j == 4)
                                    {
-                                       if (readinfo_process(ParameterType.USER_UI_SETUP, Menu_Dis_4[0], device.Menu_DisLenTable4, Menu_temp) == false)
+                                       if (readinfo_process(ParameterType.Menu_Dis, Menu_Dis_4[0], device.Menu_DisLenTable4, Menu_temp) == false)
                                        {
                                            process_bottom();
                                            System.Console.WriteLine("10");

@@ -188,7 +188,7 @@ namespace ZALRIVIA.EvriRix
                         // The blocks are sent in the order NXDN, DMR, analog. The first failed
                         // send closes the progress window, shows an error and stops, so later
                         // blocks are not written.
-                        write_data = CreatFWriteCmd(ParameterType.ME_DEBUG_DIGITAL_NXDN, 0, DebugNXDNInfo, device.DebugNXDNInfoLenTable);
+                        write_data = CreatFWriteCmd(ParameterType.DEBUGNXDNINFO_TYPE, 0, DebugNXDNInfo, device.DebugNXDNInfoLenTable);
                         write_cmd = device.FW_WRITE(write_data);
                         if (write_cmd != null)
                         {
@@ -208,7 +208,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     if ((programe_f1type & 0x20) != 0)
                     {
-                        write_data = CreatFWriteCmd(ParameterType.ME_DEBUG_DIGITAL_DMR, 0, DebugDMRInfo, device.DebugDMRInfoLenTable);
+                        write_data = CreatFWriteCmd(ParameterType.DEBUGDMRINFO_TYPE, 0, DebugDMRInfo, device.DebugDMRInfoLenTable);
                         write_cmd = device.FW_WRITE(write_data);
                         if (write_cmd != null)
                         {
@@ -233,11 +233,11 @@ namespace ZALRIVIA.EvriRix
                         // for the same bit.
                         if ((programe_f1type & 0x80) == 0)
                         {
-                            write_data = CreatFWriteCmd(ParameterType.ME_DEBUG_ANALOG, 0, DebugAnalogInfo, device.DebugAnalogInfoLenTable);
+                            write_data = CreatFWriteCmd(ParameterType.DEBUGANALOGBASEINFO_TYPE, 0, DebugAnalogInfo, device.DebugAnalogInfoLenTable);
                         }
                         else
                         {
-                            write_data = CreatFWriteCmd(ParameterType.ME_DEBUG_ANALOG, 0, DebugAnalogInfo, device.DebugExtrfAnalogInfoLenTable);
+                            write_data = CreatFWriteCmd(ParameterType.DEBUGANALOGBASEINFO_TYPE, 0, DebugAnalogInfo, device.DebugExtrfAnalogInfoLenTable);
                         }
                         write_cmd = device.FW_WRITE(write_data);
                         if (write_cmd != null)
@@ -303,7 +303,7 @@ namespace ZALRIVIA.EvriRix
             {
                 if ((programe_f1type & 0x20) != 0)
                 {
-                    read_data = device.FW_READ(ParameterType.ME_DEBUG_DIGITAL_NXDN, 0);
+                    read_data = device.FW_READ(ParameterType.DEBUGNXDNINFO_TYPE, 0);
                     // A reply must be longer than 8 bytes. The first 6 bytes are skipped, leaving
                     // at least 3 bytes of data for readinfo_process.
                     if (read_data != null && read_data.Length > 8)
@@ -312,7 +312,7 @@ namespace ZALRIVIA.EvriRix
                         // a 14-byte info_dat.
                         byte[] info_dat = new byte[read_data.Length - 6];
                         Array.Copy(read_data, 6, info_dat, 0, info_dat.Length);
-                        if (!readinfo_process(ParameterType.ME_DEBUG_DIGITAL_NXDN, DebugNXDNInfo, device.DebugNXDNInfoLenTable, info_dat))
+                        if (!readinfo_process(ParameterType.DEBUGNXDNINFO_TYPE, DebugNXDNInfo, device.DebugNXDNInfoLenTable, info_dat))
                         {
                             process_bottom();
                             Console.WriteLine("51");
@@ -340,12 +340,12 @@ namespace ZALRIVIA.EvriRix
             {
                 if ((programe_f1type & 0x20) != 0)
                 {
-                    read_data = device.FW_READ(ParameterType.ME_DEBUG_DIGITAL_DMR, 0);
+                    read_data = device.FW_READ(ParameterType.DEBUGDMRINFO_TYPE, 0);
                     if (read_data != null && read_data.Length > 8)
                     {
                         byte[] info_dat = new byte[read_data.Length - 6];
                         Array.Copy(read_data, 6, info_dat, 0, info_dat.Length);
-                        if (!readinfo_process(ParameterType.ME_DEBUG_DIGITAL_DMR, DebugDMRInfo, device.DebugDMRInfoLenTable, info_dat))
+                        if (!readinfo_process(ParameterType.DEBUGDMRINFO_TYPE, DebugDMRInfo, device.DebugDMRInfoLenTable, info_dat))
                         {
                             process_bottom();
                             Console.WriteLine("53");
@@ -373,7 +373,7 @@ namespace ZALRIVIA.EvriRix
             {
                 if ((programe_f1type & 0x20) != 0)
                 {
-                    read_data = device.FW_READ(ParameterType.ME_DEBUG_ANALOG, 0);
+                    read_data = device.FW_READ(ParameterType.DEBUGANALOGBASEINFO_TYPE, 0);
                     if (read_data != null && read_data.Length > 8)
                     {
                         // The length table is chosen by bit 0x80, matching the choice made when
@@ -382,7 +382,7 @@ namespace ZALRIVIA.EvriRix
                         {
                             byte[] info_dat = new byte[read_data.Length - 6];
                             Array.Copy(read_data, 6, info_dat, 0, info_dat.Length);
-                            if (!readinfo_process(ParameterType.ME_DEBUG_ANALOG, DebugAnalogInfo, device.DebugAnalogInfoLenTable, info_dat))
+                            if (!readinfo_process(ParameterType.DEBUGANALOGBASEINFO_TYPE, DebugAnalogInfo, device.DebugAnalogInfoLenTable, info_dat))
                             {
                                 process_bottom();
                                 Console.WriteLine("57");
@@ -397,7 +397,7 @@ namespace ZALRIVIA.EvriRix
                         {
                             byte[] info_dat = new byte[read_data.Length - 6];
                             Array.Copy(read_data, 6, info_dat, 0, info_dat.Length);
-                            if (!readinfo_process(ParameterType.ME_DEBUG_ANALOG, DebugAnalogInfo, device.DebugExtrfAnalogInfoLenTable, info_dat))
+                            if (!readinfo_process(ParameterType.DEBUGANALOGBASEINFO_TYPE, DebugAnalogInfo, device.DebugExtrfAnalogInfoLenTable, info_dat))
                             {
                                 process_bottom();
                                 Console.WriteLine("58");

@@ -75,7 +75,7 @@ namespace ZALRIVIA.EvriRix
                         ctlkeyStrRemove("紧急呼叫");
                         // This key function is added only when the interface is Simplified
                         // Chinese.
-                        if (lang == LanguageEnum.LANG_CN)
+                        if (lang == LanguageEnum.CHS)
                             ctlkeyStrAdd("报时");
                         break;
                     }
@@ -192,8 +192,8 @@ namespace ZALRIVIA.EvriRix
                 LANGUGE_STR[1] = res.GetString("LANGUGE_STR[1]");
                 comboBox_bsbaseinfo_languge.Items.Add(LANGUGE_STR[0]);
                 comboBox_bsbaseinfo_languge.Items.Add(LANGUGE_STR[1]);
-                // LANG_CN and LANG_CNT both map to the first entry.
-                if ((lang == LanguageEnum.LANG_CN) || (lang == LanguageEnum.LANG_CNT))
+                // CHS and TW both map to the first entry.
+                if ((lang == LanguageEnum.CHS) || (lang == LanguageEnum.TW))
                 {
                     comboBox_bsbaseinfo_languge.SelectedIndex = 0;
                 }
@@ -383,17 +383,17 @@ namespace ZALRIVIA.EvriRix
                     // buf[1..10]. The buffer size comes from the device length table. The encoded
                     // name must fit in that size minus one and must be at most 255 bytes.
                     byte[] strbyte = System.Text.Encoding.Unicode.GetBytes(textBox_baseinfo_radioalias.Text);
-                    byte[] sendbuf = new byte[device.CommonBaseInfoLenTable[(int)COMMONBASEINFO_NAME.RADIO_ALIAS]];
+                    byte[] sendbuf = new byte[device.CommonBaseInfoLenTable[(int)CommonBaseInfo_Enum.RADIO_ALIAS]];
 
                     sendbuf[0] = (byte)strbyte.Length;
                     for (int i = 0; i < strbyte.Length; i++) sendbuf[i + 1] = strbyte[i];
                     // Remove followed by Add replaces the entry. Dictionary.Add would throw on an
                     // existing key.
-                    if (CommonBaseInfo.ContainsKey((byte)COMMONBASEINFO_NAME.RADIO_ALIAS))
+                    if (CommonBaseInfo.ContainsKey((byte)CommonBaseInfo_Enum.RADIO_ALIAS))
                     {
-                        CommonBaseInfo.Remove((byte)COMMONBASEINFO_NAME.RADIO_ALIAS);
+                        CommonBaseInfo.Remove((byte)CommonBaseInfo_Enum.RADIO_ALIAS);
                     }
-                    CommonBaseInfo.Add((byte)COMMONBASEINFO_NAME.RADIO_ALIAS, sendbuf);
+                    CommonBaseInfo.Add((byte)CommonBaseInfo_Enum.RADIO_ALIAS, sendbuf);
                 }
                 // The handheld language box follows the same rule as the base-station one: its
                 // previous index is not restored.
@@ -403,7 +403,7 @@ namespace ZALRIVIA.EvriRix
                 LANGUGE_STR[1] = res.GetString("LANGUGE_STR[1]");
                 comboBox_baseinfo_languge.Items.Add(LANGUGE_STR[0]);
                 comboBox_baseinfo_languge.Items.Add(LANGUGE_STR[1]);
-                if ((lang == LanguageEnum.LANG_CN) || (lang == LanguageEnum.LANG_CNT))
+                if ((lang == LanguageEnum.CHS) || (lang == LanguageEnum.TW))
                 {
                     comboBox_baseinfo_languge.SelectedIndex = 0;
                 }
@@ -695,14 +695,14 @@ namespace ZALRIVIA.EvriRix
                         String strname = objs[0].Nodes[i].Text;
                         textBox_ZONE_ALIAS.Text = objs[0].Nodes[i].Text;
                         byte[] byname = System.Text.Encoding.Unicode.GetBytes(strname);
-                        byte[] buf = new byte[device.CommonZoneLenTable[(int)ZONE_NAME.ZONE_ALIAS]];
+                        byte[] buf = new byte[device.CommonZoneLenTable[(int)CommonZone_Enum.ZONE_ALIAS]];
                         buf[0] = (byte)byname.Length;
                         for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
-                        if (CommonZoneList[i].ContainsKey((byte)ZONE_NAME.ZONE_ALIAS))
+                        if (CommonZoneList[i].ContainsKey((byte)CommonZone_Enum.ZONE_ALIAS))
                         {
-                            CommonZoneList[i].Remove((byte)ZONE_NAME.ZONE_ALIAS);
+                            CommonZoneList[i].Remove((byte)CommonZone_Enum.ZONE_ALIAS);
                         }
-                        CommonZoneList[i].Add((byte)ZONE_NAME.ZONE_ALIAS, buf);
+                        CommonZoneList[i].Add((byte)CommonZone_Enum.ZONE_ALIAS, buf);
                     }
                 }
 
@@ -741,7 +741,7 @@ namespace ZALRIVIA.EvriRix
 
                 // Each channel-type section runs only when its FUNC_MODE bit is set in
                 // programe_f1type.
-                if ((programe_f1type & FUNC_MODE_DMR) != 0)
+                if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DMR) != 0)
                 {
                     #region 2013-07-03 修正数字信道控件的资源
                     TreeNode[] objsdmr = treeView.Nodes.Find("DMR数字信道节点", true);
@@ -755,7 +755,7 @@ namespace ZALRIVIA.EvriRix
                             // with nameLen 64: length byte at 0 and data from 1, then a second
                             // length byte at 32 and data from 33. Each encoded half must fit in
                             // nameLen/2 − 1 bytes.
-                            int nameLen = (int)device.DigChParaLenTable[(int)DIGCH_PARAINFO_INDEX.SHOWNAME];
+                            int nameLen = (int)device.DigChParaLenTable[(int)DigParaCH_Enum.CH_ALIAS];
 
                             objsdmr[0].Nodes[i].Text = res.GetString("CHTYPE_STR[1]") + (i + 1);
                             textBox_DMRCH_ALIAS.Text = objsdmr[0].Nodes[i].Text;
@@ -768,11 +768,11 @@ namespace ZALRIVIA.EvriRix
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
                             buf[(nameLen / 2)] = (byte)byname1.Length;
                             for (int k = 0; k < byname1.Length; k++) buf[k + (nameLen / 2) + 1] = byname1[k];
-                            if (RadioDMRChInfoList[i].ContainsKey((byte)DIGCH_PARAINFO_INDEX.SHOWNAME))
+                            if (RadioDMRChInfoList[i].ContainsKey((byte)DigParaCH_Enum.CH_ALIAS))
                             {
-                                RadioDMRChInfoList[i].Remove((byte)DIGCH_PARAINFO_INDEX.SHOWNAME);
+                                RadioDMRChInfoList[i].Remove((byte)DigParaCH_Enum.CH_ALIAS);
                             }
-                            RadioDMRChInfoList[i].Add((byte)DIGCH_PARAINFO_INDEX.SHOWNAME, buf);
+                            RadioDMRChInfoList[i].Add((byte)DigParaCH_Enum.CH_ALIAS, buf);
                         }
                     }
                     i1 = comboBox_DMR_VOCSEL.SelectedIndex;
@@ -848,7 +848,7 @@ namespace ZALRIVIA.EvriRix
                     res.ApplyResources(label_duplexvoice, label_duplexvoice.Name);
                     #endregion
                 }
-                if ((programe_f1type & FUNC_MODE_DFR) != 0)
+                if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DFR) != 0)
                 {
                     #region 2013-07-03 修正数字信道控件的资源
 
@@ -867,7 +867,7 @@ namespace ZALRIVIA.EvriRix
                         if (0 == string.Compare(objsDFR[0].Nodes[i].Text, "DFR数字信道" + (i + 1)) || 0 == string.Compare(objsDFR[0].Nodes[i].Text, "DFR Channel" + (i + 1)) || 0 == string.Compare(objsDFR[0].Nodes[i].Text, "DFR數字信道" + (i + 1)))
                         {
                             textBox_DFRCH_ALIAS.Clear();
-                            int nameLen = (int)device.DigChParaLenTable[(int)DIGCH_PARAINFO_INDEX.SHOWNAME];
+                            int nameLen = (int)device.DigChParaLenTable[(int)DigParaCH_Enum.CH_ALIAS];
                             objsDFR[0].Nodes[i].Text = res.GetString("CHTYPE_STR[4]") + (i + 1);
                             textBox_DFRCH_ALIAS.Text = objsDFR[0].Nodes[i].Text;
                             String strname = objsDFR[0].Nodes[i].Text;
@@ -879,11 +879,11 @@ namespace ZALRIVIA.EvriRix
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
                             buf[(nameLen / 2)] = (byte)byname1.Length;
                             for (int k = 0; k < byname1.Length; k++) buf[k + (nameLen / 2) + 1] = byname1[k];
-                            if (RadioDFRChInfoList[i].ContainsKey((byte)DIGCH_PARAINFO_INDEX.SHOWNAME))
+                            if (RadioDFRChInfoList[i].ContainsKey((byte)DigParaCH_Enum.CH_ALIAS))
                             {
-                                RadioDFRChInfoList[i].Remove((byte)DIGCH_PARAINFO_INDEX.SHOWNAME);
+                                RadioDFRChInfoList[i].Remove((byte)DigParaCH_Enum.CH_ALIAS);
                             }
-                            RadioDFRChInfoList[i].Add((byte)DIGCH_PARAINFO_INDEX.SHOWNAME, buf);
+                            RadioDFRChInfoList[i].Add((byte)DigParaCH_Enum.CH_ALIAS, buf);
                         }
                     }
 
@@ -935,7 +935,7 @@ namespace ZALRIVIA.EvriRix
                 res.ApplyResources(groupBox22, groupBox22.Name);
                 #endregion
                 // Analog channel names use the analog length table, but the same two-half layout.
-                if ((programe_f1type & FUNC_MODE_ANALOG) > 0)
+                if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_ANALOG) > 0)
                 {
                     #region 2013-07-03 修正模拟信道节点的资源
                     TreeNode[] objsana = treeView.Nodes.Find("模拟信道节点", true);
@@ -945,7 +945,7 @@ namespace ZALRIVIA.EvriRix
                         {
                             textBox_ANACH_ALIAS.Clear();
 
-                            int nameLen = (int)device.AnalogChParaLenTable[(int)ANAACH_PARAINFO_INDEX.SHOWNAME];
+                            int nameLen = (int)device.AnalogChParaLenTable[(int)AalogParaCH_Enum.CH_ALIAS];
                             objsana[0].Nodes[i].Text = res.GetString("CHTYPE_STR[2]") + (i + 1);
                             textBox_ANACH_ALIAS.Text = objsana[0].Nodes[i].Text;
                             String strname = objsana[0].Nodes[i].Text;
@@ -957,11 +957,11 @@ namespace ZALRIVIA.EvriRix
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
                             buf[(nameLen / 2)] = (byte)byname1.Length;
                             for (int k = 0; k < byname1.Length; k++) buf[k + (nameLen / 2) + 1] = byname1[k];
-                            if (RadioAnalogChInfoList[i].ContainsKey((byte)ANAACH_PARAINFO_INDEX.SHOWNAME))
+                            if (RadioAnalogChInfoList[i].ContainsKey((byte)AalogParaCH_Enum.CH_ALIAS))
                             {
-                                RadioAnalogChInfoList[i].Remove((byte)ANAACH_PARAINFO_INDEX.SHOWNAME);
+                                RadioAnalogChInfoList[i].Remove((byte)AalogParaCH_Enum.CH_ALIAS);
                             }
-                            RadioAnalogChInfoList[i].Add((byte)ANAACH_PARAINFO_INDEX.SHOWNAME, buf);
+                            RadioAnalogChInfoList[i].Add((byte)AalogParaCH_Enum.CH_ALIAS, buf);
                         }
                     }
                     #endregion
@@ -1025,7 +1025,7 @@ namespace ZALRIVIA.EvriRix
                 }
                 res.ApplyResources(groupBox42, groupBox42.Name);
                 #endregion
-                if ((programe_f1type & FUNC_MODE_DPMR) != 0)
+                if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DPMR) != 0)
                 {
                     #region 2013-07-03 修正DPMR数字信道节点的资源
                     // DPMR channel names use CHTYPE_STR[0].
@@ -1036,7 +1036,7 @@ namespace ZALRIVIA.EvriRix
                         {
                             textBox_DPMRCH_ALIAS.Clear();
 
-                            int nameLen = (int)device.DigChParaLenTable[(int)DIGCH_PARAINFO_INDEX.SHOWNAME];
+                            int nameLen = (int)device.DigChParaLenTable[(int)DigParaCH_Enum.CH_ALIAS];
                             objsdpmr[0].Nodes[i].Text = res.GetString("CHTYPE_STR[0]") + (i + 1);
                             textBox_DPMRCH_ALIAS.Text = objsdpmr[0].Nodes[i].Text;
                             String strname = objsdpmr[0].Nodes[i].Text;
@@ -1048,11 +1048,11 @@ namespace ZALRIVIA.EvriRix
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
                             buf[(nameLen / 2)] = (byte)byname1.Length;
                             for (int k = 0; k < byname1.Length; k++) buf[k + (nameLen / 2) + 1] = byname1[k];
-                            if (RadioDPMRChInfoList[i].ContainsKey((byte)DIGCH_PARAINFO_INDEX.SHOWNAME))
+                            if (RadioDPMRChInfoList[i].ContainsKey((byte)DigParaCH_Enum.CH_ALIAS))
                             {
-                                RadioDPMRChInfoList[i].Remove((byte)DIGCH_PARAINFO_INDEX.SHOWNAME);
+                                RadioDPMRChInfoList[i].Remove((byte)DigParaCH_Enum.CH_ALIAS);
                             }
-                            RadioDPMRChInfoList[i].Add((byte)DIGCH_PARAINFO_INDEX.SHOWNAME, buf);
+                            RadioDPMRChInfoList[i].Add((byte)DigParaCH_Enum.CH_ALIAS, buf);
                         }
                     }
                     #endregion
@@ -1121,7 +1121,7 @@ namespace ZALRIVIA.EvriRix
                         res.ApplyResources(groupBox_nxdn_channel_common_setting.Controls[i], groupBox_nxdn_channel_common_setting.Controls[i].Name);
                 }
                 res.ApplyResources(groupBox_nxdn_channel_common_setting, groupBox_nxdn_channel_common_setting.Name);
-                if((programe_f1type & FUNC_MODE_NXDN) != 0)
+                if((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_NXDN) != 0)
                 {
                     TreeNode[] objsnxdn = treeView.Nodes.Find("NXDN数字信道节点", true);
                     for (int i = 0; i < objsnxdn[0].Nodes.Count; i++)
@@ -1137,14 +1137,14 @@ namespace ZALRIVIA.EvriRix
                             textBox_NXDNCH_ALIAS.Text = objsnxdn[0].Nodes[i].Text.TrimEnd('\0');
                             String strname = objsnxdn[0].Nodes[i].Text.TrimEnd('\0');
                             byte[] byname = System.Text.Encoding.Unicode.GetBytes(strname);
-                            byte[] buf = new byte[device.DigChParaLenTable[(int)DIGCH_PARAINFO_INDEX.SHOWNAME]];
+                            byte[] buf = new byte[device.DigChParaLenTable[(int)DigParaCH_Enum.CH_ALIAS]];
                             buf[0] = (byte)byname.Length;
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
-                            if (RadioNXDNChInfoList[i].ContainsKey((byte)DIGCH_PARAINFO_INDEX.SHOWNAME))
+                            if (RadioNXDNChInfoList[i].ContainsKey((byte)DigParaCH_Enum.CH_ALIAS))
                             {
-                                RadioNXDNChInfoList[i].Remove((byte)DIGCH_PARAINFO_INDEX.SHOWNAME);
+                                RadioNXDNChInfoList[i].Remove((byte)DigParaCH_Enum.CH_ALIAS);
                             }
-                            RadioNXDNChInfoList[i].Add((byte)DIGCH_PARAINFO_INDEX.SHOWNAME, buf);
+                            RadioNXDNChInfoList[i].Add((byte)DigParaCH_Enum.CH_ALIAS, buf);
                         }
                     }
 
@@ -1212,7 +1212,7 @@ namespace ZALRIVIA.EvriRix
                 #endregion
                 #region 2013-07-03 修正混合信道界面控件的资源
 
-                if ((programe_f1type & FUNC_MODE_MIX) > 0)
+                if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_MISC) > 0)
                 {
                     TreeNode[] objsmix = treeView.Nodes.Find("混合信道节点", true);
                     for (int i = 0; i < objsmix[0].Nodes.Count; i++)
@@ -1221,7 +1221,7 @@ namespace ZALRIVIA.EvriRix
                         {
                             textBox_MISCCH_ALIAS.Clear();
 
-                            int nameLen = (int)device.MiscChParaLenTable[(int)MISCCH_PARAINFO_INDEX.SHOWNAME];
+                            int nameLen = (int)device.MiscChParaLenTable[(int)MiscCHParaCH_Enum.CH_ALIAS];
                             objsmix[0].Nodes[i].Text = res.GetString("CHTYPE_STR[3]") + (i + 1);
                             textBox_MISCCH_ALIAS.Text = objsmix[0].Nodes[i].Text;
                             String strname = objsmix[0].Nodes[i].Text;
@@ -1233,11 +1233,11 @@ namespace ZALRIVIA.EvriRix
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
                             buf[(nameLen / 2)] = (byte)byname1.Length;
                             for (int k = 0; k < byname1.Length; k++) buf[k + (nameLen / 2) + 1] = byname1[k];
-                            if (RadioMiscChInfoList[i].ContainsKey((byte)MISCCH_PARAINFO_INDEX.SHOWNAME))
+                            if (RadioMiscChInfoList[i].ContainsKey((byte)MiscCHParaCH_Enum.CH_ALIAS))
                             {
-                                RadioMiscChInfoList[i].Remove((byte)MISCCH_PARAINFO_INDEX.SHOWNAME);
+                                RadioMiscChInfoList[i].Remove((byte)MiscCHParaCH_Enum.CH_ALIAS);
                             }
-                            RadioMiscChInfoList[i].Add((byte)MISCCH_PARAINFO_INDEX.SHOWNAME, buf);
+                            RadioMiscChInfoList[i].Add((byte)MiscCHParaCH_Enum.CH_ALIAS, buf);
                         }
 
                     }
@@ -1247,13 +1247,13 @@ namespace ZALRIVIA.EvriRix
                     // FUNC_MODE bits are set.
                     i1 = comboBox_MISC_DIGTYPE.SelectedIndex;
                     comboBox_MISC_DIGTYPE.Items.Clear();
-                    if ((programe_f1type & FUNC_MODE_DPMR) != 0)
+                    if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DPMR) != 0)
                         comboBox_MISC_DIGTYPE.Items.Add(res.GetString("CHTYPE_STR[0]"));
-                    if ((programe_f1type & FUNC_MODE_DMR) != 0)
+                    if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DMR) != 0)
                         comboBox_MISC_DIGTYPE.Items.Add(res.GetString("CHTYPE_STR[1]"));
-                    if ((programe_f1type & FUNC_MODE_DFR) != 0)
+                    if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DFR) != 0)
                         comboBox_MISC_DIGTYPE.Items.Add(res.GetString("CHTYPE_STR[4]"));
-                    if ((programe_f1type & FUNC_MODE_NXDN) != 0)
+                    if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_NXDN) != 0)
                         comboBox_MISC_DIGTYPE.Items.Add(res.GetString("CHTYPE_STR[5]"));
                     comboBox_MISC_DIGTYPE.SelectedIndex = i1;
 
@@ -1381,7 +1381,7 @@ namespace ZALRIVIA.EvriRix
                 for (int index = 0; index < dataGridView_digital_encryption_keyList.Rows.Count; index++)
                 {
                     byte[] buf = new byte[0];
-                    bool ok = DigEncryptionKeyList[index].TryGetValue((byte)DigEncryptionKeyList_Index.DigEncryptionKeyList_ENCTYPE, out buf);
+                    bool ok = DigEncryptionKeyList[index].TryGetValue((byte)DigEncryptionKeyList_Enum.DIGITAL_ENCRYPTION_KEY_TYPE, out buf);
                     if (ok)
                         dataGridView_digital_encryption_keyList.Rows[index].Cells[2].Value = res.GetString("DigEncryptionType_STR[" + buf[0] + "]");
                 }
@@ -1393,7 +1393,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     byte[] recvbuf = new byte[0];
                     string str = "";
-                    bool ok = DigEncryptionKeyList[index].TryGetValue((byte)DigEncryptionKeyList_Index.DigEncryptionKeyList_SHOWNAME, out recvbuf);
+                    bool ok = DigEncryptionKeyList[index].TryGetValue((byte)DigEncryptionKeyList_Enum.DIGITAL_ENCRYPTION_KEY_NAME, out recvbuf);
                     if (ok)
                     {
                         byte[] byuncoode = new byte[recvbuf.Length - 1];
@@ -1403,14 +1403,14 @@ namespace ZALRIVIA.EvriRix
                         {
                             string strname = res.GetString("EncryptionKey_STR[0]") + (index + 1);
                             byte[] byname = System.Text.Encoding.Unicode.GetBytes(strname);
-                            byte[] buf = new byte[device.DigEncryptionKeyListLenTable[(int)DigEncryptionKeyList_Index.DigEncryptionKeyList_SHOWNAME]];
+                            byte[] buf = new byte[device.DigEncryptionKeyListLenTable[(int)DigEncryptionKeyList_Enum.DIGITAL_ENCRYPTION_KEY_NAME]];
                             buf[0] = (byte)byname.Length;
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
-                            if (DigEncryptionKeyList[index].ContainsKey((byte)DigEncryptionKeyList_Index.DigEncryptionKeyList_SHOWNAME))
+                            if (DigEncryptionKeyList[index].ContainsKey((byte)DigEncryptionKeyList_Enum.DIGITAL_ENCRYPTION_KEY_NAME))
                             {
-                                DigEncryptionKeyList[index].Remove((byte)DigEncryptionKeyList_Index.DigEncryptionKeyList_SHOWNAME);
+                                DigEncryptionKeyList[index].Remove((byte)DigEncryptionKeyList_Enum.DIGITAL_ENCRYPTION_KEY_NAME);
                             }
-                            DigEncryptionKeyList[index].Add((byte)DigEncryptionKeyList_Index.DigEncryptionKeyList_SHOWNAME, buf);
+                            DigEncryptionKeyList[index].Add((byte)DigEncryptionKeyList_Enum.DIGITAL_ENCRYPTION_KEY_NAME, buf);
                         }
                     }
                 }
@@ -1449,7 +1449,7 @@ namespace ZALRIVIA.EvriRix
                     for (int index = 0; index < dataGridView_idlist.Rows.Count; index++)
                     {
                         byte[] buf = new byte[0];
-                        bool ok = CommonDPMRCallIdList[index].TryGetValue((byte)CommonCallIdList_Index.CommonCallIdDigCHINDEX, out buf);
+                        bool ok = CommonDPMRCallIdList[index].TryGetValue((byte)CommonCallIdList_Enum.CALLIDLIST_CALLFORMAT, out buf);
                         if (ok)
                             dataGridView_idlist.Rows[index].Cells[2].Value = res.GetString("CallIdFormat_STR[" + buf[0] + "]");
                     }
@@ -1459,7 +1459,7 @@ namespace ZALRIVIA.EvriRix
                     for (int index = 0; index < dataGridView_idlist.Rows.Count; index++)
                     {
                         byte[] buf = new byte[0];
-                        bool ok = CommonDMRCallIdList[index].TryGetValue((byte)CommonCallIdList_Index.CommonCallIdDigCHINDEX, out buf);
+                        bool ok = CommonDMRCallIdList[index].TryGetValue((byte)CommonCallIdList_Enum.CALLIDLIST_CALLFORMAT, out buf);
                         if (ok)
                             dataGridView_idlist.Rows[index].Cells[2].Value = res.GetString("CallIdFormat_STR[" + buf[0] + "]");
                     }
@@ -1469,7 +1469,7 @@ namespace ZALRIVIA.EvriRix
                     for (int index = 0; index < dataGridView_idlist.Rows.Count; index++)
                     {
                         byte[] buf = new byte[0];
-                        bool ok = CommonDFRCallIdList[index].TryGetValue((byte)CommonCallIdList_Index.CommonCallIdDigCHINDEX, out buf);
+                        bool ok = CommonDFRCallIdList[index].TryGetValue((byte)CommonCallIdList_Enum.CALLIDLIST_CALLFORMAT, out buf);
                         if (ok)
                             dataGridView_idlist.Rows[index].Cells[2].Value = res.GetString("CallIdFormat_STR[" + buf[0] + "]");
                     }
@@ -1479,7 +1479,7 @@ namespace ZALRIVIA.EvriRix
                     for (int index = 0; index < dataGridView_idlist.Rows.Count; index++)
                     {
                         byte[] buf = new byte[0];
-                        bool ok = CommonNXDNCallIdList[index].TryGetValue((byte)CommonCallIdList_Index.CommonCallIdDigCHINDEX, out buf);
+                        bool ok = CommonNXDNCallIdList[index].TryGetValue((byte)CommonCallIdList_Enum.CALLIDLIST_CALLFORMAT, out buf);
                         if (ok)
                             dataGridView_idlist.Rows[index].Cells[2].Value = res.GetString("CallIdFormat_STR[" + buf[0] + "]");
                     }
@@ -1490,7 +1490,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     byte[] recvbuf = new byte[0];
                     string str = "";
-                    bool ok = CommonDPMRCallIdList[index].TryGetValue((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME, out recvbuf);
+                    bool ok = CommonDPMRCallIdList[index].TryGetValue((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS, out recvbuf);
                     if (ok)
                     {
                         byte[] byuncoode = new byte[recvbuf.Length - 1];
@@ -1503,11 +1503,11 @@ namespace ZALRIVIA.EvriRix
                             byte[] buf = new byte[(int)device.CommonCallIdListLenTable[0]];
                             buf[0] = (byte)byname.Length;
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
-                            if (CommonDPMRCallIdList[index].ContainsKey((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME))
+                            if (CommonDPMRCallIdList[index].ContainsKey((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS))
                             {
-                                CommonDPMRCallIdList[index].Remove((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME);
+                                CommonDPMRCallIdList[index].Remove((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS);
                             }
-                            CommonDPMRCallIdList[index].Add((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME, buf);
+                            CommonDPMRCallIdList[index].Add((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS, buf);
                         }
                     }
                 }
@@ -1515,7 +1515,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     byte[] recvbuf = new byte[0];
                     string str = "";
-                    bool ok = CommonNXDNCallIdList[index].TryGetValue((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME, out recvbuf);
+                    bool ok = CommonNXDNCallIdList[index].TryGetValue((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS, out recvbuf);
                     if (ok)
                     {
                         byte[] byuncoode = new byte[recvbuf.Length - 1];
@@ -1525,14 +1525,14 @@ namespace ZALRIVIA.EvriRix
                         {
                             string strname = res.GetString("Contact_STR[0]") + (index + 1);
                             byte[] byname = System.Text.Encoding.Unicode.GetBytes(strname);
-                            byte[] buf = new byte[device.CommonCallIdListLenTable[(int)CommonCallIdList_Index.CommonCallIdSHOWNAME]];
+                            byte[] buf = new byte[device.CommonCallIdListLenTable[(int)CommonCallIdList_Enum.CALLIDLIST_ALIAS]];
                             buf[0] = (byte)byname.Length;
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
-                            if (CommonNXDNCallIdList[index].ContainsKey((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME))
+                            if (CommonNXDNCallIdList[index].ContainsKey((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS))
                             {
-                                CommonNXDNCallIdList[index].Remove((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME);
+                                CommonNXDNCallIdList[index].Remove((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS);
                             }
-                            CommonNXDNCallIdList[index].Add((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME, buf);
+                            CommonNXDNCallIdList[index].Add((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS, buf);
                         }
                     }
                 }
@@ -1540,7 +1540,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     byte[] recvbuf = new byte[0];
                     string str = "";
-                    bool ok = CommonDMRCallIdList[index].TryGetValue((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME, out recvbuf);
+                    bool ok = CommonDMRCallIdList[index].TryGetValue((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS, out recvbuf);
                     if (ok)
                     {
                         byte[] byuncoode = new byte[recvbuf.Length - 1];
@@ -1550,14 +1550,14 @@ namespace ZALRIVIA.EvriRix
                         {
                             string strname = res.GetString("Contact_STR[0]") + (index + 1);
                             byte[] byname = System.Text.Encoding.Unicode.GetBytes(strname);
-                            byte[] buf = new byte[device.CommonCallIdListLenTable[(int)CommonCallIdList_Index.CommonCallIdSHOWNAME]];
+                            byte[] buf = new byte[device.CommonCallIdListLenTable[(int)CommonCallIdList_Enum.CALLIDLIST_ALIAS]];
                             buf[0] = (byte)byname.Length;
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
-                            if (CommonDMRCallIdList[index].ContainsKey((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME))
+                            if (CommonDMRCallIdList[index].ContainsKey((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS))
                             {
-                                CommonDMRCallIdList[index].Remove((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME);
+                                CommonDMRCallIdList[index].Remove((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS);
                             }
-                            CommonDMRCallIdList[index].Add((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME, buf);
+                            CommonDMRCallIdList[index].Add((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS, buf);
                         }
                     }
                 }
@@ -1565,7 +1565,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     byte[] recvbuf = new byte[0];
                     string str = "";
-                    bool ok = CommonDFRCallIdList[index].TryGetValue((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME, out recvbuf);
+                    bool ok = CommonDFRCallIdList[index].TryGetValue((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS, out recvbuf);
                     if (ok)
                     {
                         byte[] byuncoode = new byte[recvbuf.Length - 1];
@@ -1575,14 +1575,14 @@ namespace ZALRIVIA.EvriRix
                         {
                             string strname = res.GetString("Contact_STR[0]") + (index + 1);
                             byte[] byname = System.Text.Encoding.Unicode.GetBytes(strname);
-                            byte[] buf = new byte[device.CommonCallIdListLenTable[(int)CommonCallIdList_Index.CommonCallIdSHOWNAME]];
+                            byte[] buf = new byte[device.CommonCallIdListLenTable[(int)CommonCallIdList_Enum.CALLIDLIST_ALIAS]];
                             buf[0] = (byte)byname.Length;
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
-                            if (CommonDFRCallIdList[index].ContainsKey((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME))
+                            if (CommonDFRCallIdList[index].ContainsKey((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS))
                             {
-                                CommonDFRCallIdList[index].Remove((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME);
+                                CommonDFRCallIdList[index].Remove((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS);
                             }
-                            CommonDFRCallIdList[index].Add((byte)CommonCallIdList_Index.CommonCallIdSHOWNAME, buf);
+                            CommonDFRCallIdList[index].Add((byte)CommonCallIdList_Enum.CALLIDLIST_ALIAS, buf);
                         }
                     }
                 }
@@ -1600,7 +1600,7 @@ namespace ZALRIVIA.EvriRix
                 }
                 res.ApplyResources(groupBox28, groupBox28.Name);
 
-                if ((programe_f1type & FUNC_MODE_DPMR) != 0)
+                if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DPMR) != 0)
                 {
                     #region 修正dpmr接收组列表的资源
                     // Receive group lists are renamed per enabled mode. Each mode has its own
@@ -1615,19 +1615,19 @@ namespace ZALRIVIA.EvriRix
                             textBox_rxgrouplist_ALIAS.Text = objszjsub[0].Nodes[i].Text;
                             String strname = objszjsub[0].Nodes[i].Text;
                             byte[] byname = System.Text.Encoding.Unicode.GetBytes(strname);
-                            byte[] buf = new byte[(int)device.CommonRxGroupListLenTable[(int)CommonRxGroupList_Index.CommonRxGroupList_ALIAS]];
+                            byte[] buf = new byte[(int)device.CommonRxGroupListLenTable[(int)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS]];
                             buf[0] = (byte)byname.Length;
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
-                            if (CommonDPMRRxGroupList[i].ContainsKey((byte)CommonRxGroupList_Index.CommonRxGroupList_ALIAS))
+                            if (CommonDPMRRxGroupList[i].ContainsKey((byte)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS))
                             {
-                                CommonDPMRRxGroupList[i].Remove((byte)CommonRxGroupList_Index.CommonRxGroupList_ALIAS);
+                                CommonDPMRRxGroupList[i].Remove((byte)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS);
                             }
-                            CommonDPMRRxGroupList[i].Add((byte)CommonRxGroupList_Index.CommonRxGroupList_ALIAS, buf);
+                            CommonDPMRRxGroupList[i].Add((byte)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS, buf);
                         }
                     }
                     #endregion
                 }
-                if ((programe_f1type & FUNC_MODE_NXDN) != 0)
+                if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_NXDN) != 0)
                 {
                     #region 修正NXDN接收组列表的资源
                     TreeNode[] objszjsub = treeView.Nodes.Find("NXDN接收组列表节点", true);
@@ -1642,19 +1642,19 @@ namespace ZALRIVIA.EvriRix
                             textBox_rxgrouplist_ALIAS.Text = objszjsub[0].Nodes[i].Text;
                             String strname = objszjsub[0].Nodes[i].Text;
                             byte[] byname = System.Text.Encoding.Unicode.GetBytes(strname);
-                            byte[] buf = new byte[(int)device.CommonRxGroupListLenTable[(int)CommonRxGroupList_Index.CommonRxGroupList_ALIAS]];
+                            byte[] buf = new byte[(int)device.CommonRxGroupListLenTable[(int)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS]];
                             buf[0] = (byte)byname.Length;
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
-                            if (CommonNXDNRxGroupList[i].ContainsKey((byte)CommonRxGroupList_Index.CommonRxGroupList_ALIAS))
+                            if (CommonNXDNRxGroupList[i].ContainsKey((byte)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS))
                             {
-                                CommonNXDNRxGroupList[i].Remove((byte)CommonRxGroupList_Index.CommonRxGroupList_ALIAS);
+                                CommonNXDNRxGroupList[i].Remove((byte)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS);
                             }
-                            CommonNXDNRxGroupList[i].Add((byte)CommonRxGroupList_Index.CommonRxGroupList_ALIAS, buf);
+                            CommonNXDNRxGroupList[i].Add((byte)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS, buf);
                         }
                     }
                     #endregion
                 }
-                if ((programe_f1type & FUNC_MODE_DMR) != 0)
+                if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DMR) != 0)
                 {
                     #region 修正dmr接收组列表的资源
                     TreeNode[] objszjsub = treeView.Nodes.Find("DMR接收组列表节点", true);
@@ -1667,19 +1667,19 @@ namespace ZALRIVIA.EvriRix
                             textBox_rxgrouplist_ALIAS.Text = objszjsub[0].Nodes[i].Text;
                             String strname = objszjsub[0].Nodes[i].Text;
                             byte[] byname = System.Text.Encoding.Unicode.GetBytes(strname);
-                            byte[] buf = new byte[(int)device.CommonRxGroupListLenTable[(int)CommonRxGroupList_Index.CommonRxGroupList_ALIAS]];
+                            byte[] buf = new byte[(int)device.CommonRxGroupListLenTable[(int)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS]];
                             buf[0] = (byte)byname.Length;
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
-                            if (CommonDMRRxGroupList[i].ContainsKey((byte)CommonRxGroupList_Index.CommonRxGroupList_ALIAS))
+                            if (CommonDMRRxGroupList[i].ContainsKey((byte)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS))
                             {
-                                CommonDMRRxGroupList[i].Remove((byte)CommonRxGroupList_Index.CommonRxGroupList_ALIAS);
+                                CommonDMRRxGroupList[i].Remove((byte)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS);
                             }
-                            CommonDMRRxGroupList[i].Add((byte)CommonRxGroupList_Index.CommonRxGroupList_ALIAS, buf);
+                            CommonDMRRxGroupList[i].Add((byte)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS, buf);
                         }
                     }
                     #endregion
                 }
-                if ((programe_f1type & FUNC_MODE_DFR) != 0)
+                if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DFR) != 0)
                 {
                     #region 修正dfr接收组列表的资源
                     TreeNode[] objszjsub = treeView.Nodes.Find("DFR接收组列表节点", true);
@@ -1692,14 +1692,14 @@ namespace ZALRIVIA.EvriRix
                             textBox_rxgrouplist_ALIAS.Text = objszjsub[0].Nodes[i].Text;
                             String strname = objszjsub[0].Nodes[i].Text;
                             byte[] byname = System.Text.Encoding.Unicode.GetBytes(strname);
-                            byte[] buf = new byte[(int)device.CommonRxGroupListLenTable[(int)CommonRxGroupList_Index.CommonRxGroupList_ALIAS]];
+                            byte[] buf = new byte[(int)device.CommonRxGroupListLenTable[(int)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS]];
                             buf[0] = (byte)byname.Length;
                             for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
-                            if (CommonDFRRxGroupList[i].ContainsKey((byte)CommonRxGroupList_Index.CommonRxGroupList_ALIAS))
+                            if (CommonDFRRxGroupList[i].ContainsKey((byte)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS))
                             {
-                                CommonDFRRxGroupList[i].Remove((byte)CommonRxGroupList_Index.CommonRxGroupList_ALIAS);
+                                CommonDFRRxGroupList[i].Remove((byte)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS);
                             }
-                            CommonDFRRxGroupList[i].Add((byte)CommonRxGroupList_Index.CommonRxGroupList_ALIAS, buf);
+                            CommonDFRRxGroupList[i].Add((byte)CommonRxGroupList_Enum.RXGROUPLIST_ALIAS, buf);
                         }
                     }
                     #endregion
@@ -1743,14 +1743,14 @@ namespace ZALRIVIA.EvriRix
                         textBox_SCANLIST_ALIAS.Text = objsscan[0].Nodes[i].Text;
                         String strname = objsscan[0].Nodes[i].Text;
                         byte[] byname = System.Text.Encoding.Unicode.GetBytes(strname);
-                        byte[] buf = new byte[(int)device.CommonScanListLenTable[(int)CommonScanList_Index.CommonScanList_ALIAS]];
+                        byte[] buf = new byte[(int)device.CommonScanListLenTable[(int)CommonScanList_Enum.SCANLIST_ALIAS]];
                         buf[0] = (byte)byname.Length;
                         for (int k = 0; k < byname.Length; k++) buf[k + 1] = byname[k];
-                        if (CommonScanList[i].ContainsKey((byte)CommonScanList_Index.CommonScanList_ALIAS))
+                        if (CommonScanList[i].ContainsKey((byte)CommonScanList_Enum.SCANLIST_ALIAS))
                         {
-                            CommonScanList[i].Remove((byte)CommonScanList_Index.CommonScanList_ALIAS);
+                            CommonScanList[i].Remove((byte)CommonScanList_Enum.SCANLIST_ALIAS);
                         }
-                        CommonScanList[i].Add((byte)CommonScanList_Index.CommonScanList_ALIAS, buf);
+                        CommonScanList[i].Add((byte)CommonScanList_Enum.SCANLIST_ALIAS, buf);
                     }
                 }
 

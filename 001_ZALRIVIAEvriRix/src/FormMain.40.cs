@@ -35,11 +35,11 @@ namespace ZALRIVIA.EvriRix
                     // requested as index 1 of the _MORE type.
                     if (k <= 255)
                     {
-                        read_data = device.FW_READ(ParameterType.CH_NXDN_DIGITAL, (byte)(k));
+                        read_data = device.FW_READ(ParameterType.CHANNELNXDN_TYPE, (byte)(k));
                     }
                     else
                     {
-                        read_data = device.FW_READ(ParameterType.CH_NXDN_DIGITAL_MORE, (byte)(k - 255));
+                        read_data = device.FW_READ(ParameterType.CHANNELNXDN_TYPE_H, (byte)(k - 255));
                     }
                     if (read_data != null)
                     {
@@ -66,7 +66,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             if (k <= 255)
                             {
-                                if (readinfo_process(ParameterType.CH_NXDN_DIGITAL, RadioNXDNChInfoList[k], device.DigChParaLenTable, _tmp_data) == false)
+                                if (readinfo_process(ParameterType.CHANNELNXDN_TYPE, RadioNXDNChInfoList[k], device.DigChParaLenTable, _tmp_data) == false)
                                 {
                                     process_bottom();
                                     string mcaption = res.GetString("MESSAGEBOX_STR[12]");
@@ -78,7 +78,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             else
                             {
-                                if (readinfo_process(ParameterType.CH_NXDN_DIGITAL_MORE, RadioNXDNChInfoList[k], device.DigChParaLenTable, _tmp_data) == false)
+                                if (readinfo_process(ParameterType.CHANNELNXDN_TYPE_H, RadioNXDNChInfoList[k], device.DigChParaLenTable, _tmp_data) == false)
                                 {
                                     process_bottom();
                                     string mcaption = res.GetString("MESSAGEBOX_STR[12]");
@@ -168,11 +168,11 @@ namespace ZALRIVIA.EvriRix
                 {
                     if (k <= 255)
                     {
-                        read_data = device.FW_READ(ParameterType.CH_DMR_DIGITAL, (byte)(k));
+                        read_data = device.FW_READ(ParameterType.CHANNELDMR_TYPE, (byte)(k));
                     }
                     else
                     {
-                        read_data = device.FW_READ(ParameterType.CH_DMR_DIGITAL_MORE, (byte)(k - 255));
+                        read_data = device.FW_READ(ParameterType.CHANNELDMR_TYPE_H, (byte)(k - 255));
                     }
                     if (read_data != null)
                     {
@@ -196,7 +196,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             if (k <= 255)
                             {
-                                if (readinfo_process(ParameterType.CH_DMR_DIGITAL, RadioDMRChInfoList[k], device.DigChParaLenTable, _tmp_data) == false)
+                                if (readinfo_process(ParameterType.CHANNELDMR_TYPE, RadioDMRChInfoList[k], device.DigChParaLenTable, _tmp_data) == false)
                                 {
                                     process_bottom();
                                     Console.WriteLine("25215");
@@ -209,7 +209,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             else
                             {
-                                if (readinfo_process(ParameterType.CH_DMR_DIGITAL_MORE, RadioDMRChInfoList[k], device.DigChParaLenTable, _tmp_data) == false)
+                                if (readinfo_process(ParameterType.CHANNELDMR_TYPE_H, RadioDMRChInfoList[k], device.DigChParaLenTable, _tmp_data) == false)
                                 {
                                     process_bottom();
                                     Console.WriteLine("25236");
@@ -287,11 +287,11 @@ namespace ZALRIVIA.EvriRix
                 {
                     if (k <= 255)
                     {
-                        read_data = device.FW_READ(ParameterType.CH_ANALOG, (byte)(k));
+                        read_data = device.FW_READ(ParameterType.CHANNELANALOG_TYPE, (byte)(k));
                     }
                     else
                     {
-                        read_data = device.FW_READ(ParameterType.CH_ANALOG_MORE, (byte)(k - 255));
+                        read_data = device.FW_READ(ParameterType.CHANNELANALOG_TYPE_H, (byte)(k - 255));
                     }
 
                     if (read_data != null)
@@ -317,7 +317,7 @@ namespace ZALRIVIA.EvriRix
                             if (k <= 255)
                             {
 
-                                if (readinfo_process(ParameterType.CH_ANALOG, RadioAnalogChInfoList[k], device.AnalogChParaLenTable, _tmp_data) == false)
+                                if (readinfo_process(ParameterType.CHANNELANALOG_TYPE, RadioAnalogChInfoList[k], device.AnalogChParaLenTable, _tmp_data) == false)
                                 {
                                     process_bottom();
                                     Console.WriteLine("2");
@@ -330,7 +330,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             else
                             {
-                                if (readinfo_process(ParameterType.CH_ANALOG_MORE, RadioAnalogChInfoList[k], device.AnalogChParaLenTable, _tmp_data) == false)
+                                if (readinfo_process(ParameterType.CHANNELANALOG_TYPE_H, RadioAnalogChInfoList[k], device.AnalogChParaLenTable, _tmp_data) == false)
                                 {
                                     process_bottom();
                                     Console.WriteLine("3");
@@ -408,11 +408,11 @@ namespace ZALRIVIA.EvriRix
                 {
                     if (k <= 255)
                     {
-                        read_data = device.FW_READ(ParameterType.CH_MISC, (byte)(k));
+                        read_data = device.FW_READ(ParameterType.CHANNELMISC_TYPE, (byte)(k));
                     }
                     else
                     {
-                        read_data = device.FW_READ(ParameterType.CH_MISC_MORE, (byte)(k - 255));
+                        read_data = device.FW_READ(ParameterType.CHANNELMISC_TYPE_H, (byte)(k - 255));
                     }
                     if (read_data != null)
                     {
@@ -435,7 +435,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             if (k <= 255)
                             {
-                                if (readinfo_process(ParameterType.CH_MISC, RadioMiscChInfoList[k], device.MiscChParaLenTable, _tmp_data) == false)
+                                if (readinfo_process(ParameterType.CHANNELMISC_TYPE, RadioMiscChInfoList[k], device.MiscChParaLenTable, _tmp_data) == false)
                                 {
                                     process_bottom();
                                     Console.WriteLine("6");
@@ -448,7 +448,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             else
                             {
-                                if (readinfo_process(ParameterType.CH_MISC_MORE, RadioMiscChInfoList[k], device.MiscChParaLenTable, _tmp_data) == false)
+                                if (readinfo_process(ParameterType.CHANNELMISC_TYPE_H, RadioMiscChInfoList[k], device.MiscChParaLenTable, _tmp_data) == false)
                                 {
                                     process_bottom();
                                     Console.WriteLine("7");
@@ -523,7 +523,7 @@ namespace ZALRIVIA.EvriRix
             {
                 // Zone indices are sent as a single byte with no _MORE variant, so this call
                 // covers indices 0 to 255.
-                read_data = device.FW_READ(ParameterType.ZONE_COMMON, (byte)(j));
+                read_data = device.FW_READ(ParameterType.ZONELIST, (byte)(j));
                 if (read_data != null)
                 {
                     if (read_data.Length > (int)6 + 2)
@@ -537,7 +537,7 @@ namespace ZALRIVIA.EvriRix
                             CommonZoneList.Add(new Dictionary<byte, byte[]>());
                         }
 
-                        if (readinfo_process(ParameterType.ZONE_COMMON, CommonZoneList[j], device.CommonZoneLenTable, _tmp_data) == false)
+                        if (readinfo_process(ParameterType.ZONELIST, CommonZoneList[j], device.CommonZoneLenTable, _tmp_data) == false)
                         {
                             process_bottom();
                             Console.WriteLine("21");

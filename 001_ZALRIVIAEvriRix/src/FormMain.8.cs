@@ -209,15 +209,15 @@ namespace ZALRIVIA.EvriRix
             temp = new byte[1] {
                 (Byte)1
             };
-            if ((programe_f1type & (int)DigitalMode.USE_DMR) != 0)
+            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DPMR) != 0)
             {
                 temp[0] = 0;
             }
-            else if ((programe_f1type & (int)DigitalMode.USE_DPMR) != 0)
+            else if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DMR) != 0)
             {
                 temp[0] = 1;
             }
-            else if ((programe_f1type & (int)DigitalMode.USE_POCSOR) != 0)
+            else if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DFR) != 0)
             {
                 temp[0] = 4;
             }
@@ -262,11 +262,11 @@ namespace ZALRIVIA.EvriRix
             // The count is one per enabled mode flag. It must equal the number of items written
             // into the list below, because the view reads exactly this many items.
             chnum_temp[0] = 0;
-            if ((programe_f1type & (int)DigitalMode.USE_DMR) != 0)
+            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DPMR) != 0)
             {
                 chnum_temp[0]++;
             }
-            if ((programe_f1type & (int)DigitalMode.USE_DPMR) != 0)
+            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DMR) != 0)
             {
                 chnum_temp[0]++;
             }
@@ -274,11 +274,11 @@ namespace ZALRIVIA.EvriRix
             {
                 chnum_temp[0]++;
             }
-            if ((programe_f1type & (int)DigitalMode.USE_ANALOG) != 0)
+            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_ANALOG) != 0)
             {
                 chnum_temp[0]++;
             }
-            if ((programe_f1type & (int)DigitalMode.USE_POCSOR) != 0)
+            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DFR) != 0)
             {
                 chnum_temp[0]++;
             }
@@ -288,14 +288,14 @@ namespace ZALRIVIA.EvriRix
             Byte zone_temp = 0;
             chinfo_temp[0] = 0; chinfo_temp[1] = 0; chinfo_temp[2] = 0;
 
-            if ((programe_f1type & (int)DigitalMode.USE_DMR) != 0)
+            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DPMR) != 0)
             {
                 chinfo_temp[zone_temp * 3 + 0x0] = 0;
                 chinfo_temp[zone_temp * 3 + 0x1] = 0x00 & 0xff;
                 chinfo_temp[zone_temp * 3 + 0x2] = 0x00 & 0xff;
                 zone_temp++;
             }
-            if ((programe_f1type & (int)DigitalMode.USE_DPMR) != 0)
+            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DMR) != 0)
             {
                 chinfo_temp[zone_temp * 3 + 0x0] = 1;
                 chinfo_temp[zone_temp * 3 + 0x1] = 0x00 & 0xff;
@@ -309,14 +309,14 @@ namespace ZALRIVIA.EvriRix
                 chinfo_temp[zone_temp * 3 + 0x2] = 0x00 & 0xff;
                 zone_temp++;
             }
-            if ((programe_f1type & (int)DigitalMode.USE_POCSOR) != 0)
+            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DFR) != 0)
             {
                 chinfo_temp[zone_temp * 3 + 0x0] = 4;
                 chinfo_temp[zone_temp * 3 + 0x1] = 0x00 & 0xff;
                 chinfo_temp[zone_temp * 3 + 0x2] = 0x00 & 0xff;
                 zone_temp++;
             }
-            if ((programe_f1type & (int)DigitalMode.USE_ANALOG) != 0)
+            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_ANALOG) != 0)
             {
                 chinfo_temp[zone_temp * 3 + 0x0] = 2;
                 chinfo_temp[zone_temp * 3 + 0x1] = 0x00 & 0xff;
@@ -381,29 +381,29 @@ namespace ZALRIVIA.EvriRix
                         case 0:
                             break;
                         case 1:
-                            if ((programe_f1type & (int)DigitalMode.USE_DMR) == 0) { types_temp--; }
+                            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DPMR) == 0) { types_temp--; }
                             break;
                         case 2:
-                            if ((programe_f1type & (int)DigitalMode.USE_DMR) == 0) { types_temp--; }
-                            if ((programe_f1type & (int)DigitalMode.USE_DPMR) == 0) { types_temp--; }
+                            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DPMR) == 0) { types_temp--; }
+                            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DMR) == 0) { types_temp--; }
                             break;
                         case 3:
-                            if ((programe_f1type & (int)DigitalMode.USE_DMR) == 0) { types_temp--; }
-                            if ((programe_f1type & (int)DigitalMode.USE_DPMR) == 0) { types_temp--; }
-                            if ((programe_f1type & (int)DigitalMode.USE_ANALOG) == 0) { types_temp--; }
+                            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DPMR) == 0) { types_temp--; }
+                            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DMR) == 0) { types_temp--; }
+                            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_ANALOG) == 0) { types_temp--; }
                             break;
                         case 4:
-                            if ((programe_f1type & (int)DigitalMode.USE_DMR) == 0) { types_temp--; }
-                            if ((programe_f1type & (int)DigitalMode.USE_DPMR) == 0) { types_temp--; }
-                            if ((programe_f1type & (int)DigitalMode.USE_ANALOG) == 0) { types_temp--; }
+                            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DPMR) == 0) { types_temp--; }
+                            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DMR) == 0) { types_temp--; }
+                            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_ANALOG) == 0) { types_temp--; }
                             if ((programe_f1type & 8) == 0) { types_temp--; }
                             break;
                         case 5:
-                            if ((programe_f1type & (int)DigitalMode.USE_DMR) == 0) { types_temp--; }
-                            if ((programe_f1type & (int)DigitalMode.USE_DPMR) == 0) { types_temp--; }
-                            if ((programe_f1type & (int)DigitalMode.USE_ANALOG) == 0) { types_temp--; }
+                            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DPMR) == 0) { types_temp--; }
+                            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DMR) == 0) { types_temp--; }
+                            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_ANALOG) == 0) { types_temp--; }
                             if ((programe_f1type & 8) == 0) { types_temp--; }
-                            if ((programe_f1type & (int)DigitalMode.USE_POCSOR) == 0) { types_temp--; }
+                            if ((programe_f1type & (int)ProgramFeature1Bit_Em.BIT_DFR) == 0) { types_temp--; }
                             break;
                         default:
                             break;

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using UserDevice;
-using ZALRIVIA.EvriRix.Struct.EEPROM;
 using System.Xml.Serialization;
-using ZALRIVIA.EvriRix.Struct.EEPROM.Read;
-using ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave;
 
 namespace ZALRIVIA.EvriRix
 {
@@ -22,7 +19,7 @@ namespace ZALRIVIA.EvriRix
             {
                 // The length comes from the device table. The code below writes only data[0], and
                 // any further bytes stay zero.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.CalibrationGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Debug_Para_Option]];
                 // Bit flags are ORed into this byte, so it starts from zero.
                 data[0] = 0;
                 // The decimal-to-byte cast throws OverflowException for values outside 0..255 and
@@ -34,18 +31,18 @@ namespace ZALRIVIA.EvriRix
                 // Dictionary.Add throws ArgumentException on a duplicate key, so any earlier entry
                 // for this index is removed first. Every section below repeats this
                 // remove-then-add step for the same reason.
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.CalibrationGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Debug_Para_Option))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.CalibrationGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Debug_Para_Option);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.CalibrationGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Debug_Para_Option, data);
             }
             #endregion
             #region 1.COMPARAMETER
             {
                 // Layout: one byte of update interval, then three 16-bit values high byte first,
                 // for 7 bytes. The table length must be at least 7.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.COMPara]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.COMPANDER_CONFIG]];
                 // The cast from decimal to byte throws OverflowException outside 0..255.
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_comupdateinterval.Value; ;//COMUpdateInterval
                 // The decimal is truncated to int and split. For example, 1000 (0x03E8) gives
@@ -56,18 +53,18 @@ namespace ZALRIVIA.EvriRix
                 data[4] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_comprxreference.Value & 0xff);//COMRXReference
                 data[5] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_compenergyconstant.Value >> 8);//COMPEnergyConstant
                 data[6] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_compenergyconstant.Value & 0xff);//COMPEnergyConstant
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMPara))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.COMPANDER_CONFIG))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMPara);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.COMPANDER_CONFIG);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMPara, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.COMPANDER_CONFIG, data);
             }
             #endregion
             #region 2.DigModRightGain
             {
                 // Nine 16-bit gains, high byte first, fill 18 bytes. The table length for this
                 // block must be at least 18.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigModRightGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.DIG_ModRightGain]];
                 // Shift binds tighter than &, so this reads (v >> 8) & 0xff. That gives the same
                 // byte as the lines without the mask, because the byte cast already keeps only the
                 // low 8 bits.
@@ -89,18 +86,18 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodrightgain8.Value & 0xff);//DigModRightGain8LSB
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodrightgain9.Value >> 8);//DigModRightGain9MSB
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodrightgain9.Value & 0xff);//DigModRightGain9LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigModRightGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.DIG_ModRightGain))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigModRightGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.DIG_ModRightGain);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigModRightGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.DIG_ModRightGain, data);
             }
             #endregion
             #region 3.DigModLeftGain
             {
                 // Same 18-byte layout as the right-channel block: gains 1..9, each high byte then
                 // low byte.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigModLeftGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.DIG_ModLeftGain]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodleftgain1.Value >> 8 & 0xff); ;//DigModLeftGain1MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodleftgain1.Value & 0xff);//DigModLeftGain1LSB
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodleftgain2.Value >> 8 & 0xff);//DigModLeftGain2MSB
@@ -119,17 +116,17 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodleftgain8.Value & 0xff);//DigModLeftGain8LSB
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodleftgain9.Value >> 8);//DigModLeftGain9MSB
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodleftgain9.Value & 0xff);//DigModLeftGain9LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigModLeftGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.DIG_ModLeftGain))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigModLeftGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.DIG_ModLeftGain);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigModLeftGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.DIG_ModLeftGain, data);
             }
             #endregion
             #region 4.DigModGain
             {
                 // Same 18-byte layout of nine 16-bit gains.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigModGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Digital_Mod_Gain]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodgain1.Value >> 8);//DigModGain1MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodgain1.Value & 0xff);//DigModGain1LSB
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodgain2.Value >> 8);//DigModGain2MSB
@@ -148,79 +145,79 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodgain8.Value & 0xff);//DigModGain8LSB
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodgain9.Value >> 8);//DigModGain9MSB
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmodgain9.Value & 0xff);//DigModGain9LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigModGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Digital_Mod_Gain))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigModGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Digital_Mod_Gain);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigModGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Digital_Mod_Gain, data);
             }
             #endregion
             #region 5.DCOFFSETRIGHT
             {
                 // One 16-bit offset, high byte first. A negative offset such as -2 is stored as
                 // 0xFF 0xFE.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DCOFFSETRIGHT]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.DC_OFFSET_RIGHT]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcoffsetright.Value >> 8 & 0xff);//DCOFFSETRIGHT_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcoffsetright.Value & 0xff);//DCOFFSETRIGHT_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DCOFFSETRIGHT))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.DC_OFFSET_RIGHT))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DCOFFSETRIGHT);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.DC_OFFSET_RIGHT);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DCOFFSETRIGHT, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.DC_OFFSET_RIGHT, data);
             }
             #endregion
             #region 6.DCOFFSETLEFT
             {
                 // Same two-byte layout as the right-channel offset.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DCOFFSETLEFT]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.DC_OFFSET_LEFT]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcoffsetleft.Value >> 8 & 0xff);//DCOFFSETLEFT_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcoffsetleft.Value & 0xff);//DCOFFSETLEFT_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DCOFFSETLEFT))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.DC_OFFSET_LEFT))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DCOFFSETLEFT);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.DC_OFFSET_LEFT);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DCOFFSETLEFT, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.DC_OFFSET_LEFT, data);
             }
             #endregion
             #region 7.ModOutOffset
             {
                 // A single byte. The decimal cast throws OverflowException outside 0..255, so a
                 // negative offset cannot be stored here.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.ModOutOffset]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.MOD_TIME_OFFSET]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_modoutoffset.Value;//ModOutOffset
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.ModOutOffset))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.MOD_TIME_OFFSET))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.ModOutOffset);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.MOD_TIME_OFFSET);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.ModOutOffset, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.MOD_TIME_OFFSET, data);
             }
             #endregion
             #region 8.DigDemodGain
             {
                 // One 16-bit gain, high byte first.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigDemodGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.DIG_DemodGain]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digdemodgain.Value >> 8 & 0xff);//DigDemodGainMSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digdemodgain.Value & 0xff);//DigDemodGainLSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigDemodGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.DIG_DemodGain))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigDemodGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.DIG_DemodGain);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigDemodGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.DIG_DemodGain, data);
             }
             #endregion
             #region 9.DigOOBETHRESHOLD
             {
                 // High threshold in bytes 0-1, low threshold in bytes 2-3, each high byte first.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigOOBETHRESHOLD]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.DIG_OOBESET]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digoobehigh.Value >> 8 & 0xff);//DigOOBETHRESHOLD_HIGH_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digoobehigh.Value & 0xff);//DigOOBETHRESHOLD_HIGH_LSB
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digoobelow.Value >> 8 & 0xff);//DigOOBETHRESHOLD_LOW_MSB
                 data[3] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digoobelow.Value & 0xff);//DigOOBETHRESHOLD_LOW_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigOOBETHRESHOLD))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.DIG_OOBESET))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigOOBETHRESHOLD);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.DIG_OOBESET);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigOOBETHRESHOLD, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.DIG_OOBESET, data);
             }
             #endregion
             #region 10.ANALOG_VSEL
@@ -228,15 +225,15 @@ namespace ZALRIVIA.EvriRix
                 // The stored byte is looked up from Vocselvalue by list position, not taken from
                 // the index itself. Vocselvalue must have one entry per combo item, in the same
                 // order.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnalogVSEL]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.VOCODERSEL]];
                 // With no selection, SelectedIndex is -1 and the array lookup throws
                 // IndexOutOfRangeException.
                 data[0] = this.Vocselvalue[this.comboBox_bsdebuganalogcommon_vsel.SelectedIndex];
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnalogVSEL))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.VOCODERSEL))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnalogVSEL);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.VOCODERSEL);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnalogVSEL, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.VOCODERSEL, data);
             }
             #endregion
             #region 11.FreqRang
@@ -260,52 +257,52 @@ namespace ZALRIVIA.EvriRix
                 data[6] = (byte)((freqmax & 0x0000FF00) >> 8);
                 data[7] = (byte)((freqmax & 0x000000FF));
 
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.FreqRang))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.FREQ_RANGE))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.FreqRang);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.FREQ_RANGE);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.FreqRang, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.FREQ_RANGE, data);
             }
             #endregion
             #region 12.Frqcythreshod
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.Frqcythreshod]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.FREQ_DEV_NUM]];
                 // A single byte. The decimal cast throws OverflowException outside 0..255.
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_freqdivision.Value;
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.Frqcythreshod))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.FREQ_DEV_NUM))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.Frqcythreshod);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.FREQ_DEV_NUM);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.Frqcythreshod, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.FREQ_DEV_NUM, data);
             }
             #endregion
             #region 13.uartdebug
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.UartDebug]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.UART_DEBUG_SEL]];
                 // The combo position itself is the stored code, so reordering the combo items
                 // changes what is written. With no selection, -1 becomes 0xFF under the default
                 // unchecked cast.
                 data[0] = (byte)this.comboBox_bsdebuganalogcommon_uartdebugmode.SelectedIndex;
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.UartDebug))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.UART_DEBUG_SEL))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.UartDebug);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.UART_DEBUG_SEL);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.UartDebug, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.UART_DEBUG_SEL, data);
             }
             #endregion
             #region 14.DEVPin
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DEVPin]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.INPUT_IO_H_L]];
                 // Each slot's combo index is ORed in at its own bit position, so each index is
                 // expected to be 0 or 1. A larger index spills into the next bit.
                 data[0] = (byte)this.comboBox_bsdebuganalogcommon_pinslotA.SelectedIndex;
                 data[0] |= (byte)(this.comboBox_bsdebuganalogcommon_pinslotB.SelectedIndex << 1);
                 data[0] |= (byte)(this.comboBox_bsdebuganalogcommon_pinslotB.SelectedIndex << 2);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DEVPin))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.INPUT_IO_H_L))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DEVPin);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.INPUT_IO_H_L);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DEVPin, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.INPUT_IO_H_L, data);
             }
             #endregion
             #region 15.COMBINKEY1
@@ -342,11 +339,11 @@ namespace ZALRIVIA.EvriRix
                 {
                     data = this.BSCommonBaseInof_CombinKeyViewToBytes(6);
                 }
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY1))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.HPIUD_PWRONKEY))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY1);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.HPIUD_PWRONKEY);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY1, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.HPIUD_PWRONKEY, data);
             }
             #endregion
             #region 16.COMBINKEY2
@@ -377,11 +374,11 @@ namespace ZALRIVIA.EvriRix
                 {
                     data = this.BSCommonBaseInof_CombinKeyViewToBytes(6);
                 }
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY2))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.SYSTEMUD_PWRONKEY))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY2);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.SYSTEMUD_PWRONKEY);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY2, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.SYSTEMUD_PWRONKEY, data);
             }
             #endregion
             #region 17.COMBINKEY3
@@ -412,11 +409,11 @@ namespace ZALRIVIA.EvriRix
                 {
                     data = this.BSCommonBaseInof_CombinKeyViewToBytes(6);
                 }
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY3))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.BERTEST_PWRONKEY))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY3);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.BERTEST_PWRONKEY);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY3, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.BERTEST_PWRONKEY, data);
             }
             #endregion
             #region 18.COMBINKEY4
@@ -447,11 +444,11 @@ namespace ZALRIVIA.EvriRix
                 {
                     data = this.BSCommonBaseInof_CombinKeyViewToBytes(6);
                 }
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY4))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.WAVE1DEBUG_PWRONKEY))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY4);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.WAVE1DEBUG_PWRONKEY);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY4, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.WAVE1DEBUG_PWRONKEY, data);
             }
             #endregion
             #region 19.COMBINKEY5
@@ -482,11 +479,11 @@ namespace ZALRIVIA.EvriRix
                 {
                     data = this.BSCommonBaseInof_CombinKeyViewToBytes(6);
                 }
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY5))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.WAVE2DEBUG_PWRONKEY))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY5);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.WAVE2DEBUG_PWRONKEY);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY5, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.WAVE2DEBUG_PWRONKEY, data);
             }
             #endregion
             #region 20.COMBINKEY6
@@ -517,147 +514,147 @@ namespace ZALRIVIA.EvriRix
                 {
                     data = this.BSCommonBaseInof_CombinKeyViewToBytes(6);
                 }
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY6))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.WAVE3DEBUG_PWRONKEY))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY6);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.WAVE3DEBUG_PWRONKEY);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.COMBINKEY6, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.WAVE3DEBUG_PWRONKEY, data);
             }
             #endregion
             #region 21.DigCoDecModPhoneLeftGain
             {
                 // Sections 21 to 32 each store one byte taken straight from a control. Each
                 // decimal cast throws OverflowException outside 0..255.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigCoDecModPhoneLeftGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModLeftGain_BS]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_codecmodleftgain.Value;//DigCoDecModPhoneLeftGain
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecModPhoneLeftGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModLeftGain_BS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecModPhoneLeftGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModLeftGain_BS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecModPhoneLeftGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModLeftGain_BS, data);
             }
             #endregion
             #region 22.DigCoDecModPhoneRightGain
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigCoDecModPhoneRightGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModRightGain_BS]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_codecmodrightgain.Value;//DigCoDecModPhoneRightGain
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecModPhoneRightGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModRightGain_BS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecModPhoneRightGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModRightGain_BS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecModPhoneRightGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModRightGain_BS, data);
             }
             #endregion
             #region 23.DigCoDecDemodPhoneGain
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigCoDecDemodPhoneGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Codec_DemodGain_BS]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_codecdemodgain.Value;//DigCoDecDemodPhoneGain
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecDemodPhoneGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Codec_DemodGain_BS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecDemodPhoneGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Codec_DemodGain_BS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecDemodPhoneGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Codec_DemodGain_BS, data);
             }
             #endregion
             #region 24.DigCoDecSpeakPhoneGain
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigCoDecSpeakPhoneGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Codec_SpeakGain_BS]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_codecspeakgain.Value;//DigCoDecSpeakPhoneGain
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecSpeakPhoneGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Codec_SpeakGain_BS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecSpeakPhoneGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Codec_SpeakGain_BS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecSpeakPhoneGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Codec_SpeakGain_BS, data);
             }
             #endregion
             #region 25.DigCoDecMicPhoneGain
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigCoDecMicPhoneGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicGain_BS]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_codecmicgain.Value;//DigCoDecMicPhoneGain
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecMicPhoneGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicGain_BS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecMicPhoneGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicGain_BS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecMicPhoneGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicGain_BS, data);
             }
             #endregion
             #region 26.DigCoDecMicPhoneMicAgcGain
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigCoDecMicPhoneMicAgcGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicAGCGain_BS]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_codecmicagcgain.Value;//DigCoDecMicPhoneMicAgcGain
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecMicPhoneMicAgcGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicAGCGain_BS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecMicPhoneMicAgcGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicAGCGain_BS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecMicPhoneMicAgcGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicAGCGain_BS, data);
             }
             #endregion
             #region 27.DigCoDecModLeftGain
             {
                 // The controls ending in MS feed the second group of codec gains, blocks 27 to 32,
                 // separate from blocks 21 to 26.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigCoDecModLeftGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModLeftGain_MS]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_codecmodleftgainMS.Value;//DigCoDecModLeftGain
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecModLeftGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModLeftGain_MS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecModLeftGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModLeftGain_MS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecModLeftGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModLeftGain_MS, data);
             }
             #endregion
             #region 28.DigCoDecModRightGain
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigCoDecModRightGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModRightGain_MS]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_codecmodrightgainMS.Value;//DigCoDecModRightGain
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecModRightGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModRightGain_MS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecModRightGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModRightGain_MS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecModRightGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Codec_ModRightGain_MS, data);
             }
             #endregion
             #region 29.DigCoDecDemodGain
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigCoDecDemodGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Codec_DemodGain_MS]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_codecdemodgainMS.Value;//DigCoDecDemodGain
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecDemodGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Codec_DemodGain_MS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecDemodGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Codec_DemodGain_MS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecDemodGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Codec_DemodGain_MS, data);
             }
             #endregion
             #region 30.DigCoDecSpeakGain
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigCoDecSpeakGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Codec_SpeakGain_MS]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_codecspeakgainMS.Value;//DigCoDecSpeakGain
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecSpeakGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Codec_SpeakGain_MS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecSpeakGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Codec_SpeakGain_MS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecSpeakGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Codec_SpeakGain_MS, data);
             }
             #endregion
             #region 31.DigCoDecMicGain
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigCoDecMicGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicGain_MS]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_codecmicgainMS.Value;//DigCoDecMicGain
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecMicGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicGain_MS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecMicGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicGain_MS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecMicGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicGain_MS, data);
             }
             #endregion
             #region 32.DigCoDecMicMicAgcGain
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.DigCoDecMicMicAgcGain]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicAGCGain_MS]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_codecmicagcgainMS.Value;//DigCoDecMicMicAgcGain
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecMicMicAgcGain))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicAGCGain_MS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecMicMicAgcGain);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicAGCGain_MS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.DigCoDecMicMicAgcGain, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Codec_MicAGCGain_MS, data);
             }
             #endregion
             #region 33.AnalogFuncEN image 1
@@ -665,7 +662,7 @@ namespace ZALRIVIA.EvriRix
                 // Byte 0 holds flags in bits 0, 2, 4, 5 and 6. Bits 1, 3 and 7 stay zero. Bytes
                 // 1-10 hold five 16-bit values, high byte first, so the table length must be at
                 // least 11.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnalogFuncEN]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Analog_Configure_BS]];
                 // Flags are ORed in, so the byte is cleared first.
                 data[0] = 0;
                 data[0] |= (byte)(this.radioButton_bsdebuganalogcommon_filterbypass_bypass.Checked ? 0x01 : 0x00);
@@ -688,18 +685,18 @@ namespace ZALRIVIA.EvriRix
                 data[8] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcsgain1.Value & 0xff);//DCSDCSTXGAINBSNB1
                 data[9] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_rxvolumegain.Value >> 8);//RXVolumeGain
                 data[10] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_rxvolumegain.Value & 0xff);//RXVolumeGain
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnalogFuncEN))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Analog_Configure_BS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnalogFuncEN);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Analog_Configure_BS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnalogFuncEN, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Analog_Configure_BS, data);
             }
             #endregion
             #region 34.AnalogFuncEN image 2
             {
                 // Second image, with the same bit and byte layout as the first, fed from the MS
                 // controls.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnalogFuncEN2]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Analog_Configure_MS]];
                 data[0] = 0;
                 data[0] |= (byte)(this.radioButton_bsdebuganalogcommon_filterbypass_bypassMS.Checked ? 0x01 : 0x00);
                 data[0] |= (byte)(this.radioButton_bsdebuganalogcommon_skipemp_SKIPEMPMS.Checked ? 0x04 : 0x00);
@@ -720,11 +717,11 @@ namespace ZALRIVIA.EvriRix
                 data[8] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSdcsgain1.Value & 0xff);//DCSDCSTXGAINMSNB1                
                 data[9] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_rxvolumegainMS.Value >> 8);//RXVolumeGain
                 data[10] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_rxvolumegainMS.Value & 0xff);//RXVolumeGain
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnalogFuncEN2))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Analog_Configure_MS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnalogFuncEN2);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Analog_Configure_MS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnalogFuncEN2, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Analog_Configure_MS, data);
             }
             #endregion
             #region 35.BSNB_SQThreshold
@@ -732,7 +729,7 @@ namespace ZALRIVIA.EvriRix
                 // Sections 35 to 42 each hold nine squelch levels as 16-bit values, high byte
                 // first, in 18 bytes. The high and low levels for each band are kept in separate
                 // blocks.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.BSNB_SQThreshold]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_BS_NB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh1BSNB.Value >> 8);//SQLEVELHIGH1_BSNB_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh1BSNB.Value & 0xff);//SQLEVELHIGH1_BSNB_LSB
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh2BSNB.Value >> 8);//SQLEVELHIGH2_BSNB_MSB
@@ -751,17 +748,17 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh8BSNB.Value & 0xff);//SQLEVELHIGH8_BSNB_LSB
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh9BSNB.Value >> 8);//SQLEVELHIGH9_BSNB_MSB
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh9BSNB.Value & 0xff);//SQLEVELHIGH9_BSNB_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.BSNB_SQThreshold))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_BS_NB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.BSNB_SQThreshold);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_BS_NB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.BSNB_SQThreshold, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_BS_NB, data);
             }
             #endregion
             #region 36.BSNB_SQThresholdLow
             {
                 // The low levels pair with the high levels of the block above, step for step.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.BSNB_SQThresholdLow]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_BS_NB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow1BSNB.Value >> 8);//SQLEVELLOW1_BSNB_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow1BSNB.Value & 0xff);//SQLEVELLOW1_BSNB_LSB
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow2BSNB.Value >> 8);//SQLEVELLOW2_BSNB_MSB
@@ -780,16 +777,16 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow8BSNB.Value & 0xff);//SQLEVELLOW8_BSNB_LSB
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow9BSNB.Value >> 8);//SQLEVELLOW9_BSNB_MSB
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow9BSNB.Value & 0xff);//SQLEVELLOW9_BSNB_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.BSNB_SQThresholdLow))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_BS_NB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.BSNB_SQThresholdLow);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_BS_NB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.BSNB_SQThresholdLow, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_BS_NB, data);
             }
             #endregion
             #region 37.BSWB_SQThreshold
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.BSWB_SQThreshold]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_BS_WB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh1BSWB.Value >> 8);//SQLEVELHIGH1_BSWB_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh1BSWB.Value & 0xff);//SQLEVELHIGH1_BSWB_LSB
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh2BSWB.Value >> 8);//SQLEVELHIGH2_BSWB_MSB
@@ -808,16 +805,16 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh8BSWB.Value & 0xff);//SQLEVELHIGH8_BSWB_LSB
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh9BSWB.Value >> 8);//SQLEVELHIGH9_BSWB_MSB
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh9BSWB.Value & 0xff);//SQLEVELHIGH9_BSWB_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.BSWB_SQThreshold))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_BS_WB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.BSWB_SQThreshold);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_BS_WB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.BSWB_SQThreshold, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_BS_WB, data);
             }
             #endregion
             #region 38.BSWB_SQThresholdLow
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.BSWB_SQThresholdLow]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_BS_WB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow1BSWB.Value >> 8);//SQLEVELLOW1_BSWB_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow1BSWB.Value & 0xff);//SQLEVELLOW1_BSWB_LSB
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow2BSWB.Value >> 8);//SQLEVELLOW2_BSWB_MSB
@@ -836,16 +833,16 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow8BSWB.Value & 0xff);//SQLEVELLOW8_BSWB_LSB
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow9BSWB.Value >> 8);//SQLEVELLOW9_BSWB_MSB
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow9BSWB.Value & 0xff);//SQLEVELLOW9_BSWB_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.BSWB_SQThresholdLow))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_BS_WB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.BSWB_SQThresholdLow);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_BS_WB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.BSWB_SQThresholdLow, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_BS_WB, data);
             }
             #endregion
             #region 39.MSNB_SQThreshold
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.MSNB_SQThreshold]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_MS_NB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh1MSNB.Value >> 8);//SQLEVELHIGH1_MSNB_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh1MSNB.Value & 0xff);//SQLEVELHIGH1_MSNB_LSB
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh2MSNB.Value >> 8);//SQLEVELHIGH2_MSNB_MSB
@@ -864,16 +861,16 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh8MSNB.Value & 0xff);//SQLEVELHIGH8_MSNB_LSB
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh9MSNB.Value >> 8);//SQLEVELHIGH9_MSNB_MSB
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh9MSNB.Value & 0xff);//SQLEVELHIGH9_MSNB_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.MSNB_SQThreshold))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_MS_NB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.MSNB_SQThreshold);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_MS_NB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.MSNB_SQThreshold, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_MS_NB, data);
             }
             #endregion
             #region 40.MSNB_SQThresholdLow
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.MSNB_SQThresholdLow]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_MS_NB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow1MSNB.Value >> 8);//SQLEVELLOW1_MSNB_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow1MSNB.Value & 0xff);//SQLEVELLOW1_MSNB_LSB
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow2MSNB.Value >> 8);//SQLEVELLOW2_MSNB_MSB
@@ -892,16 +889,16 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow8MSNB.Value & 0xff);//SQLEVELLOW8_MSNB_LSB
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow9MSNB.Value >> 8);//SQLEVELLOW9_MSNB_MSB
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow9MSNB.Value & 0xff);//SQLEVELLOW9_MSNB_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.MSNB_SQThresholdLow))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_MS_NB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.MSNB_SQThresholdLow);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_MS_NB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.MSNB_SQThresholdLow, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_MS_NB, data);
             }
             #endregion
             #region 41.MSWB_SQThreshold
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.MSWB_SQThreshold]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_MS_WB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh1MSWB.Value >> 8);//SQLEVELHIGH1_MSWB_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh1MSWB.Value & 0xff);//SQLEVELHIGH1_MSWB_LSB
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh2MSWB.Value >> 8);//SQLEVELHIGH2_MSWB_MSB
@@ -920,16 +917,16 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh8MSWB.Value & 0xff);//SQLEVELHIGH8_MSWB_LSB
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh9MSWB.Value >> 8);//SQLEVELHIGH9_MSWB_MSB
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevelhigh9MSWB.Value & 0xff);//SQLEVELHIGH9_MSWB_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.MSWB_SQThreshold))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_MS_WB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.MSWB_SQThreshold);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_MS_WB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.MSWB_SQThreshold, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_HI_Level_MS_WB, data);
             }
             #endregion
             #region 42.MSWB_SQThresholdLow
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.MSWB_SQThresholdLow]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_MS_WB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow1MSWB.Value >> 8);//SQLEVELLOW1_MSWB_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow1MSWB.Value & 0xff);//SQLEVELLOW1_MSWB_LSB
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow2MSWB.Value >> 8);//SQLEVELLOW2_MSWB_MSB
@@ -948,42 +945,42 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow8MSWB.Value & 0xff);//SQLEVELLOW8_MSWB_LSB
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow9MSWB.Value >> 8);//SQLEVELLOW9_MSWB_MSB
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_sqlevellow9MSWB.Value & 0xff);//SQLEVELLOW9_MSWB_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.MSWB_SQThresholdLow))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_MS_WB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.MSWB_SQThresholdLow);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_MS_WB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.MSWB_SQThresholdLow, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.SQ_OOBE_LOW_Level_MS_WB, data);
             }
             #endregion
             #region 43.AnaSQDetectTime
             {
                 // A single byte. The decimal cast throws OverflowException outside 0..255.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaSQDetectTime]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Analog_Detection_Time_BS]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_anasqdetecttime.Value;//ZhuAnaSQDetectTime
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaSQDetectTime))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Analog_Detection_Time_BS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaSQDetectTime);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Analog_Detection_Time_BS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaSQDetectTime, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Analog_Detection_Time_BS, data);
             }
             #endregion
             #region 44.AnaSQDetectTimeMS
             {
                 // The MS counterpart of the detect time, with the same one-byte range.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaSQDetectTimeMS]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Analog_Detection_Time_MS]];
                 data[0] = (byte)this.numericUpDown_bsdebuganalogcommon_anasqdetecttimeMS.Value;//ZhuAnaSQDetectTimeMS
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaSQDetectTimeMS))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Analog_Detection_Time_MS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaSQDetectTimeMS);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Analog_Detection_Time_MS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaSQDetectTimeMS, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Analog_Detection_Time_MS, data);
             }
             #endregion
             #region 45.AnaFacDebug1
             {
                 // Nine after-limiter gains, 18 bytes. Step 1 is the same control already written
                 // at bytes 3-4 of the first AnalogFuncEN image.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug1]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_BS_NB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter1.Value >> 8);//TXLimiterPowerBSNBProBS1
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter1.Value & 0xff);//TXLimiterPowerBSNBProBS1
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter2.Value >> 8);
@@ -1002,17 +999,17 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter8.Value & 0xff);
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter9.Value >> 8);
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter9.Value & 0xff);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug1))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_BS_NB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug1);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_BS_NB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug1, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_BS_NB, data);
             }
             #endregion
             #region 46.AnaFacDebug1BSWB
             {
                 // The BSWB set of nine after-limiter gains, with the same 18-byte layout.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug1BSWB]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_BS_WB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter1BSWB.Value >> 8);//TXLimiterPowerBSWBProBS1
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter1BSWB.Value & 0xff);//TXLimiterPowerBSWBProBS1
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter2BSWB.Value >> 8);
@@ -1031,18 +1028,18 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter8BSWB.Value & 0xff);
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter9BSWB.Value >> 8);
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter9BSWB.Value & 0xff);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug1BSWB))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_BS_WB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug1BSWB);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_BS_WB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug1BSWB, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_BS_WB, data);
             }
             #endregion
             #region 47.AnaFacDebug2
             {
                 // Step 1 is the same control already written at bytes 3-4 of the second
                 // AnalogFuncEN image.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug2]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_MS_NB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter1MS.Value >> 8);//TXLimiterPowerMSNBProBS1
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter1MS.Value & 0xff);//TXLimiterPowerMSNBProBS1
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter2MS.Value >> 8);
@@ -1061,16 +1058,16 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter8MS.Value & 0xff);
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter9MS.Value >> 8);
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter9MS.Value & 0xff);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug2))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_MS_NB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug2);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_MS_NB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug2, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_MS_NB, data);
             }
             #endregion
             #region 48.AnaFacDebug2MSWB
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug2MSWB]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_MS_WB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter1MSWB.Value >> 8);//TXLimiterPowerMSWBProBS1
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter1MSWB.Value & 0xff);//TXLimiterPowerMSWBProBS1
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter2MSWB.Value >> 8);
@@ -1089,18 +1086,18 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter8MSWB.Value & 0xff);
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter9MSWB.Value >> 8);
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainafterlimiter9MSWB.Value & 0xff);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug2MSWB))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_MS_WB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug2MSWB);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_MS_WB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug2MSWB, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.After_Limit_Gain_MS_WB, data);
             }
             #endregion
             #region 49.AnaFacDebug3
             {
                 // Nine CTCSS gains. Step 1 shares its control with bytes 5-6 of the first
                 // AnalogFuncEN image.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug3]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_BS_NB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_ctcssgain1.Value >> 8);//CTCSSDCSTXGAINBSNB1
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_ctcssgain1.Value & 0xff);//CTCSSDCSTXGAINBSNB1
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_ctcssgain2.Value >> 8);
@@ -1119,16 +1116,16 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_ctcssgain8.Value & 0xff);
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_ctcssgain9.Value >> 8);
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_ctcssgain9.Value & 0xff);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug3))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_BS_NB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug3);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_BS_NB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug3, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_BS_NB, data);
             }
             #endregion
             #region 50.AnaFacDebug3BSWB
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug3BSWB]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_BS_WB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_ctcssgain1BSWB.Value >> 8);//CTCSSDCSTXGAINBSWB1
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_ctcssgain1BSWB.Value & 0xff);//CTCSSDCSTXGAINBSWB1
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_ctcssgain2BSWB.Value >> 8);
@@ -1147,17 +1144,17 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_ctcssgain8BSWB.Value & 0xff);
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_ctcssgain9BSWB.Value >> 8);
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_ctcssgain9BSWB.Value & 0xff);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug3BSWB))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_BS_WB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug3BSWB);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_BS_WB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug3BSWB, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_BS_WB, data);
             }
             #endregion
             #region 51.AnaFacDebug4
             {
                 // Step 1 shares its control with bytes 5-6 of the second AnalogFuncEN image.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug4]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_MS_NB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSctcssgain1.Value >> 8);//CTCSSDCSTXGAINMSNB1
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSctcssgain1.Value & 0xff);//CTCSSDCSTXGAINMSNB1
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSctcssgain2.Value >> 8);
@@ -1176,16 +1173,16 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSctcssgain8.Value & 0xff);
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSctcssgain9.Value >> 8);
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSctcssgain9.Value & 0xff);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug4))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_MS_NB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug4);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_MS_NB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug4, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_MS_NB, data);
             }
             #endregion
             #region 52.AnaFacDebug4MSWB
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug4MSWB]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_MS_WB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSctcssgain1WB.Value >> 8);//CTCSSDCSTXGAINMSWB1
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSctcssgain1WB.Value & 0xff);//CTCSSDCSTXGAINMSWB1
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSctcssgain2WB.Value >> 8);
@@ -1204,18 +1201,18 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSctcssgain8WB.Value & 0xff);
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSctcssgain9WB.Value >> 8);
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSctcssgain9WB.Value & 0xff);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug4MSWB))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_MS_WB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug4MSWB);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_MS_WB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug4MSWB, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_Gain_MS_WB, data);
             }
             #endregion
             #region 53.AnaFacDebug5
             {
                 // Nine DCS gains. Step 1 shares its control with bytes 7-8 of the first
                 // AnalogFuncEN image.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug5]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_BS_NB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcsgain1.Value >> 8);//DCSTXGAINBSNB1
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcsgain1.Value & 0xff);//DCSTXGAINBSNB1
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcsgain2.Value >> 8);
@@ -1234,16 +1231,16 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcsgain8.Value & 0xff);
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcsgain9.Value >> 8);
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcsgain9.Value & 0xff);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug5))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_BS_NB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug5);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_BS_NB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug5, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_BS_NB, data);
             }
             #endregion
             #region 54.AnaFacDebug5BSWB
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug5BSWB]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_BS_WB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcsgain1BSWB.Value >> 8);//DCSTXGAINBSWB1
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcsgain1BSWB.Value & 0xff);//DCSTXGAINBSWB1
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcsgain2BSWB.Value >> 8);
@@ -1262,17 +1259,17 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcsgain8BSWB.Value & 0xff);
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcsgain9BSWB.Value >> 8);
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_dcsgain9BSWB.Value & 0xff);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug5BSWB))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_BS_WB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug5BSWB);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_BS_WB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug5BSWB, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_BS_WB, data);
             }
             #endregion
             #region 55.AnaFacDebug6
             {
                 // Step 1 shares its control with bytes 7-8 of the second AnalogFuncEN image.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug6]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_MS_NB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSdcsgain1.Value >> 8);//DCSTXGAINMSNB1
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSdcsgain1.Value & 0xff);//DCSTXGAINMSNB1
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSdcsgain2.Value >> 8);
@@ -1291,16 +1288,16 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSdcsgain8.Value & 0xff);
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSdcsgain9.Value >> 8);
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSdcsgain9.Value & 0xff);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug6))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_MS_NB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug6);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_MS_NB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug6, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_MS_NB, data);
             }
             #endregion
             #region 56.AnaFacDebug6MSWB
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug6MSWB]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_MS_WB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSdcsgain1WB.Value >> 8);//DCSTXGAINMSWB1
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSdcsgain1WB.Value & 0xff);//DCSTXGAINMSWB1
                 data[2] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSdcsgain2WB.Value >> 8);
@@ -1319,110 +1316,110 @@ namespace ZALRIVIA.EvriRix
                 data[15] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSdcsgain8WB.Value & 0xff);
                 data[16] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSdcsgain9WB.Value >> 8);
                 data[17] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_MSdcsgain9WB.Value & 0xff);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug6MSWB))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_MS_WB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug6MSWB);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_MS_WB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug6MSWB, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.DCS_Gain_MS_WB, data);
             }
             #endregion
             #region 57.CTCSSDCSFacTxDeTone
             {
                 // One 16-bit gain, high byte first.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.CTCSSDCSFacTxDeTone]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_DCS_RX_CAIN_BS]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_CTCSSDCSRXGAIN.Value >> 8 & 0xff);//CTCSSDCSRXGAIN_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_CTCSSDCSRXGAIN.Value & 0xff);//CTCSSDCSRXGAIN_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.CTCSSDCSFacTxDeTone))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_DCS_RX_CAIN_BS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.CTCSSDCSFacTxDeTone);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_DCS_RX_CAIN_BS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.CTCSSDCSFacTxDeTone, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_DCS_RX_CAIN_BS, data);
             }
             #endregion
             #region 58.CTCSSDCSFacTxDeToneMS
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.CTCSSDCSFacTxDeToneMS]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_DCS_RX_CAIN_MS]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_CTCSSDCSRXGAINMS.Value >> 8 & 0xff);//CTCSSDCSRXGAIN_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_CTCSSDCSRXGAINMS.Value & 0xff);//CTCSSDCSRXGAIN_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.CTCSSDCSFacTxDeToneMS))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_DCS_RX_CAIN_MS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.CTCSSDCSFacTxDeToneMS);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_DCS_RX_CAIN_MS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.CTCSSDCSFacTxDeToneMS, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.CTCSS_DCS_RX_CAIN_MS, data);
             }
             #endregion
             #region 59.AnaFacDebug7
             {
                 // Sections 59 to 64 each hold a single 16-bit value, high byte first. Sections 59
                 // and 61 repeat values that the AnalogFuncEN images also carry.
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug7]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_BS_NB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainbeforelimiterBSNB.Value >> 8 & 0xff);//TXGainBeforeLimiterBSNB_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainbeforelimiterBSNB.Value & 0xff);//TXGainBeforeLimiterBSNB_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug7))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_BS_NB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug7);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_BS_NB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug7, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_BS_NB, data);
             }
             #endregion
             #region 60.AnaFacDebug8
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug8]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_BS_WB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainbeforelimiterBSWB.Value >> 8 & 0xff);//TXGainBeforeLimiterBSWB_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainbeforelimiterBSWB.Value & 0xff);//TXGainBeforeLimiterBSWB_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug8))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_BS_WB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug8);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_BS_WB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug8, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_BS_WB, data);
             }
             #endregion
             #region 61.AnaFacDebug9
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug9]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_MS_NB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainbeforelimiterMSNB.Value >> 8 & 0xff);//TXGainBeforeLimiterMSNB_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainbeforelimiterMSNB.Value & 0xff);//TXGainBeforeLimiterMSNB_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug9))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_MS_NB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug9);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_MS_NB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug9, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_MS_NB, data);
             }
             #endregion
             #region 62.AnaFacDebug10
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug10]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_MS_WB]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainbeforelimiterMSWB.Value >> 8 & 0xff);//TXGainBeforeLimiterMSWB_MSB
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_txgainbeforelimiterMSWB.Value & 0xff);//TXGainBeforeLimiterMSWB_LSB
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug10))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_MS_WB))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug10);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_MS_WB);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug10, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Befor_Limit_Gain_MS_WB, data);
             }
             #endregion
             #region 63.AnaFacDebug11
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug11]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Digital_SpeakGain_MS]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digspkgain.Value >> 8 & 0xff);
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digspkgain.Value & 0xff);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug11))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Digital_SpeakGain_MS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug11);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Digital_SpeakGain_MS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug11, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Digital_SpeakGain_MS, data);
             }
             #endregion
             #region 64.AnaFacDebug12
             {
-                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)ZALRIVIA.EvriRix.Struct.EEPROM.Read.DebugBSExtrfAnalogInfoLen.AnaFacDebug12]];
+                byte[] data = new byte[device.DebugBSExtrfAnalogInfoLenTable[(byte)DebugBSExtRFAnalogInfo_Enum.Digital_MicGain_MS]];
                 data[0] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmicgain.Value >> 8 & 0xff);
                 data[1] = (byte)((int)this.numericUpDown_bsdebuganalogcommon_digmicgain.Value & 0xff);
-                if (info.ContainsKey((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug12))
+                if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.Digital_MicGain_MS))
                 {
-                    info.Remove((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug12);
+                    info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.Digital_MicGain_MS);
                 }
-                info.Add((byte)ZALRIVIA.EvriRix.Struct.EEPROM.ViewToSave.DebugBSExtrfAnalogInfoIndex.AnaFacDebug12, data);
+                info.Add((byte)DebugBSExtRFAnalogInfo_Enum.Digital_MicGain_MS, data);
             }
             #endregion
         }

@@ -19,7 +19,7 @@ namespace ZALRIVIA.EvriRix
         {
             byte[] val = new byte[0];
             bool havePrivateSettings = false;
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_P_ID, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.RADIO_SN, out val);
 
             if (havePrivateSettings)
             {
@@ -43,14 +43,14 @@ namespace ZALRIVIA.EvriRix
                 textBox_baseinfo_radioname.ReadOnly = false;
             }
 
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_MODEL_NAME, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.MACH_NAME, out val);
             if (havePrivateSettings)
             {
                 textBox_baseinfo_radioname.Text = "";
                 for (int i = 0; i < val[0]; i++)
                     textBox_baseinfo_radioname.Text += (char)val[i + 1];
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_MODEL_NUMBER, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.MACH_NUMBER, out val);
             if (havePrivateSettings)
             {
                 textBox_baseinfo_radionum.Text = "";
@@ -61,21 +61,21 @@ namespace ZALRIVIA.EvriRix
             // Runs before the bandwidth lookup below, which reads selectedFreqRangeList.
             CommonBaseinfo_SaveToView_freq_range(info, true);
 
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_DEVICE_INFO_BB_VERSION, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.BASEBAND_VER, out val);
             if (havePrivateSettings)
             {
                 textBox_baseinfo_bbver.Text = "";
                 for (int i = 0; i < val[0]; i++)
                     textBox_baseinfo_bbver.Text += (char)val[i + 1];
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_DEVICE_INFO_MCU_VERSION, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.HOST_VER, out val);
             if (havePrivateSettings)
             {
                 textBox_baseinfo_mcuver.Text = "";
                 for (int i = 0; i < val[0]; i++)
                     textBox_baseinfo_mcuver.Text += (char)val[i + 1];
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_GENERAL_ENABLE_24, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.BASE_OPTION, out val);
             if (havePrivateSettings)
             {
                 // val[0] packs the flags: 0x01 language, 0x02 remote enable, 0x04 monitor, 0x08
@@ -92,7 +92,7 @@ namespace ZALRIVIA.EvriRix
                 checkBox_RECORD_EXTRAL_PASSWORD_en.Checked = ((val[1] & 0x04) > 0) ? true : false;
             }
 
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_RADIO_ALIASE, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.RADIO_ALIAS, out val);
             if (havePrivateSettings)
             {
                 byte[] rganame = new byte[1];
@@ -104,13 +104,13 @@ namespace ZALRIVIA.EvriRix
                 textBox_baseinfo_radioalias.Text = Encoding.Unicode.GetString(rganame);
             }
 
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_POWER_SAVE_MODE, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.PWRSAVE_MODE, out val);
             if (havePrivateSettings)
             {
                 // The stored byte is used directly as the combo index.
                 comboBox_baseinfo_pwrsavelevel.SelectedIndex = (int)val[0];
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_POWER_SAVE_WAIT_TIME, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.PWRSAVE_WAITETIME, out val);
             if (havePrivateSettings)
             {
                 // NumericUpDown.Value throws below Minimum, so a smaller stored value is raised to
@@ -119,22 +119,22 @@ namespace ZALRIVIA.EvriRix
                     val[0] = (byte)numericUpDown_baseinfo_pwrsavewaittime.Minimum;
                 numericUpDown_baseinfo_pwrsavewaittime.Value = (decimal)val[0];
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_VOX_LEVEL, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.VOX_LEVEL, out val);
             if (havePrivateSettings)
             {
                 comboBox_baseinfo_voxlevel.SelectedIndex = (int)val[0];
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_RADIO_CTL_OTHER_RADIO_UG_TIMES, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.UG_RP_TIMES, out val);
             if (havePrivateSettings)
             {
                 comboBox_baseinfo_remote_ug_times.SelectedIndex = (int)val[0];
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_RADIO_CTL_PROGRAM_BY_REMOTE_LOG, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.UART_DEBUG_SEL, out val);
             if (havePrivateSettings)
             {
                 comboBox_baseinfo_uartdebugsel.SelectedIndex = (int)val[0];
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_BANDWIDTH, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.FREQ_AREA, out val);
 
             if (havePrivateSettings)
             {
@@ -152,7 +152,7 @@ namespace ZALRIVIA.EvriRix
                 comboBox_baseinfo_freq_range.SelectedIndex = bw_index;
             }
 
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_USER_DEFINITION_FUNC_KEY1, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.FUNCKEY1_INDEX, out val);
             if (havePrivateSettings)
             {
                 // The key that is assigned as PTT always shows entry 2, whatever byte is stored.
@@ -168,7 +168,7 @@ namespace ZALRIVIA.EvriRix
                 }
             }
 
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_USER_DEFINITION_FUNC_KEY2, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.FUNCKEY2_INDEX, out val);
             if (havePrivateSettings)
             {
                 if (pttkeystr == "key2")
@@ -181,7 +181,7 @@ namespace ZALRIVIA.EvriRix
                 }
             }
 
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_USER_DEFINITION_FUNC_KEY3, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.FUNCKEY3_INDEX, out val);
             if (havePrivateSettings)
             {
                 if (pttkeystr == "key3")
@@ -193,7 +193,7 @@ namespace ZALRIVIA.EvriRix
                     comboBox_baseinfo_funckey3.SelectedIndex = (int)device.FuncIndexToViewIndex(CTLKEY_STR_SHORT_PRESS, val[0]);
                 }
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_USER_DEFINITION_FUNC_KEY4, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.FUNCKEY4_INDEX, out val);
             if (havePrivateSettings)
             {
                 if (pttkeystr == "key4")
@@ -206,7 +206,7 @@ namespace ZALRIVIA.EvriRix
                 }
             }
 
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_COMB_KEY_1, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.HPIUD_PWRONKEY, out val);
             if (havePrivateSettings)
             {
 
@@ -258,7 +258,7 @@ namespace ZALRIVIA.EvriRix
                 }
             }
 
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_COMB_KEY_2, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.SYSTEMUD_PWRONKEY, out val);
             if (havePrivateSettings)
             {
 
@@ -302,7 +302,7 @@ namespace ZALRIVIA.EvriRix
                 }
             }
 
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_COMB_KEY_3, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.BERTEST_PWRONKEY, out val);
             if (havePrivateSettings)
             {
 
@@ -344,7 +344,7 @@ namespace ZALRIVIA.EvriRix
                     comboBox_baseinfo_combinkey3_funcsel.SelectedIndex = 0;
                 }
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_COMB_KEY_4, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.WAVE1DEBUG_PWRONKEY, out val);
             if (havePrivateSettings)
             {
 
@@ -387,7 +387,7 @@ namespace ZALRIVIA.EvriRix
                     comboBox_baseinfo_combinkey4_funcsel.SelectedIndex = 0;
                 }
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_COMB_KEY_5, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.WAVE2DEBUG_PWRONKEY, out val);
             if (havePrivateSettings)
             {
 
@@ -431,7 +431,7 @@ namespace ZALRIVIA.EvriRix
                 }
             }
 
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_COMB_KEY_6, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.WAVE3DEBUG_PWRONKEY, out val);
             if (havePrivateSettings)
             {
 
@@ -475,7 +475,7 @@ namespace ZALRIVIA.EvriRix
                 }
             }
 
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_PROMPT_TONE_1, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.SOUND_OPTION, out val);
             if (havePrivateSettings)
             {
                 // Bits 0x01..0x80 of val[0] and 0x01..0x10 of val[1] each drive one tone option,
@@ -495,12 +495,12 @@ namespace ZALRIVIA.EvriRix
                 checkBox_baseinfo_smsgrxoksound_en.Checked = ((val[1] & 0x08) > 0) ? true : false;
                 checkBox_baseinfo_analogcallendsound_en.Checked = ((val[1] & 0x10) > 0) ? true : false;
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_PROMPT_TONE_2, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.LOWPWR_SOUND_TIMES, out val);
             if (havePrivateSettings)
             {
                 numericUpDown_baseinfo_lowpwrsoundtime.Value = (decimal)val[0];
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_PROMPT_TONE_3, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.UG_SOUND_TIMES, out val);
             if (havePrivateSettings)
             {
                 // Raised to Minimum for the same reason as the power-save wait time, and the
@@ -509,7 +509,7 @@ namespace ZALRIVIA.EvriRix
                     val[0] = (byte)numericUpDown_baseinfo_ugsoundtime.Minimum;
                 numericUpDown_baseinfo_ugsoundtime.Value = (decimal)val[0];
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_LED_BEHAVIOR, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.LED_OPTION, out val);
             if (havePrivateSettings)
             {
                 // Each bit from 0x01 to 0x40 enables one LED behaviour.
@@ -521,14 +521,14 @@ namespace ZALRIVIA.EvriRix
                 checkBox_baseinfo_carrierled_en.Checked = ((val[0] & 0x20) > 0) ? true : false;
                 checkBox_baseinfo_callhangtimeled_en.Checked = ((val[0] & 0x40) > 0) ? true : false;
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_BACK_LIGHT, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.BACK_LIGHT, out val);
             if (havePrivateSettings)
             {
                 // val[0] is the backlight combo index and val[1] is its time value.
                 comboBox_baseinfo_backlight.SelectedIndex = (int)val[0];
                 numericUpDown_baseinfo_backlight_times.Value = (decimal)val[1];
             }
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_POWER_ON_CHANNEL, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.BOOT_ZONE_NUM, out val);
             if (havePrivateSettings)
             {
                 // The boot zone always shows entry 0, whatever value is stored.
@@ -538,7 +538,7 @@ namespace ZALRIVIA.EvriRix
 
             CommonBaseInfoQuicklyCall_SaveToView(0);
             
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_LONE_WORK, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.LONE_WORK, out val);
             // This flag is true only while the lone-work controls are being filled from the radio,
             // and it is cleared right after the block.
             islonework_savetoview = true;         
@@ -565,7 +565,7 @@ namespace ZALRIVIA.EvriRix
                     comboBox_loneworkOperate.SelectedIndex = (int)val[3];
             }
             islonework_savetoview = false;
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_SECURITY_WARNING, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.SECURITY_TIP, out val);
             if (havePrivateSettings)
             {
                 // The stored idle time is one-based, so 3 selects index 2. A stored 0 gives -1,
@@ -596,7 +596,7 @@ namespace ZALRIVIA.EvriRix
             // Keys 5 to 8 are read only when the device reports at least that many keys.
             if (device.key_max_num >= 5)
             {
-                havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_USER_DEFINITION_FUNC_KEY5, out val);
+                havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.FUNCKEY5_INDEX, out val);
                 if (havePrivateSettings)
                 {
                     comboBox_baseinfo_funckey5.SelectedIndex = (int)device.FuncIndexToViewIndex(CTLKEY_STR, val[0]);
@@ -605,7 +605,7 @@ namespace ZALRIVIA.EvriRix
 
             if (device.key_max_num >= 6)
             {
-                havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_USER_DEFINITION_FUNC_KEY6, out val);
+                havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.FUNCKEY6_INDEX, out val);
                 if (havePrivateSettings)
                 {
                     // For keys 6 to 8 the stored byte is the combo index itself, and an
@@ -619,7 +619,7 @@ namespace ZALRIVIA.EvriRix
 
             if (device.key_max_num >= 7)
             {
-                havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_USER_DEFINITION_FUNC_KEY7, out val);
+                havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.FUNCKEY7_INDEX, out val);
                 if (havePrivateSettings)
                 {
                     if (val[0] < comboBox_baseinfo_funckey7.Items.Count)
@@ -631,7 +631,7 @@ namespace ZALRIVIA.EvriRix
 
             if (device.key_max_num >= 8)
             {
-                havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_USER_DEFINITION_FUNC_KEY8, out val);
+                havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.FUNCKEY8_INDEX, out val);
                 if (havePrivateSettings)
                 {
                     if (val[0] < comboBox_baseinfo_funckey8.Items.Count)
@@ -641,7 +641,7 @@ namespace ZALRIVIA.EvriRix
                 }
             }
 
-            havePrivateSettings = info.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_RECORD_EXTRAL_PASSWORD, out val);
+            havePrivateSettings = info.TryGetValue((byte)CommonBaseInfo_Enum.RECORD_EXTRAL_PASSWORD, out val);
             if (havePrivateSettings)
             {
                 textBox_RECORD_EXTRAL_PASSWORD.Text = "";
@@ -657,17 +657,17 @@ namespace ZALRIVIA.EvriRix
             if ((programe_f1type & 0x200) > 0)
             {
                 byte[] tmpval = new byte[0];
-                havePrivateSettings = EncryptionInfo.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_EXTRA_SET_PROGRAMDATE, out val);
+                havePrivateSettings = EncryptionInfo.TryGetValue((byte)PrivateSettings_Enum.LAST_PROG_DATE, out val);
                 if (havePrivateSettings)
                 {
                     // The program date has no length prefix, so its length comes from the device's
                     // length table.
-                    int len = device.PrivateSettingsLenTable[(byte)ListConst.PrivateSettingsType.P_S_EXTRA_SET_PROGRAMDATE];
+                    int len = device.PrivateSettingsLenTable[(byte)PrivateSettings_Enum.LAST_PROG_DATE];
                     textBox_baseinfo_lastprogramdate.Text = "";
                     for (int i = 0; i < len; i++)
                         textBox_baseinfo_lastprogramdate.Text += (char)val[i];
                 }
-                havePrivateSettings = EncryptionInfo.TryGetValue((byte)ListConst.PrivateSettingsType.P_S_EXTRA_SET_PASSWD, out tmpval);
+                havePrivateSettings = EncryptionInfo.TryGetValue((byte)PrivateSettings_Enum.EncryptionSettings, out tmpval);
                 if (havePrivateSettings)
                 {
                     textBox_baseinfo_passwdfw.Enabled = true;

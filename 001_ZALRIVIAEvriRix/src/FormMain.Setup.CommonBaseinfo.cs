@@ -136,12 +136,12 @@ namespace ZALRIVIA.EvriRix
         buff[0] = 0;
 
         // With rfVersion set, the language bit follows the combo box (index 1 sets bit0).
-        // Otherwise it follows the build language, and only zh_cn sets it.
+        // Otherwise it follows the build language, and only EN sets it.
         if(this.rfVersion)
             buff[0] |= (this.comboBox_baseinfo_languge.SelectedIndex == 1) ? (byte)0x01 : (byte)0x00;   
         else
         {
-            if (this.versionLanguage == LanguageEnum.zh_cn)
+            if (this.versionLanguage == LanguageEnum.EN)
                 buff[0] |= 0x01;
             else
                 buff[0] |= 0x00;

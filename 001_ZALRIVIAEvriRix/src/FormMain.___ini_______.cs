@@ -42,7 +42,7 @@ namespace ZALRIVIA.EvriRix
                     byte_temp = StringToBytes(str);
                     // readinfo_process fills the target dictionary from the bytes, using the given
                     // length table. A false result aborts the whole load.
-                    if (readinfo_process((byte)ParameterType.READINFO_DS1600U_CommonBSBaseInfo, CommonBSBaseInfo, device.CommonBSBaseInfoLenTable, byte_temp) == false)
+                    if (readinfo_process(ParameterType.COMMONBSBASE_TYPE, CommonBSBaseInfo, device.CommonBSBaseInfoLenTable, byte_temp) == false)
                     {
                         str = res.GetString("MESSAGEBOX_STR[16]");
                         String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -67,7 +67,7 @@ namespace ZALRIVIA.EvriRix
                 if (str != "")
                 {
                     byte_temp = StringToBytes(str);
-                    if (readinfo_process((byte)ParameterType.READINFO_DS1600U_BSDebugAnalogInfo, BSDebugAnalogInfo, device.DebugBSExtrfAnalogInfoLenTable, byte_temp) == false)
+                    if (readinfo_process(ParameterType.BSDEBUGANALOGBASEINFO_TYPE, BSDebugAnalogInfo, device.DebugBSExtrfAnalogInfoLenTable, byte_temp) == false)
                     {
                         str = res.GetString("MESSAGEBOX_STR[16]");
                         String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -132,7 +132,7 @@ namespace ZALRIVIA.EvriRix
                             // both.
                             if (i <= 255)
                             {
-                                if (readinfo_process((byte)ParameterType.READINFO_RADIO_DMR_CH_INFO, RadioDMRChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
+                                if (readinfo_process(ParameterType.CHANNELDMR_TYPE, RadioDMRChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
                                 {
                                     str = res.GetString("MESSAGEBOX_STR[16]");
                                     String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -143,7 +143,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             else
                             {
-                                if (readinfo_process((byte)ParameterType.READINFO_RADIO_DMR_CH_INFOEXT, RadioDMRChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
+                                if (readinfo_process(ParameterType.CHANNELDMR_TYPE_H, RadioDMRChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
                                 {
                                     str = res.GetString("MESSAGEBOX_STR[16]");
                                     String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -222,7 +222,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             if (i <= 255)
                             {
-                                if (readinfo_process((byte)ParameterType.READINFO_RADIO_DPMR_CH_INFO, RadioDPMRChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
+                                if (readinfo_process(ParameterType.CHANNELDPMR_TYPE, RadioDPMRChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
                                 {
                                     str = res.GetString("MESSAGEBOX_STR[16]");
                                     String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -233,7 +233,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             else
                             {
-                                if (readinfo_process((byte)ParameterType.READINFO_RADIO_DPMR_CH_INFOEXT, RadioDPMRChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
+                                if (readinfo_process(ParameterType.CHANNELDPMR_TYPE_H, RadioDPMRChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
                                 {
                                     str = res.GetString("MESSAGEBOX_STR[16]");
                                     String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -297,7 +297,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             if (i <= 255)
                             {
-                                if (readinfo_process((byte)ParameterType.READINFO_RADIO_NXDN_CH_INFO, RadioNXDNChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
+                                if (readinfo_process(ParameterType.CHANNELNXDN_TYPE, RadioNXDNChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
                                 {
                                     str = res.GetString("MESSAGEBOX_STR[16]");
                                     String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -308,7 +308,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             else
                             {
-                                if (readinfo_process((byte)ParameterType.READINFO_RADIO_NXDN_CH_INFOEXT, RadioNXDNChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
+                                if (readinfo_process(ParameterType.CHANNELNXDN_TYPE_H, RadioNXDNChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
                                 {
                                     str = res.GetString("MESSAGEBOX_STR[16]");
                                     String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -379,7 +379,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             if (i <= 255)
                             {
-                                if (readinfo_process((byte)ParameterType.READINFO_RADIO_ANALOG_CH_INFO, RadioAnalogChInfoList[i], device.AnalogChParaLenTable, byte_temp) == false)
+                                if (readinfo_process(ParameterType.CHANNELANALOG_TYPE, RadioAnalogChInfoList[i], device.AnalogChParaLenTable, byte_temp) == false)
                                 {
                                     str = res.GetString("MESSAGEBOX_STR[16]");
                                     String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -390,7 +390,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             else
                             {
-                                if (readinfo_process((byte)ParameterType.READINFO_RADIO_ANALOG_CH_INFOEXT, RadioAnalogChInfoList[i], device.AnalogChParaLenTable, byte_temp) == false)
+                                if (readinfo_process(ParameterType.CHANNELANALOG_TYPE_H, RadioAnalogChInfoList[i], device.AnalogChParaLenTable, byte_temp) == false)
                                 {
                                     str = res.GetString("MESSAGEBOX_STR[16]");
                                     String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -456,7 +456,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             if (i <= 255)
                             {
-                                if (readinfo_process((byte)ParameterType.READINFO_RADIO_MISC_CH_INFO, RadioMiscChInfoList[i], device.MiscChParaLenTable, byte_temp) == false)
+                                if (readinfo_process(ParameterType.CHANNELMISC_TYPE, RadioMiscChInfoList[i], device.MiscChParaLenTable, byte_temp) == false)
                                 {
                                     str = res.GetString("MESSAGEBOX_STR[16]");
                                     String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -467,7 +467,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             else
                             {
-                                if (readinfo_process((byte)ParameterType.READINFO_RADIO_MISC_CH_INFOEXT, RadioMiscChInfoList[i], device.MiscChParaLenTable, byte_temp) == false)
+                                if (readinfo_process(ParameterType.CHANNELMISC_TYPE_H, RadioMiscChInfoList[i], device.MiscChParaLenTable, byte_temp) == false)
                                 {
                                     str = res.GetString("MESSAGEBOX_STR[16]");
                                     String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -512,7 +512,7 @@ namespace ZALRIVIA.EvriRix
                 if (str != "")
                 {
                     byte_temp = StringToBytes(str);
-                    if (readinfo_process((byte)ParameterType.READINFO_RADIO_VFOA_DIG_CH_INFO, RadioVFOADIGChInfoList[0], device.DigChParaLenTable, byte_temp) == false)
+                    if (readinfo_process(ParameterType.CHANNEL_VFOA_TYPE, RadioVFOADIGChInfoList[0], device.DigChParaLenTable, byte_temp) == false)
                     {
                         str = res.GetString("MESSAGEBOX_STR[16]");
                         String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -528,7 +528,7 @@ namespace ZALRIVIA.EvriRix
                     // The VFO A analog and MIC entries are parsed with the VFOA_DIG parameter type
                     // and differ only by their target and length table. The VFO B entries follow
                     // the same pattern.
-                    if (readinfo_process((byte)ParameterType.READINFO_RADIO_VFOA_DIG_CH_INFO, RadioVFOAANAChInfoList[0], device.AnalogChParaLenTable, byte_temp) == false)
+                    if (readinfo_process(ParameterType.CHANNEL_VFOA_TYPE, RadioVFOAANAChInfoList[0], device.AnalogChParaLenTable, byte_temp) == false)
                     {
                         str = res.GetString("MESSAGEBOX_STR[16]");
                         String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -541,7 +541,7 @@ namespace ZALRIVIA.EvriRix
                 if (str != "")
                 {
                     byte_temp = StringToBytes(str);
-                    if (readinfo_process((byte)ParameterType.READINFO_RADIO_VFOA_DIG_CH_INFO, RadioVFOAMICChInfoList[0], device.MiscChParaLenTable, byte_temp) == false)
+                    if (readinfo_process(ParameterType.CHANNEL_VFOA_TYPE, RadioVFOAMICChInfoList[0], device.MiscChParaLenTable, byte_temp) == false)
                     {
                         str = res.GetString("MESSAGEBOX_STR[16]");
                         String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -555,7 +555,7 @@ namespace ZALRIVIA.EvriRix
                 if (str != "")
                 {
                     byte_temp = StringToBytes(str);
-                    if (readinfo_process((byte)ParameterType.READINFO_RADIO_VFOB_DIG_CH_INFO, RadioVFOBDIGChInfoList[0], device.DigChParaLenTable, byte_temp) == false)
+                    if (readinfo_process(ParameterType.CHANNEL_VFOB_TYPE, RadioVFOBDIGChInfoList[0], device.DigChParaLenTable, byte_temp) == false)
                     {
                         str = res.GetString("MESSAGEBOX_STR[16]");
                         String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -568,7 +568,7 @@ namespace ZALRIVIA.EvriRix
                 if (str != "")
                 {
                     byte_temp = StringToBytes(str);
-                    if (readinfo_process((byte)ParameterType.READINFO_RADIO_VFOB_DIG_CH_INFO, RadioVFOBANAChInfoList[0], device.AnalogChParaLenTable, byte_temp) == false)
+                    if (readinfo_process(ParameterType.CHANNEL_VFOB_TYPE, RadioVFOBANAChInfoList[0], device.AnalogChParaLenTable, byte_temp) == false)
                     {
                         str = res.GetString("MESSAGEBOX_STR[16]");
                         String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -581,7 +581,7 @@ namespace ZALRIVIA.EvriRix
                 if (str != "")
                 {
                     byte_temp = StringToBytes(str);
-                    if (readinfo_process((byte)ParameterType.READINFO_RADIO_VFOB_DIG_CH_INFO, RadioVFOBMICChInfoList[0], device.MiscChParaLenTable, byte_temp) == false)
+                    if (readinfo_process(ParameterType.CHANNEL_VFOB_TYPE, RadioVFOBMICChInfoList[0], device.MiscChParaLenTable, byte_temp) == false)
                     {
                         str = res.GetString("MESSAGEBOX_STR[16]");
                         String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -598,7 +598,7 @@ namespace ZALRIVIA.EvriRix
                 if (str != "")
                 {
                     byte_temp = StringToBytes(str);
-                    if (readinfo_process((byte)ParameterType.READINFO_COMMON_VFO_AZONE, CommonVFOAZoneList[0], device.CommonZoneLenTable, byte_temp) == false)
+                    if (readinfo_process(ParameterType.ZONE_VFOA, CommonVFOAZoneList[0], device.CommonZoneLenTable, byte_temp) == false)
                     {
                         str = res.GetString("MESSAGEBOX_STR[16]");
                         String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -616,7 +616,7 @@ namespace ZALRIVIA.EvriRix
                 if (str != "")
                 {
                     byte_temp = StringToBytes(str);
-                    if (readinfo_process((byte)ParameterType.READINGO_DIG_ALARM_INFO, DigAlarmList[0], device.DigAlarmLenTable, byte_temp) == false)
+                    if (readinfo_process(ParameterType.DIG_ALARM, DigAlarmList[0], device.DigAlarmLenTable, byte_temp) == false)
                     {
                         str = res.GetString("MESSAGEBOX_STR[16]");
                         String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -636,7 +636,7 @@ namespace ZALRIVIA.EvriRix
                     byte_temp = StringToBytes(str);
                     // DUALBAND and WAITZONE share one parameter type but fill different targets
                     // with different length tables.
-                    if (readinfo_process((byte)ParameterType.READINFO_COMMON_DUALBAND_INFO, AppointZoneList[0], device.AppointZoneLenTable, byte_temp) == false)
+                    if (readinfo_process(ParameterType.APPOINT_INIT, AppointZoneList[0], device.AppointZoneLenTable, byte_temp) == false)
                     {
                         str = res.GetString("MESSAGEBOX_STR[16]");
                         String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -653,7 +653,7 @@ namespace ZALRIVIA.EvriRix
                     if (str != "")
                     {
                         byte_temp = StringToBytes(str);
-                        if (readinfo_process((byte)ParameterType.READINFO_COMMON_DUALBAND_INFO, WaitZoneList[0], device.WaitZoneLenTable, byte_temp) == false)
+                        if (readinfo_process(ParameterType.APPOINT_INIT, WaitZoneList[0], device.WaitZoneLenTable, byte_temp) == false)
                         {
                             str = res.GetString("MESSAGEBOX_STR[16]");
                             String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -675,7 +675,7 @@ namespace ZALRIVIA.EvriRix
                     // The five menu pages share READINFO_COMMON_MENU_UI. Each page has its own
                     // target and length table, selected by key name: BASIC→0, SCAN→1, CALLLIST→2,
                     // SETTING→3, CALLHISTORY→4.
-                    if (readinfo_process((byte)ParameterType.READINFO_COMMON_MENU_UI, Menu_Dis_0[0], device.Menu_DisLenTable0, byte_temp) == false)
+                    if (readinfo_process(ParameterType.Menu_Dis, Menu_Dis_0[0], device.Menu_DisLenTable0, byte_temp) == false)
                     {
                         Console.WriteLine("1");
                         str = res.GetString("MESSAGEBOX_STR[16]");
@@ -690,7 +690,7 @@ namespace ZALRIVIA.EvriRix
                 if (str != "")
                 {
                     byte_temp = StringToBytes(str);
-                    if (readinfo_process((byte)ParameterType.READINFO_COMMON_MENU_UI, Menu_Dis_1[0], device.Menu_DisLenTable1, byte_temp) == false)
+                    if (readinfo_process(ParameterType.Menu_Dis, Menu_Dis_1[0], device.Menu_DisLenTable1, byte_temp) == false)
                     {
                         Console.WriteLine("2");
                         str = res.GetString("MESSAGEBOX_STR[16]");
@@ -704,7 +704,7 @@ namespace ZALRIVIA.EvriRix
                 if (str != "")
                 {
                     byte_temp = StringToBytes(str);
-                    if (readinfo_process((byte)ParameterType.READINFO_COMMON_MENU_UI, Menu_Dis_2[0], device.Menu_DisLenTable2, byte_temp) == false)
+                    if (readinfo_process(ParameterType.Menu_Dis, Menu_Dis_2[0], device.Menu_DisLenTable2, byte_temp) == false)
                     {
                         Console.WriteLine("3");
                         str = res.GetString("MESSAGEBOX_STR[16]");
@@ -718,7 +718,7 @@ namespace ZALRIVIA.EvriRix
                 if (str != "")
                 {
                     byte_temp = StringToBytes(str);
-                    if (readinfo_process((byte)ParameterType.READINFO_COMMON_MENU_UI, Menu_Dis_3[0], device.Menu_DisLenTable3, byte_temp) == false)
+                    if (readinfo_process(ParameterType.Menu_Dis, Menu_Dis_3[0], device.Menu_DisLenTable3, byte_temp) == false)
                     {
                         Console.WriteLine("4");
                         str = res.GetString("MESSAGEBOX_STR[16]");
@@ -732,7 +732,7 @@ namespace ZALRIVIA.EvriRix
                 if (str != "")
                 {
                     byte_temp = StringToBytes(str);
-                    if (readinfo_process((byte)ParameterType.READINFO_COMMON_MENU_UI, Menu_Dis_4[0], device.Menu_DisLenTable4, byte_temp) == false)
+                    if (readinfo_process(ParameterType.Menu_Dis, Menu_Dis_4[0], device.Menu_DisLenTable4, byte_temp) == false)
                     {
                         Console.WriteLine("5");
                         str = res.GetString("MESSAGEBOX_STR[16]");
@@ -769,7 +769,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             if (i <= 255)
                             {
-                                if (readinfo_process((byte)ParameterType.READINFO_RADIO_DFR_CH_INFO, RadioDFRChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
+                                if (readinfo_process(ParameterType.CHANNELDFR_TYPE, RadioDFRChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
                                 {
                                     str = res.GetString("MESSAGEBOX_STR[16]");
                                     String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -780,7 +780,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             else
                             {
-                                if (readinfo_process((byte)ParameterType.READINFO_RADIO_DFR_CH_INFOEXT, RadioDFRChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
+                                if (readinfo_process(ParameterType.CHANNELDFR_TYPE_H, RadioDFRChInfoList[i], device.DigChParaLenTable, byte_temp) == false)
                                 {
                                     str = res.GetString("MESSAGEBOX_STR[16]");
                                     String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -821,7 +821,7 @@ namespace ZALRIVIA.EvriRix
                 if (str != "")
                 {
                     byte_temp = StringToBytes(str);
-                    if (readinfo_process((byte)ParameterType.READINFO_COMMON_BASE_INFO, CommonBaseInfo, device.CommonBaseInfoLenTable, byte_temp) == false)
+                    if (readinfo_process(ParameterType.COMMONBASE_TYPE, CommonBaseInfo, device.CommonBaseInfoLenTable, byte_temp) == false)
                     {
                         str = res.GetString("MESSAGEBOX_STR[16]");
                         String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -848,7 +848,7 @@ namespace ZALRIVIA.EvriRix
                     if (str != "")
                     {
                         byte_temp = StringToBytes(str);
-                        if (readinfo_process((byte)ParameterType.READINFO_REKEY, EncryptionInfo, device.PrivateSettingsLenTable, byte_temp) == false)
+                        if (readinfo_process(ParameterType.ENCRYPTION_TYPE, EncryptionInfo, device.PrivateSettingsLenTable, byte_temp) == false)
                         {
                             str = res.GetString("MESSAGEBOX_STR[16]");
                             String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -886,7 +886,7 @@ namespace ZALRIVIA.EvriRix
                         {
                             CommonSmsgList.Add(new Dictionary<byte, byte[]>());
                         }
-                        if (readinfo_process((byte)ParameterType.READINFO_COMMON_SMSG_LIST_INFO, CommonSmsgList[num_index], device.CommonSMSGListLenTable, byte_temp) == false)
+                        if (readinfo_process(ParameterType.SMSGLIST, CommonSmsgList[num_index], device.CommonSMSGListLenTable, byte_temp) == false)
                         {
                             str = res.GetString("MESSAGEBOX_STR[16]");
                             String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -919,7 +919,7 @@ namespace ZALRIVIA.EvriRix
                         {
                             CommonZoneList.Add(new Dictionary<byte, byte[]>());
                         }
-                        if (readinfo_process((byte)ParameterType.READINFO_COMMON_ZONE_INFO, CommonZoneList[num_index], device.CommonZoneLenTable, byte_temp) == false)
+                        if (readinfo_process(ParameterType.ZONELIST, CommonZoneList[num_index], device.CommonZoneLenTable, byte_temp) == false)
                         {
                             str = res.GetString("MESSAGEBOX_STR[16]");
                             String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -949,7 +949,7 @@ namespace ZALRIVIA.EvriRix
                         {
                             CommonScanList.Add(new Dictionary<byte, byte[]>());
                         }
-                        if (readinfo_process((byte)ParameterType.READINFO_COMMON_SCAN_INFO, CommonScanList[num_index], device.CommonScanListLenTable, byte_temp) == false)
+                        if (readinfo_process(ParameterType.SCANLIST, CommonScanList[num_index], device.CommonScanListLenTable, byte_temp) == false)
                         {
                             str = res.GetString("MESSAGEBOX_STR[16]");
                             String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -973,7 +973,7 @@ namespace ZALRIVIA.EvriRix
                     if (str != "")
                     {
                         byte_temp = StringToBytes(str);
-                        if (readinfo_process((byte)ParameterType.READINFO_COMMON_DPMR_BASE_INFO, CommonDPMRBaseInfo, device.CommonDPMRBaseInfoLenTable, byte_temp) == false)
+                        if (readinfo_process(ParameterType.COMMONDPMRBASE_TYPE, CommonDPMRBaseInfo, device.CommonDPMRBaseInfoLenTable, byte_temp) == false)
                         {
                             str = res.GetString("MESSAGEBOX_STR[16]");
                             String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -1000,7 +1000,7 @@ namespace ZALRIVIA.EvriRix
                             {
                                 CommonDPMRRxGroupList.Add(new Dictionary<byte, byte[]>());
                             }
-                            if (readinfo_process((byte)ParameterType.READINFO_COMMON_DPMR_RXGROUP_LIST, CommonDPMRRxGroupList[num_index], device.CommonRxGroupListLenTable, byte_temp) == false)
+                            if (readinfo_process(ParameterType.DPMR_GROUPLIST, CommonDPMRRxGroupList[num_index], device.CommonRxGroupListLenTable, byte_temp) == false)
                             {
                                 str = res.GetString("MESSAGEBOX_STR[16]");
                                 String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -1029,7 +1029,7 @@ namespace ZALRIVIA.EvriRix
                             {
                                 CommonDPMRCallIdList.Add(new Dictionary<byte, byte[]>());
                             }
-                            if (readinfo_process((byte)ParameterType.READINFO_COMMON_DPMR_CALL_ID_LIST, CommonDPMRCallIdList[num_index], device.CommonCallIdListLenTable, byte_temp) == false)
+                            if (readinfo_process(ParameterType.DPMR_CALLIDLIST, CommonDPMRCallIdList[num_index], device.CommonCallIdListLenTable, byte_temp) == false)
                             {
                                 str = res.GetString("MESSAGEBOX_STR[16]");
                                 String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -1052,7 +1052,7 @@ namespace ZALRIVIA.EvriRix
                     if (str != "")
                     {
                         byte_temp = StringToBytes(str);
-                        if (readinfo_process((byte)ParameterType.READINFO_COMMON_NXDN_BASE_INFO, CommonNXDNBaseInfo, device.CommonNXDNBaseInfoLenTable, byte_temp) == false)
+                        if (readinfo_process(ParameterType.COMMONNXDNBASE_TYPE, CommonNXDNBaseInfo, device.CommonNXDNBaseInfoLenTable, byte_temp) == false)
                         {
                             str = res.GetString("MESSAGEBOX_STR[16]");
                             String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -1079,7 +1079,7 @@ namespace ZALRIVIA.EvriRix
                             {
                                 CommonNXDNRxGroupList.Add(new Dictionary<byte, byte[]>());
                             }
-                            if (readinfo_process((byte)ParameterType.READINFO_COMMON_NXDN_RXGROUP_LIST, CommonNXDNRxGroupList[num_index], device.CommonRxGroupListLenTable, byte_temp) == false)
+                            if (readinfo_process(ParameterType.NXDN_GROUPLIST, CommonNXDNRxGroupList[num_index], device.CommonRxGroupListLenTable, byte_temp) == false)
                             {
                                 str = res.GetString("MESSAGEBOX_STR[16]");
                                 String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -1109,7 +1109,7 @@ namespace ZALRIVIA.EvriRix
                             {
                                 CommonNXDNCallIdList.Add(new Dictionary<byte, byte[]>());
                             }
-                            if (readinfo_process((byte)ParameterType.READINFO_COMMON_NXDN_CALL_ID_LIST, CommonNXDNCallIdList[num_index], device.CommonCallIdListLenTable, byte_temp) == false)
+                            if (readinfo_process(ParameterType.NXDN_CALLIDLIST, CommonNXDNCallIdList[num_index], device.CommonCallIdListLenTable, byte_temp) == false)
                             {
                                 str = res.GetString("MESSAGEBOX_STR[16]");
                                 String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -1132,7 +1132,7 @@ namespace ZALRIVIA.EvriRix
                     if (str != "")
                     {
                         byte_temp = StringToBytes(str);
-                        if (readinfo_process((byte)ParameterType.READINFO_COMMON_DMR_BASE_INFO, CommonDMRBaseInfo, device.CommonDMRBaseInfoLenTable, byte_temp) == false)
+                        if (readinfo_process(ParameterType.COMMONDMRBASE_TYPE, CommonDMRBaseInfo, device.CommonDMRBaseInfoLenTable, byte_temp) == false)
                         {
                             str = res.GetString("MESSAGEBOX_STR[16]");
                             String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -1160,7 +1160,7 @@ namespace ZALRIVIA.EvriRix
                             // The raw INI string of each DMR group is written to the console
                             // before parsing.
                             System.Console.WriteLine(str);
-                            if (readinfo_process((byte)ParameterType.READINFO_COMMON_DMR_RXGROUP_LIST, CommonDMRRxGroupList[num_index], device.CommonRxGroupListLenTable, byte_temp) == false)
+                            if (readinfo_process(ParameterType.DMR_GROUPLIST, CommonDMRRxGroupList[num_index], device.CommonRxGroupListLenTable, byte_temp) == false)
                             {
                                 str = res.GetString("MESSAGEBOX_STR[16]");
                                 String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -1190,7 +1190,7 @@ namespace ZALRIVIA.EvriRix
                             {
                                 CommonDMRCallIdList.Add(new Dictionary<byte, byte[]>());
                             }
-                            if (readinfo_process((byte)ParameterType.READINFO_COMMON_DMR_CALL_ID_LIST, CommonDMRCallIdList[num_index], device.CommonCallIdListLenTable, byte_temp) == false)
+                            if (readinfo_process(ParameterType.DMR_CALLIDLIST, CommonDMRCallIdList[num_index], device.CommonCallIdListLenTable, byte_temp) == false)
                             {
                                 str = res.GetString("MESSAGEBOX_STR[16]");
                                 String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -1222,7 +1222,7 @@ namespace ZALRIVIA.EvriRix
                             {
                                 DigEncryptionKeyList.Add(new Dictionary<byte, byte[]>());
                             }
-                            if (readinfo_process((byte)ParameterType.READINFO_DIG_ENCRYPTION_KEY_LIST, DigEncryptionKeyList[num_index], device.DigEncryptionKeyListLenTable, byte_temp) == false)
+                            if (readinfo_process(ParameterType.DIG_ENCRYPTION_KEYLIST, DigEncryptionKeyList[num_index], device.DigEncryptionKeyListLenTable, byte_temp) == false)
                             {
                                 str = res.GetString("MESSAGEBOX_STR[16]");
                                 String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -1246,7 +1246,7 @@ namespace ZALRIVIA.EvriRix
                     if (str != "")
                     {
                         byte_temp = StringToBytes(str);
-                        if (readinfo_process((byte)ParameterType.READINFO_DEBUG_DPMR_INFO, DebugDPMRInfo, device.DebugDPMRInfoLenTable, byte_temp) == false)
+                        if (readinfo_process(ParameterType.DEBUGDPMRINFO_TYPE, DebugDPMRInfo, device.DebugDPMRInfoLenTable, byte_temp) == false)
                         {
                             System.Console.WriteLine("调试DPMR信息");
                             str = res.GetString("MESSAGEBOX_STR[16]");
@@ -1265,7 +1265,7 @@ namespace ZALRIVIA.EvriRix
                     if (str != "")
                     {
                         byte_temp = StringToBytes(str);
-                        if (readinfo_process((byte)ParameterType.READINFO_DEBUG_NXDN_INFO, DebugNXDNInfo, device.DebugNXDNInfoLenTable, byte_temp) == false)
+                        if (readinfo_process(ParameterType.DEBUGNXDNINFO_TYPE, DebugNXDNInfo, device.DebugNXDNInfoLenTable, byte_temp) == false)
                         {
                             System.Console.WriteLine("调试NXDN信息");
                             str = res.GetString("MESSAGEBOX_STR[16]");
@@ -1284,7 +1284,7 @@ namespace ZALRIVIA.EvriRix
                     if (str != "")
                     {
                         byte_temp = StringToBytes(str);
-                        if (readinfo_process((byte)ParameterType.READINFO_DEBUG_DMR_INFO, DebugDMRInfo, device.DebugDMRInfoLenTable, byte_temp) == false)
+                        if (readinfo_process(ParameterType.DEBUGDMRINFO_TYPE, DebugDMRInfo, device.DebugDMRInfoLenTable, byte_temp) == false)
                         {
                             System.Console.WriteLine("调试DMR信息");
                             str = res.GetString("MESSAGEBOX_STR[16]");
@@ -1310,7 +1310,7 @@ namespace ZALRIVIA.EvriRix
                             // selected.
                             if ((programe_f1type & 0x00000080) == 0)
                             {
-                                if (readinfo_process((byte)ParameterType.READINFO_DEBUG_ANALOG_INFO, DebugAnalogInfo, device.DebugAnalogInfoLenTable, byte_temp) == false)
+                                if (readinfo_process(ParameterType.DEBUGANALOGBASEINFO_TYPE, DebugAnalogInfo, device.DebugAnalogInfoLenTable, byte_temp) == false)
                                 {
                                     System.Console.WriteLine("调试ANALOG信息1");
                                     str = res.GetString("MESSAGEBOX_STR[16]");
@@ -1322,7 +1322,7 @@ namespace ZALRIVIA.EvriRix
                             }
                             else
                             {
-                                if (readinfo_process((byte)ParameterType.READINFO_DEBUG_ANALOG_INFO, DebugAnalogInfo, device.DebugExtrfAnalogInfoLenTable, byte_temp) == false)
+                                if (readinfo_process(ParameterType.DEBUGANALOGBASEINFO_TYPE, DebugAnalogInfo, device.DebugExtrfAnalogInfoLenTable, byte_temp) == false)
                                 {
                                     System.Console.WriteLine("调试ANALOG信息2");
                                     str = res.GetString("MESSAGEBOX_STR[16]");
@@ -1344,7 +1344,7 @@ namespace ZALRIVIA.EvriRix
                     if (str != "")
                     {
                         byte_temp = StringToBytes(str);
-                        if (readinfo_process((byte)ParameterType.READINFO_COMMON_DFR_BASE_INFO, CommonDFRBaseInfo, device.CommonDFRBaseInfoLenTable, byte_temp) == false)
+                        if (readinfo_process(ParameterType.COMMONDFRBASE_TYPE, CommonDFRBaseInfo, device.CommonDFRBaseInfoLenTable, byte_temp) == false)
                         {
                             System.Console.WriteLine("公共DFR基本信息");
                             str = res.GetString("MESSAGEBOX_STR[16]");
@@ -1371,7 +1371,7 @@ namespace ZALRIVIA.EvriRix
                             {
                                 CommonDFRRxGroupList.Add(new Dictionary<byte, byte[]>());
                             }
-                            if (readinfo_process((byte)ParameterType.READINFO_COMMON_DFR_RXGROUP_LIST, CommonDFRRxGroupList[num_index], device.CommonRxGroupListLenTable, byte_temp) == false)
+                            if (readinfo_process(ParameterType.DFR_GROUPLIST, CommonDFRRxGroupList[num_index], device.CommonRxGroupListLenTable, byte_temp) == false)
                             {
                                 str = res.GetString("MESSAGEBOX_STR[16]");
                                 String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -1401,7 +1401,7 @@ namespace ZALRIVIA.EvriRix
                             {
                                 CommonDFRCallIdList.Add(new Dictionary<byte, byte[]>());
                             }
-                            if (readinfo_process((byte)ParameterType.READINFO_COMMON_DFR_CALL_ID_LIST, CommonDFRCallIdList[num_index], device.CommonCallIdListLenTable, byte_temp) == false)
+                            if (readinfo_process(ParameterType.DFR_CALLIDLIST, CommonDFRCallIdList[num_index], device.CommonCallIdListLenTable, byte_temp) == false)
                             {
                                 str = res.GetString("MESSAGEBOX_STR[16]");
                                 String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -1424,7 +1424,7 @@ namespace ZALRIVIA.EvriRix
                     if (str != "")
                     {
                         byte_temp = StringToBytes(str);
-                        if (readinfo_process((byte)ParameterType.READINFO_DEBUG_DFR_INFO, DebugDFRInfo, device.DebugDFRInfoLenTable, byte_temp) == false)
+                        if (readinfo_process(ParameterType.DEBUGDFRINFO_TYPE, DebugDFRInfo, device.DebugDFRInfoLenTable, byte_temp) == false)
                         {
                             str = res.GetString("MESSAGEBOX_STR[16]");
                             String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
@@ -1442,7 +1442,7 @@ namespace ZALRIVIA.EvriRix
                     if (str != "")
                     {
                         byte_temp = StringToBytes(str);
-                        if (readinfo_process((byte)ParameterType.READINFO_DS1600U_ModuleSetupInfo, ModuleSetupInfo, device.ModuleSetupInfoLenTable, byte_temp) == false)
+                        if (readinfo_process(ParameterType.MODULESETUP_TYPE, ModuleSetupInfo, device.ModuleSetupInfoLenTable, byte_temp) == false)
                         {
                             System.Console.WriteLine("Module setup信息");
                             str = res.GetString("MESSAGEBOX_STR[16]");

@@ -705,7 +705,7 @@ namespace ZALRIVIA.EvriRix
 
             // Bit 0 of byte 0 is set only for English. Byte 1 stays 0, so this table entry must be
             // at least two bytes.
-            subflags[0] |= (byte)((lang == LanguageEnum.English) ? (1 << 0) : 0);
+            subflags[0] |= (byte)((lang == LanguageEnum.EN) ? (1 << 0) : 0);
             if (info.ContainsKey(0x07))
             {
                 info.Remove(0x07);

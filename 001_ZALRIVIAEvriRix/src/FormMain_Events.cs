@@ -44,7 +44,7 @@ namespace ZALRIVIA.EvriRix
                 //COMMONBSBASEINFO
                 tempinfo = "";
                 // Index 0 is passed because this group is written as a single record.
-                byteresult = CreatFWriteCmd(ParameterType.COMMON_BASE_INFO_BS, 0, CommonBSBaseInfo, device.CommonBSBaseInfoLenTable);
+                byteresult = CreatFWriteCmd(ParameterType.COMMONBSBASE_TYPE, 0, CommonBSBaseInfo, device.CommonBSBaseInfoLenTable);
                 tempinfo = tempinfo + BytesToString(byteresult);
                 tempinfo = tempinfo + " ";
                 ini.WriteString("COMMONBSBASEINFO", "NONE", tempinfo);
@@ -54,7 +54,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     //BSDEBUGANALOGINFO暂时只用第一个参数
                     tempinfo = "";
-                    byteresult = CreatFWriteCmd(ParameterType.DEBUG_INFO_BS_AALOG, 0, BSDebugAnalogInfo, device.DebugBSExtrfAnalogInfoLenTable);
+                    byteresult = CreatFWriteCmd(ParameterType.BSDEBUGANALOGBASEINFO_TYPE, 0, BSDebugAnalogInfo, device.DebugBSExtrfAnalogInfoLenTable);
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
                     ini.WriteString("BSDEBUGANALOGINFO", "NONE", tempinfo);
@@ -108,11 +108,11 @@ namespace ZALRIVIA.EvriRix
                         // extended record ever gets index 0.
                         if (i <= 255)
                         {
-                            byteresult = CreatFWriteCmd(ParameterType.DIG_REAL_CHAN_DATA_DMR, (byte)i, RadioDMRChInfoList[i], device.DigChParaLenTable);
+                            byteresult = CreatFWriteCmd(ParameterType.CHANNELDMR_TYPE, (byte)i, RadioDMRChInfoList[i], device.DigChParaLenTable);
                         }
                         else
                         {
-                            byteresult = CreatFWriteCmd(ParameterType.DIG_REAL_CHAN_DATA_DMR_EXTEND, (byte)(i - 255), RadioDMRChInfoList[i], device.DigChParaLenTable);
+                            byteresult = CreatFWriteCmd(ParameterType.CHANNELDMR_TYPE_H, (byte)(i - 255), RadioDMRChInfoList[i], device.DigChParaLenTable);
                         }
                         tempinfo = tempinfo + BytesToString(byteresult);
                         tempinfo = tempinfo + " ";
@@ -132,11 +132,11 @@ namespace ZALRIVIA.EvriRix
                         // as its byte index.
                         if (i <= 255)
                         {
-                            byteresult = CreatFWriteCmd(ParameterType.DIG_REAL_CHAN_DATA_DPMR, (byte)i, RadioDPMRChInfoList[i], device.DigChParaLenTable);
+                            byteresult = CreatFWriteCmd(ParameterType.CHANNELDPMR_TYPE, (byte)i, RadioDPMRChInfoList[i], device.DigChParaLenTable);
                         }
                         else
                         {
-                            byteresult = CreatFWriteCmd(ParameterType.DIG_REAL_CHAN_DATA_DPMR_EXTEND, (byte)(i - 255), RadioDPMRChInfoList[i], device.DigChParaLenTable);
+                            byteresult = CreatFWriteCmd(ParameterType.CHANNELDPMR_TYPE_H, (byte)(i - 255), RadioDPMRChInfoList[i], device.DigChParaLenTable);
                         }
                         tempinfo = tempinfo + BytesToString(byteresult);
                         tempinfo = tempinfo + " ";
@@ -153,11 +153,11 @@ namespace ZALRIVIA.EvriRix
                         // Same split at 255 as the DMR channels.
                         if (i <= 255)
                         {
-                            byteresult = CreatFWriteCmd(ParameterType.DIG_REAL_CHAN_DATA_NXDN , (byte)i, RadioNXDNChInfoList[i], device.DigChParaLenTable);
+                            byteresult = CreatFWriteCmd(ParameterType.CHANNELNXDN_TYPE , (byte)i, RadioNXDNChInfoList[i], device.DigChParaLenTable);
                         }
                         else
                         {
-                            byteresult = CreatFWriteCmd(ParameterType.DIG_REAL_CHAN_DATA_NXDN_EXTEND , (byte)(i - 255), RadioNXDNChInfoList[i], device.DigChParaLenTable);
+                            byteresult = CreatFWriteCmd(ParameterType.CHANNELNXDN_TYPE_H , (byte)(i - 255), RadioNXDNChInfoList[i], device.DigChParaLenTable);
                         }
                         tempinfo = tempinfo + BytesToString(byteresult);
                         tempinfo = tempinfo + " ";
@@ -173,11 +173,11 @@ namespace ZALRIVIA.EvriRix
                         // DigChParaLenTable.
                         if (i <= 255)
                         {
-                            byteresult = CreatFWriteCmd(ParameterType.REAL_CHAN_DATA_ANALOG, (byte)i, RadioAnalogChInfoList[i], device.AnalogChParaLenTable);
+                            byteresult = CreatFWriteCmd(ParameterType.CHANNELANALOG_TYPE, (byte)i, RadioAnalogChInfoList[i], device.AnalogChParaLenTable);
                         }
                         else
                         {
-                            byteresult = CreatFWriteCmd(ParameterType.REAL_CHAN_DATA_ANALOG_EXTEND, (byte)(i - 255), RadioAnalogChInfoList[i], device.AnalogChParaLenTable);
+                            byteresult = CreatFWriteCmd(ParameterType.CHANNELANALOG_TYPE_H, (byte)(i - 255), RadioAnalogChInfoList[i], device.AnalogChParaLenTable);
                         }
                         tempinfo = tempinfo + BytesToString(byteresult);
                         tempinfo = tempinfo + " ";
@@ -193,11 +193,11 @@ namespace ZALRIVIA.EvriRix
                         {
                             // Misc channels use MiscChParaLenTable; the index split at 255 is the
                             // same as for the other channel lists.
-                            byteresult = CreatFWriteCmd(ParameterType.REAL_CHAN_DATA_MISC, (byte)i, RadioMiscChInfoList[i], device.MiscChParaLenTable);
+                            byteresult = CreatFWriteCmd(ParameterType.CHANNELMISC_TYPE, (byte)i, RadioMiscChInfoList[i], device.MiscChParaLenTable);
                         }
                         else
                         {
-                            byteresult = CreatFWriteCmd(ParameterType.REAL_CHAN_DATA_MISC_EXTEND, (byte)(i - 255), RadioMiscChInfoList[i], device.MiscChParaLenTable);
+                            byteresult = CreatFWriteCmd(ParameterType.CHANNELMISC_TYPE_H, (byte)(i - 255), RadioMiscChInfoList[i], device.MiscChParaLenTable);
                         }
                         tempinfo = tempinfo + BytesToString(byteresult);
                         tempinfo = tempinfo + " ";
@@ -214,11 +214,11 @@ namespace ZALRIVIA.EvriRix
                         // Same split at 255 as the DMR channels.
                         if (i <= 255)
                         {
-                            byteresult = CreatFWriteCmd(ParameterType.DIG_REAL_CHAN_DATA_DFR, (byte)i, RadioDFRChInfoList[i], device.DigChParaLenTable);
+                            byteresult = CreatFWriteCmd(ParameterType.CHANNELDFR_TYPE, (byte)i, RadioDFRChInfoList[i], device.DigChParaLenTable);
                         }
                         else
                         {
-                            byteresult = CreatFWriteCmd(ParameterType.DIG_REAL_CHAN_DATA_DFR_EXTEND, (byte)(i - 255), RadioDFRChInfoList[i], device.DigChParaLenTable);
+                            byteresult = CreatFWriteCmd(ParameterType.CHANNELDFR_TYPE_H, (byte)(i - 255), RadioDFRChInfoList[i], device.DigChParaLenTable);
                         }
                         tempinfo = tempinfo + BytesToString(byteresult);
                         tempinfo = tempinfo + " ";
@@ -236,21 +236,21 @@ namespace ZALRIVIA.EvriRix
                     // The same parameter type is used for all three VFO A records; the index 1, 2
                     // or 3 tells digital, analog and misc apart, each with its matching length
                     // table.
-                    byteresult = CreatFWriteCmd(ParameterType.DIG_CHAN_VFOA_PARA_DMR, 1, RadioVFOADIGChInfoList[0], device.DigChParaLenTable);
+                    byteresult = CreatFWriteCmd(ParameterType.CHANNEL_VFOA_TYPE, 1, RadioVFOADIGChInfoList[0], device.DigChParaLenTable);
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
                     ini.WriteString("Channel", "VFOADIG", tempinfo);
 
                     VFOA_AnaCHinfo_ViewToSave(RadioVFOAANAChInfoList[0]);
                     tempinfo = "";
-                    byteresult = CreatFWriteCmd(ParameterType.DIG_CHAN_VFOA_PARA_DMR, 2, RadioVFOAANAChInfoList[0], device.AnalogChParaLenTable);
+                    byteresult = CreatFWriteCmd(ParameterType.CHANNEL_VFOA_TYPE, 2, RadioVFOAANAChInfoList[0], device.AnalogChParaLenTable);
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
                     ini.WriteString("Channel", "VFOAANA", tempinfo);
 
                     VFOAMiscCHinfo_ViewToSave(RadioVFOAMICChInfoList[0]);
                     tempinfo = "";
-                    byteresult = CreatFWriteCmd(ParameterType.DIG_CHAN_VFOA_PARA_DMR, 3, RadioVFOAMICChInfoList[0], device.MiscChParaLenTable);
+                    byteresult = CreatFWriteCmd(ParameterType.CHANNEL_VFOA_TYPE, 3, RadioVFOAMICChInfoList[0], device.MiscChParaLenTable);
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
                     ini.WriteString("Channel", "VFOAMIC", tempinfo);
@@ -261,21 +261,21 @@ namespace ZALRIVIA.EvriRix
                     // to 3.
                     VFOB_DmrCHinfo_ViewToSave(RadioVFOBDIGChInfoList[0]);
                     tempinfo = "";
-                    byteresult = CreatFWriteCmd(ParameterType.DIG_CHAN_VFOB_PARA_DMR, 1, RadioVFOBDIGChInfoList[0], device.DigChParaLenTable);
+                    byteresult = CreatFWriteCmd(ParameterType.CHANNEL_VFOB_TYPE, 1, RadioVFOBDIGChInfoList[0], device.DigChParaLenTable);
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
                     ini.WriteString("Channel", "VFOBDIG", tempinfo);
 
                     VFOB_AnaCHinfo_ViewToSave(RadioVFOBANAChInfoList[0]);
                     tempinfo = "";
-                    byteresult = CreatFWriteCmd(ParameterType.DIG_CHAN_VFOB_PARA_DMR, 2, RadioVFOBANAChInfoList[0], device.AnalogChParaLenTable);
+                    byteresult = CreatFWriteCmd(ParameterType.CHANNEL_VFOB_TYPE, 2, RadioVFOBANAChInfoList[0], device.AnalogChParaLenTable);
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
                     ini.WriteString("Channel", "VFOBANA", tempinfo);
 
                     VFOBMiscCHinfo_ViewToSave(RadioVFOBMICChInfoList[0]);
                     tempinfo = "";
-                    byteresult = CreatFWriteCmd(ParameterType.DIG_CHAN_VFOB_PARA_DMR, 3, RadioVFOBMICChInfoList[0], device.MiscChParaLenTable);
+                    byteresult = CreatFWriteCmd(ParameterType.CHANNEL_VFOB_TYPE, 3, RadioVFOBMICChInfoList[0], device.MiscChParaLenTable);
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
                     ini.WriteString("Channel", "VFOBMIC", tempinfo);
@@ -287,7 +287,7 @@ namespace ZALRIVIA.EvriRix
                     tempinfo = "";
                     // device.zone_max_leng is passed in the index slot, so the VFO zone record is
                     // addressed one past the regular zones rather than at 0.
-                    byteresult = CreatFWriteCmd(ParameterType.DIG_CHAN_VFOZ_PARA_DMR, device.zone_max_leng, CommonVFOAZoneList[0], device.CommonZoneLenTable);
+                    byteresult = CreatFWriteCmd(ParameterType.ZONE_VFOA, device.zone_max_leng, CommonVFOAZoneList[0], device.CommonZoneLenTable);
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
                     ini.WriteString("ZONELISTINFO", "VFOZONE", tempinfo);
@@ -298,7 +298,7 @@ namespace ZALRIVIA.EvriRix
                 // DigAlarmList and Menu_Dis_0 to Menu_Dis_4 must each hold at least one entry.
                 DIG_ALARM_ViewToSave(DigAlarmList[0]);
                 tempinfo = "";
-                byteresult = CreatFWriteCmd(ParameterType.DIGA_ALARM, 0, DigAlarmList[0], device.DigAlarmLenTable);
+                byteresult = CreatFWriteCmd(ParameterType.DIG_ALARM, 0, DigAlarmList[0], device.DigAlarmLenTable);
                 tempinfo = tempinfo + BytesToString(byteresult);
                 tempinfo = tempinfo + " ";
                 ini.WriteString("ALARMINFO", "DIGALARM", tempinfo);
@@ -318,38 +318,38 @@ namespace ZALRIVIA.EvriRix
                 tempinfo = "";
                 // The byte index 0 to 4 selects the menu page; the INI key names the same page for
                 // reading back.
-                byteresult = CreatFWriteCmd(ParameterType.MENU_STYLE , 0, Menu_Dis_0[0], device.Menu_DisLenTable0);
+                byteresult = CreatFWriteCmd(ParameterType.Menu_Dis , 0, Menu_Dis_0[0], device.Menu_DisLenTable0);
                 tempinfo = tempinfo + BytesToString(byteresult);
                 tempinfo = tempinfo + " ";
                 ini.WriteString("MENUUIINFO", "BASIC", tempinfo);
 
                 tempinfo = "";
-                byteresult = CreatFWriteCmd(ParameterType.MENU_STYLE , 1, Menu_Dis_1[0], device.Menu_DisLenTable1);
+                byteresult = CreatFWriteCmd(ParameterType.Menu_Dis , 1, Menu_Dis_1[0], device.Menu_DisLenTable1);
                 tempinfo = tempinfo + BytesToString(byteresult);
                 tempinfo = tempinfo + " ";
                 ini.WriteString("MENUUIINFO", "SCAN", tempinfo);
 
                 tempinfo = "";
-                byteresult = CreatFWriteCmd(ParameterType.MENU_STYLE , 2, Menu_Dis_2[0], device.Menu_DisLenTable2);
+                byteresult = CreatFWriteCmd(ParameterType.Menu_Dis , 2, Menu_Dis_2[0], device.Menu_DisLenTable2);
                 tempinfo = tempinfo + BytesToString(byteresult);
                 tempinfo = tempinfo + " ";
                 ini.WriteString("MENUUIINFO", "CALLLIST", tempinfo);
 
                 tempinfo = "";
-                byteresult = CreatFWriteCmd(ParameterType.MENU_STYLE , 3, Menu_Dis_3[0], device.Menu_DisLenTable3);
+                byteresult = CreatFWriteCmd(ParameterType.Menu_Dis , 3, Menu_Dis_3[0], device.Menu_DisLenTable3);
                 tempinfo = tempinfo + BytesToString(byteresult);
                 tempinfo = tempinfo + " ";
                 ini.WriteString("MENUUIINFO", "SETTING", tempinfo);
 
                 tempinfo = "";
-                byteresult = CreatFWriteCmd(ParameterType.MENU_STYLE , 4, Menu_Dis_4[0], device.Menu_DisLenTable4);
+                byteresult = CreatFWriteCmd(ParameterType.Menu_Dis , 4, Menu_Dis_4[0], device.Menu_DisLenTable4);
                 tempinfo = tempinfo + BytesToString(byteresult);
                 tempinfo = tempinfo + " ";
                 ini.WriteString("MENUUIINFO", "CALLHISTORY", tempinfo);
 
                 //COMMONBASEINFO
                 tempinfo = "";
-                byteresult = CreatFWriteCmd(ParameterType.COMMON_BASE_INFO , 0, CommonBaseInfo, device.CommonBaseInfoLenTable);
+                byteresult = CreatFWriteCmd(ParameterType.COMMONBASE_TYPE , 0, CommonBaseInfo, device.CommonBaseInfoLenTable);
                 tempinfo = tempinfo + BytesToString(byteresult);
                 tempinfo = tempinfo + " ";
                 ini.WriteString("COMMONBASEINFO", "NONE", tempinfo);
@@ -359,7 +359,7 @@ namespace ZALRIVIA.EvriRix
                 {
                 	//暂时只用1组
                     tempinfo = "";
-                    byteresult = CreatFWriteCmd(ParameterType.ENCRYPTIONKEY , 0, EncryptionInfo, device.PrivateSettingsLenTable);
+                    byteresult = CreatFWriteCmd(ParameterType.ENCRYPTION_TYPE , 0, EncryptionInfo, device.PrivateSettingsLenTable);
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
                     ini.WriteString("REINFO", "NONE", tempinfo);
@@ -371,7 +371,7 @@ namespace ZALRIVIA.EvriRix
                     // List indexes are cast to byte with no extended variant, so these lists are
                     // assumed to hold at most 256 entries; a later index would wrap to a lower one
                     // in the command while its INI key kept the full number.
-                    byteresult = CreatFWriteCmd(ParameterType.COMMON_SMSG_LIST , (byte)i, CommonSmsgList[i], device.CommonSMSGListLenTable);
+                    byteresult = CreatFWriteCmd(ParameterType.SMSGLIST , (byte)i, CommonSmsgList[i], device.CommonSMSGListLenTable);
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
                     // The key is "NONE " followed by the index, with a space; reading back has to
@@ -382,7 +382,7 @@ namespace ZALRIVIA.EvriRix
                 for (int i = 0; i < CommonZoneList.Count; i++)
                 {
                     tempinfo = "";
-                    byteresult = CreatFWriteCmd(ParameterType.COMMON_ZONE_LIST , (byte)i, CommonZoneList[i], device.CommonZoneLenTable);
+                    byteresult = CreatFWriteCmd(ParameterType.ZONELIST , (byte)i, CommonZoneList[i], device.CommonZoneLenTable);
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
                     ini.WriteString("ZONELISTINFO", "Zone " + i.ToString(), tempinfo);
@@ -391,7 +391,7 @@ namespace ZALRIVIA.EvriRix
                 for (int i = 0; i < CommonScanList.Count; i++)
                 {
                     tempinfo = "";
-                    byteresult = CreatFWriteCmd(ParameterType.COMMON_SCANLIST_1 , (byte)i, CommonScanList[i], device.CommonScanListLenTable);
+                    byteresult = CreatFWriteCmd(ParameterType.SCANLIST , (byte)i, CommonScanList[i], device.CommonScanListLenTable);
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
                     ini.WriteString("SCANLISTINFO", "Scan " + i.ToString(), tempinfo);
@@ -400,7 +400,7 @@ namespace ZALRIVIA.EvriRix
                 {
 	                //COMMONDPMRBASEINFO
 	                tempinfo = "";
-	                byteresult = CreatFWriteCmd(ParameterType.COMMON_DPMR_BASE_INFO , 0, CommonDPMRBaseInfo, device.CommonDPMRBaseInfoLenTable);
+	                byteresult = CreatFWriteCmd(ParameterType.COMMONDPMRBASE_TYPE , 0, CommonDPMRBaseInfo, device.CommonDPMRBaseInfoLenTable);
 	                tempinfo = tempinfo + BytesToString(byteresult);
 	                tempinfo = tempinfo + " ";
 	                ini.WriteString("COMMONDPMRBASEINFO", "NONE", tempinfo);
@@ -411,7 +411,7 @@ namespace ZALRIVIA.EvriRix
                     for (int i = 0; i < CommonDPMRRxGroupList.Count; i++)
                     {
                         tempinfo = "";
-                        byteresult = CreatFWriteCmd(ParameterType.DPMR_RXGROUP_LIST , (byte)i, CommonDPMRRxGroupList[i], device.CommonRxGroupListLenTable);
+                        byteresult = CreatFWriteCmd(ParameterType.DPMR_GROUPLIST , (byte)i, CommonDPMRRxGroupList[i], device.CommonRxGroupListLenTable);
                         tempinfo = tempinfo + BytesToString(byteresult);
                         tempinfo = tempinfo + " ";
                         ini.WriteString("DPMRGROUPLISTINFO", "DPMR Group " + i.ToString(), tempinfo);
@@ -423,7 +423,7 @@ namespace ZALRIVIA.EvriRix
 	                for (int i = 0; i < CommonDPMRCallIdList.Count; i++)
 	                {
 	                    tempinfo = "";
-	                    byteresult = CreatFWriteCmd(ParameterType.DPMR_CALLID_LIST , (byte)i, CommonDPMRCallIdList[i], device.CommonCallIdListLenTable);
+	                    byteresult = CreatFWriteCmd(ParameterType.DPMR_CALLIDLIST , (byte)i, CommonDPMRCallIdList[i], device.CommonCallIdListLenTable);
 	                    tempinfo = tempinfo + BytesToString(byteresult);
 	                    tempinfo = tempinfo + " ";
 	                    ini.WriteString("DPMRCALLIDLISTINFO", "DPMR CALLIDLIST " + i.ToString(), tempinfo);
@@ -432,7 +432,7 @@ namespace ZALRIVIA.EvriRix
                 if ((programe_f1type & 0x8000) != 0)//NXDN
                 {
 	                tempinfo = "";
-	                byteresult = CreatFWriteCmd(ParameterType.COMMON_NXDN_BASE_INFO , 0, CommonNXDNBaseInfo, device.CommonNXDNBaseInfoLenTable);
+	                byteresult = CreatFWriteCmd(ParameterType.COMMONNXDNBASE_TYPE , 0, CommonNXDNBaseInfo, device.CommonNXDNBaseInfoLenTable);
 	                tempinfo = tempinfo + BytesToString(byteresult);
 	                tempinfo = tempinfo + " ";
 	                ini.WriteString("COMMONNXDNBASEINFO", "NONE", tempinfo);
@@ -443,7 +443,7 @@ namespace ZALRIVIA.EvriRix
                     for (int i = 0; i < CommonNXDNRxGroupList.Count; i++)
                     {
                         tempinfo = "";
-                        byteresult = CreatFWriteCmd(ParameterType.NXDN_RXGROUP_LIST , (byte)i, CommonNXDNRxGroupList[i], device.CommonRxGroupListLenTable);
+                        byteresult = CreatFWriteCmd(ParameterType.NXDN_GROUPLIST , (byte)i, CommonNXDNRxGroupList[i], device.CommonRxGroupListLenTable);
                         tempinfo = tempinfo + BytesToString(byteresult);
                         tempinfo = tempinfo + " ";
                         ini.WriteString("NXDNGROUPLISTINFO", "NXDN Group " + i.ToString(), tempinfo);
@@ -455,7 +455,7 @@ namespace ZALRIVIA.EvriRix
 	                for (int i = 0; i < CommonNXDNCallIdList.Count; i++)
 	                {
 	                    tempinfo = "";
-	                    byteresult = CreatFWriteCmd(ParameterType.NXDN_CALLID_LIST , (byte)i, CommonNXDNCallIdList[i], device.CommonCallIdListLenTable);
+	                    byteresult = CreatFWriteCmd(ParameterType.NXDN_CALLIDLIST , (byte)i, CommonNXDNCallIdList[i], device.CommonCallIdListLenTable);
 	                    tempinfo = tempinfo + BytesToString(byteresult);
 	                    tempinfo = tempinfo + " ";
 	                    ini.WriteString("NXDNCALLIDLISTINFO", "NXDN CALLIDLIST " + i.ToString(), tempinfo);
@@ -465,7 +465,7 @@ namespace ZALRIVIA.EvriRix
                 {
 	                //COMMONDMRBASEINFO
 	                tempinfo = "";
-	                byteresult = CreatFWriteCmd(ParameterType.COMMON_DMR_BASE_INFO , 0, CommonDMRBaseInfo, device.CommonDMRBaseInfoLenTable);
+	                byteresult = CreatFWriteCmd(ParameterType.COMMONDMRBASE_TYPE , 0, CommonDMRBaseInfo, device.CommonDMRBaseInfoLenTable);
 	                tempinfo = tempinfo + BytesToString(byteresult);
 	                tempinfo = tempinfo + " ";
 	                ini.WriteString("COMMONDMRBASEINFO", "NONE", tempinfo);
@@ -476,7 +476,7 @@ namespace ZALRIVIA.EvriRix
                     for (int i = 0; i < CommonDMRRxGroupList.Count; i++)
                     {
                         tempinfo = "";
-                        byteresult = CreatFWriteCmd(ParameterType.DMR_RXGROUP_LIST , (byte)i, CommonDMRRxGroupList[i], device.CommonRxGroupListLenTable);
+                        byteresult = CreatFWriteCmd(ParameterType.DMR_GROUPLIST , (byte)i, CommonDMRRxGroupList[i], device.CommonRxGroupListLenTable);
                         tempinfo = tempinfo + BytesToString(byteresult);
                         tempinfo = tempinfo + " ";
                         ini.WriteString("DMRGROUPLISTINFO", "DMR Group " + i.ToString(), tempinfo);
@@ -488,7 +488,7 @@ namespace ZALRIVIA.EvriRix
 	                for (int i = 0; i < CommonDMRCallIdList.Count; i++)
 	                {
 	                    tempinfo = "";
-	                    byteresult = CreatFWriteCmd(ParameterType.DMR_CALLID_LIST , (byte)i, CommonDMRCallIdList[i], device.CommonCallIdListLenTable);
+	                    byteresult = CreatFWriteCmd(ParameterType.DMR_CALLIDLIST , (byte)i, CommonDMRCallIdList[i], device.CommonCallIdListLenTable);
 	                    tempinfo = tempinfo + BytesToString(byteresult);
 	                    tempinfo = tempinfo + " ";
 	                    ini.WriteString("DMRCALLIDLISTINFO", "DMR CALLIDLIST " + i.ToString(), tempinfo);
@@ -505,7 +505,7 @@ namespace ZALRIVIA.EvriRix
                     {
                         Console.WriteLine("info_to_file, DigEncryptionKeyList.Count:{0}, i:{1}", DigEncryptionKeyList.Count, i);
                         tempinfo = "";
-                        byteresult = CreatFWriteCmd(ParameterType.DIG_ENCRYPTIONKEY_LIST , (byte)i, DigEncryptionKeyList[i], device.DigEncryptionKeyListLenTable);
+                        byteresult = CreatFWriteCmd(ParameterType.DIG_ENCRYPTION_KEYLIST , (byte)i, DigEncryptionKeyList[i], device.DigEncryptionKeyListLenTable);
                         tempinfo = tempinfo + BytesToString(byteresult);
                         tempinfo = tempinfo + " ";
                         ini.WriteString("DIGITALENCRYPTIONINFO", "DIG KEYLIST " + i.ToString(), tempinfo);
@@ -516,7 +516,7 @@ namespace ZALRIVIA.EvriRix
                 {
 	                //DEBUGDPMRINFO
 	                tempinfo = "";
-	                byteresult = CreatFWriteCmd(ParameterType.DEBUG_INFO_DPMR , 0, DebugDPMRInfo, device.DebugDPMRInfoLenTable);
+	                byteresult = CreatFWriteCmd(ParameterType.DEBUGDPMRINFO_TYPE , 0, DebugDPMRInfo, device.DebugDPMRInfoLenTable);
 	                tempinfo = tempinfo + BytesToString(byteresult);
 	                tempinfo = tempinfo + " ";
 	                ini.WriteString("DEBUGDPMRINFO", "NONE", tempinfo);
@@ -527,7 +527,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     //DEBUGNXDNINFO
                     tempinfo = "";
-                    byteresult = CreatFWriteCmd(ParameterType.DEBUG_INFO_NXDN , 0, DebugNXDNInfo, device.DebugNXDNInfoLenTable);
+                    byteresult = CreatFWriteCmd(ParameterType.DEBUGNXDNINFO_TYPE , 0, DebugNXDNInfo, device.DebugNXDNInfoLenTable);
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
                     ini.WriteString("DEBUGNXDNINFO", "NONE", tempinfo);
@@ -536,7 +536,7 @@ namespace ZALRIVIA.EvriRix
                 {
 	                //DEBUGDMRINFO
 	                tempinfo = "";
-	                byteresult = CreatFWriteCmd(ParameterType.DEBUG_INFO_DMR , 0, DebugDMRInfo, device.DebugDMRInfoLenTable);
+	                byteresult = CreatFWriteCmd(ParameterType.DEBUGDMRINFO_TYPE , 0, DebugDMRInfo, device.DebugDMRInfoLenTable);
 	                tempinfo = tempinfo + BytesToString(byteresult);
 	                tempinfo = tempinfo + " ";
 	                ini.WriteString("DEBUGDMRINFO", "NONE", tempinfo);
@@ -551,11 +551,11 @@ namespace ZALRIVIA.EvriRix
                     // with that bit.
                     if ((programe_f1type & 128) == 0)
                     {
-                        byteresult = CreatFWriteCmd(ParameterType.DEBUG_INFO_ANALOG , 0, DebugAnalogInfo, device.DebugAnalogInfoLenTable);
+                        byteresult = CreatFWriteCmd(ParameterType.DEBUGANALOGBASEINFO_TYPE , 0, DebugAnalogInfo, device.DebugAnalogInfoLenTable);
                     }
                     else
                     {
-                        byteresult = CreatFWriteCmd(ParameterType.DEBUG_INFO_ANALOG , 0, DebugAnalogInfo, device.DebugExtrfAnalogInfoLenTable);
+                        byteresult = CreatFWriteCmd(ParameterType.DEBUGANALOGBASEINFO_TYPE , 0, DebugAnalogInfo, device.DebugExtrfAnalogInfoLenTable);
                     }
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
@@ -568,7 +568,7 @@ namespace ZALRIVIA.EvriRix
 	                //DFR INNO
 	                tempinfo = "";
 	                // The DFR base record is sent with the COMMON_PSL_BASE_INFO parameter type.
-	                byteresult = CreatFWriteCmd(ParameterType.COMMON_PSL_BASE_INFO , 0, CommonDFRBaseInfo, device.CommonDFRBaseInfoLenTable);
+	                byteresult = CreatFWriteCmd(ParameterType.COMMONDFRBASE_TYPE , 0, CommonDFRBaseInfo, device.CommonDFRBaseInfoLenTable);
 	                tempinfo = tempinfo + BytesToString(byteresult);
 	                tempinfo = tempinfo + " ";
 	                ini.WriteString("COMMONDFRBASEINFO", "NONE", tempinfo);
@@ -579,7 +579,7 @@ namespace ZALRIVIA.EvriRix
 	                for (int i = 0; i < CommonDFRRxGroupList.Count; i++)
 	                {
 	                    tempinfo = "";
-	                    byteresult = CreatFWriteCmd(ParameterType.DFR_RXGROUP_LIST , (byte)i, CommonDFRRxGroupList[i], device.CommonRxGroupListLenTable);
+	                    byteresult = CreatFWriteCmd(ParameterType.DFR_GROUPLIST , (byte)i, CommonDFRRxGroupList[i], device.CommonRxGroupListLenTable);
 	                    tempinfo = tempinfo + BytesToString(byteresult);
 	                    tempinfo = tempinfo + " ";
 	                    ini.WriteString("DFRGROUPLISTINFO", "DFR Group " + i.ToString(), tempinfo);
@@ -591,7 +591,7 @@ namespace ZALRIVIA.EvriRix
                     for (int i = 0; i < CommonDFRCallIdList.Count; i++)
                     {
                         tempinfo = "";
-                        byteresult = CreatFWriteCmd(ParameterType.DFR_CALLID_LIST , (byte)i, CommonDFRCallIdList[i], device.CommonCallIdListLenTable);
+                        byteresult = CreatFWriteCmd(ParameterType.DFR_CALLIDLIST , (byte)i, CommonDFRCallIdList[i], device.CommonCallIdListLenTable);
                         tempinfo = tempinfo + BytesToString(byteresult);
                         tempinfo = tempinfo + " ";
                         ini.WriteString("DFRCALLIDLISTINFO", "DFR CALLIDLIST " + i.ToString(), tempinfo);
@@ -601,7 +601,7 @@ namespace ZALRIVIA.EvriRix
                 {
 	                //DFR INNO
 	                tempinfo = "";
-	                byteresult = CreatFWriteCmd(ParameterType.DEBUG_INFO_PSL , 0, DebugDFRInfo, device.DebugDFRInfoLenTable);
+	                byteresult = CreatFWriteCmd(ParameterType.DEBUGDFRINFO_TYPE , 0, DebugDFRInfo, device.DebugDFRInfoLenTable);
 	                tempinfo = tempinfo + BytesToString(byteresult);
 	                tempinfo = tempinfo + " ";
 	                ini.WriteString("DEBUGDFRINFO", "NONE", tempinfo);
@@ -610,7 +610,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     //MODULESETUPINFO
                     tempinfo = "";
-                    byteresult = CreatFWriteCmd(ParameterType.DIG_MODULE_SETUP_INFO , 0, ModuleSetupInfo, device.ModuleSetupInfoLenTable);
+                    byteresult = CreatFWriteCmd(ParameterType.MODULESETUP_TYPE , 0, ModuleSetupInfo, device.ModuleSetupInfoLenTable);
                     tempinfo = tempinfo + BytesToString(byteresult);
                     tempinfo = tempinfo + " ";
                     ini.WriteString("MODULESETUPINFO", "NONE", tempinfo);
@@ -887,7 +887,7 @@ namespace ZALRIVIA.EvriRix
         private void 帮助LToolStripButton_Click(object sender, EventArgs e)
         {
             string helppath = System.Windows.Forms.Application.StartupPath + "\\help doc\\ZalriviaCps_Help.chm";
-            if (this.lang == LanguageEnum.English)
+            if (this.lang == LanguageEnum.EN)
             {
                 helppath = System.Windows.Forms.Application.StartupPath + "\\help doc-En\\ZalriviaCps_Help.chm";
             }
@@ -902,7 +902,7 @@ namespace ZALRIVIA.EvriRix
                 if (helpfilename != "")
                 {
                     helppath = System.Windows.Forms.Application.StartupPath + "\\help doc\\" + helpfilename;
-                    if (this.lang == LanguageEnum.English)
+                    if (this.lang == LanguageEnum.EN)
                     {
                         helppath = System.Windows.Forms.Application.StartupPath + "\\help doc-En\\" + helpfilename;
                     }
@@ -927,7 +927,7 @@ namespace ZALRIVIA.EvriRix
         private void 关于主题ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string helppath = System.Windows.Forms.Application.StartupPath + "\\help doc\\ZalriviaCps_Help.chm";
-            if (this.lang == LanguageEnum.English)
+            if (this.lang == LanguageEnum.EN)
             {
                 helppath = System.Windows.Forms.Application.StartupPath + "\\help doc-En\\ZalriviaCps_Help.chm";
             }
@@ -939,7 +939,7 @@ namespace ZALRIVIA.EvriRix
                 if (helpfilename != "")
                 {
                     helppath = System.Windows.Forms.Application.StartupPath + "\\help doc\\" + helpfilename;
-                    if (this.lang == LanguageEnum.English)
+                    if (this.lang == LanguageEnum.EN)
                     {
                         helppath = System.Windows.Forms.Application.StartupPath + "\\help doc-En\\" + helpfilename;
                     }

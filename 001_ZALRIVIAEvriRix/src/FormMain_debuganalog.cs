@@ -30,9 +30,9 @@ namespace ZALRIVIA.EvriRix
             // Removing an existing entry before Add keeps repeated saves from throwing on a
             // duplicate key. The newly built block always replaces the old one. This pattern
             // repeats for every section below.
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_PARAM_ENV))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_PARAM_ENV);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_PARAM_ENV, byteArray_analoginfo_param_env);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.Debug_Para_Option))
+                info.Remove((byte)DebugAnalogInfo_Enum.Debug_Para_Option);
+            info.Add((byte)DebugAnalogInfo_Enum.Debug_Para_Option, byteArray_analoginfo_param_env);
 
             byte[] byteArray_analoginfo_analogcal_config = new byte[device.DebugAnalogInfoLenTable[1]];
             // Flag byte starts at zero so that only the checked options set bits. Bit 0 is filter
@@ -60,9 +60,9 @@ namespace ZALRIVIA.EvriRix
             byteArray_analoginfo_analogcal_config[8] = (byte)(((int)numericUpDown_debuganalog_dcsgain.Value) & 0xFF);
             byteArray_analoginfo_analogcal_config[9] = (byte)(((int)numericUpDown_debuganalog_rxvolumegain.Value) >> 8);
             byteArray_analoginfo_analogcal_config[10] = (byte)(((int)numericUpDown_debuganalog_rxvolumegain.Value) & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_ANALOGCAL_CONFIG))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_ANALOGCAL_CONFIG);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_ANALOGCAL_CONFIG, byteArray_analoginfo_analogcal_config);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.Analog_Configure))
+                info.Remove((byte)DebugAnalogInfo_Enum.Analog_Configure);
+            info.Add((byte)DebugAnalogInfo_Enum.Analog_Configure, byteArray_analoginfo_analogcal_config);
 
             byte[] byteArray_analoginfo_comp_config = new byte[device.DebugAnalogInfoLenTable[2]];
             // Single-byte fields use the explicit decimal-to-byte conversion, which throws
@@ -78,67 +78,67 @@ namespace ZALRIVIA.EvriRix
             byteArray_analoginfo_comp_config[4] = (byte)(((int)numericUpDown_debuganalog_comprxreference.Value) & 0xFF);
             byteArray_analoginfo_comp_config[5] = (byte)(((int)numericUpDown_debuganalog_compenergyconstant.Value) >> 8);
             byteArray_analoginfo_comp_config[6] = (byte)(((int)numericUpDown_debuganalog_compenergyconstant.Value) & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_COMP_CONFIG))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_COMP_CONFIG);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_COMP_CONFIG, byteArray_analoginfo_comp_config);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.COMPANDER_CONFIG))
+                info.Remove((byte)DebugAnalogInfo_Enum.COMPANDER_CONFIG);
+            info.Add((byte)DebugAnalogInfo_Enum.COMPANDER_CONFIG, byteArray_analoginfo_comp_config);
 
             byte[] byteArray_analoginfo_codec_caliparam_cfg_left = new byte[device.DebugAnalogInfoLenTable[3]];
             // Each codec calibration gain is a single byte at offset 0, stored under its own
             // section key.
             byteArray_analoginfo_codec_caliparam_cfg_left[0] = (byte)(numericUpDown_debuganalog_codecmodleftgain.Value);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_LEFT))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_LEFT);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_LEFT, byteArray_analoginfo_codec_caliparam_cfg_left);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.Codec_ModLeftGain))
+                info.Remove((byte)DebugAnalogInfo_Enum.Codec_ModLeftGain);
+            info.Add((byte)DebugAnalogInfo_Enum.Codec_ModLeftGain, byteArray_analoginfo_codec_caliparam_cfg_left);
 
             byte[] byteArray_analoginfo_codec_caliparam_cfg_right = new byte[device.DebugAnalogInfoLenTable[4]];
             byteArray_analoginfo_codec_caliparam_cfg_right[0] = (byte)(numericUpDown_debuganalog_codecmodrightgain.Value);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_RIGHT))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_RIGHT);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_RIGHT, byteArray_analoginfo_codec_caliparam_cfg_right);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.Codec_ModRightGain))
+                info.Remove((byte)DebugAnalogInfo_Enum.Codec_ModRightGain);
+            info.Add((byte)DebugAnalogInfo_Enum.Codec_ModRightGain, byteArray_analoginfo_codec_caliparam_cfg_right);
 
             byte[] byteArray_analoginfo_codec_caliparam_cfg_demodgain = new byte[device.DebugAnalogInfoLenTable[5]];
             byteArray_analoginfo_codec_caliparam_cfg_demodgain[0] = (byte)(numericUpDown_debuganalog_codecdemodgain.Value);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_DEMODGAIN))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_DEMODGAIN);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_DEMODGAIN, byteArray_analoginfo_codec_caliparam_cfg_demodgain);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.Codec_DemodGain))
+                info.Remove((byte)DebugAnalogInfo_Enum.Codec_DemodGain);
+            info.Add((byte)DebugAnalogInfo_Enum.Codec_DemodGain, byteArray_analoginfo_codec_caliparam_cfg_demodgain);
 
             byte[] byteArray_analoginfo_codec_caliparam_cfg_speakgain = new byte[device.DebugAnalogInfoLenTable[6]];
             byteArray_analoginfo_codec_caliparam_cfg_speakgain[0] = (byte)(numericUpDown_debuganalog_codecspeakgain.Value);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_SPEAKGAIN))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_SPEAKGAIN);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_SPEAKGAIN, byteArray_analoginfo_codec_caliparam_cfg_speakgain);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.Codec_SpeakGain))
+                info.Remove((byte)DebugAnalogInfo_Enum.Codec_SpeakGain);
+            info.Add((byte)DebugAnalogInfo_Enum.Codec_SpeakGain, byteArray_analoginfo_codec_caliparam_cfg_speakgain);
 
             byte[] byteArray_analoginfo_codec_caliparam_cfg_micgain = new byte[device.DebugAnalogInfoLenTable[7]];
             byteArray_analoginfo_codec_caliparam_cfg_micgain[0] = (byte)(numericUpDown_debuganalog_codecmicgain.Value);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_MICGAIN))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_MICGAIN);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_MICGAIN, byteArray_analoginfo_codec_caliparam_cfg_micgain);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.Codec_MicGain))
+                info.Remove((byte)DebugAnalogInfo_Enum.Codec_MicGain);
+            info.Add((byte)DebugAnalogInfo_Enum.Codec_MicGain, byteArray_analoginfo_codec_caliparam_cfg_micgain);
 
             byte[] byteArray_analoginfo_codec_caliparam_cfg_agcgain = new byte[device.DebugAnalogInfoLenTable[8]];
             byteArray_analoginfo_codec_caliparam_cfg_agcgain[0] = (byte)(numericUpDown_debuganalog_codecmicagcgain.Value);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_AGCGAIN))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_AGCGAIN);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_CODEC_CALIPARAM_CFG_AGCGAIN, byteArray_analoginfo_codec_caliparam_cfg_agcgain);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.Codec_MicAGCGain))
+                info.Remove((byte)DebugAnalogInfo_Enum.Codec_MicAGCGain);
+            info.Add((byte)DebugAnalogInfo_Enum.Codec_MicAGCGain, byteArray_analoginfo_codec_caliparam_cfg_agcgain);
 
             byte[] byteArray_analoginfo_gainset = new byte[device.DebugAnalogInfoLenTable[9]];
             // Gain adjust, external LNA gain and RSSI forced gain below are each one byte at
             // offset 0.
             byteArray_analoginfo_gainset[0] = (byte)(numericUpDown_debuganalog_gainadjust.Value);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_GAINSET))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_GAINSET);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_GAINSET, byteArray_analoginfo_gainset);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.RSSI_GAIN_ADJUST))
+                info.Remove((byte)DebugAnalogInfo_Enum.RSSI_GAIN_ADJUST);
+            info.Add((byte)DebugAnalogInfo_Enum.RSSI_GAIN_ADJUST, byteArray_analoginfo_gainset);
 
             byte[] byteArray_analoginfo_extlna_gain = new byte[device.DebugAnalogInfoLenTable[10]];
             byteArray_analoginfo_extlna_gain[0] = (byte)(numericUpDown_debuganalog_extlnagian.Value);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_EXTLNA_GAIN))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_EXTLNA_GAIN);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_EXTLNA_GAIN, byteArray_analoginfo_extlna_gain);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.EXT_LNA_GAIN))
+                info.Remove((byte)DebugAnalogInfo_Enum.EXT_LNA_GAIN);
+            info.Add((byte)DebugAnalogInfo_Enum.EXT_LNA_GAIN, byteArray_analoginfo_extlna_gain);
  
             byte[] byteArray_analoginfo_rssi_forcegain = new byte[device.DebugAnalogInfoLenTable[11]];
             byteArray_analoginfo_rssi_forcegain[0] = (byte)(numericUpDown_debuganalog_rssiforcegain.Value);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_RSSI_FORCEGAIN))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_RSSI_FORCEGAIN);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_RSSI_FORCEGAIN, byteArray_analoginfo_rssi_forcegain);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.RSSI_FORCE_GAIN))
+                info.Remove((byte)DebugAnalogInfo_Enum.RSSI_FORCE_GAIN);
+            info.Add((byte)DebugAnalogInfo_Enum.RSSI_FORCE_GAIN, byteArray_analoginfo_rssi_forcegain);
 
             byte[] byteArray_analoginfo_iqc_rx_di_demod = new byte[device.DebugAnalogInfoLenTable[12]];
             // Six RX I-channel values, each 16-bit big-endian, fill bytes 0 to 11 in control order
@@ -156,9 +156,9 @@ namespace ZALRIVIA.EvriRix
             byteArray_analoginfo_iqc_rx_di_demod[9] = (byte)((int)numericUpDown_debuganalog_iqcrxdci4.Value & 0xFF);
             byteArray_analoginfo_iqc_rx_di_demod[10] = (byte)(((int)numericUpDown_debuganalog_iqcrxdci5.Value) >> 8);
             byteArray_analoginfo_iqc_rx_di_demod[11] = (byte)((int)numericUpDown_debuganalog_iqcrxdci5.Value & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_RX_DI_DEMOD))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_RX_DI_DEMOD);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_RX_DI_DEMOD, byteArray_analoginfo_iqc_rx_di_demod);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.IQC_RXDCI))
+                info.Remove((byte)DebugAnalogInfo_Enum.IQC_RXDCI);
+            info.Add((byte)DebugAnalogInfo_Enum.IQC_RXDCI, byteArray_analoginfo_iqc_rx_di_demod);
 
             byte[] byteArray_analoginfo_iqc_rx_dq_demod = new byte[device.DebugAnalogInfoLenTable[13]];
             byteArray_analoginfo_iqc_rx_dq_demod[0] = (byte)(((int)numericUpDown_debuganalog_iqcrxdcq0.Value) >> 8);
@@ -173,23 +173,23 @@ namespace ZALRIVIA.EvriRix
             byteArray_analoginfo_iqc_rx_dq_demod[9] = (byte)(((int)numericUpDown_debuganalog_iqcrxdcq4.Value) & 0xFF);
             byteArray_analoginfo_iqc_rx_dq_demod[10] = (byte)(((int)numericUpDown_debuganalog_iqcrxdcq5.Value) >> 8);
             byteArray_analoginfo_iqc_rx_dq_demod[11] = (byte)(((int)numericUpDown_debuganalog_iqcrxdcq5.Value) & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_RX_DQ_DEMOD))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_RX_DQ_DEMOD);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_RX_DQ_DEMOD, byteArray_analoginfo_iqc_rx_dq_demod);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.IQC_RXDCQ))
+                info.Remove((byte)DebugAnalogInfo_Enum.IQC_RXDCQ);
+            info.Add((byte)DebugAnalogInfo_Enum.IQC_RXDCQ, byteArray_analoginfo_iqc_rx_dq_demod);
 
             byte[] byteArray_analoginfo_iqc_tx_di_demod = new byte[device.DebugAnalogInfoLenTable[14]];
             byteArray_analoginfo_iqc_tx_di_demod[0] = (byte)(((int)numericUpDown_debuganalog_iqctxdci.Value) >> 8);
             byteArray_analoginfo_iqc_tx_di_demod[1] = (byte)(((int)numericUpDown_debuganalog_iqctxdci.Value) & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_TX_DI_DEMOD))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_TX_DI_DEMOD);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_TX_DI_DEMOD, byteArray_analoginfo_iqc_tx_di_demod);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.IQC_TXDCI))
+                info.Remove((byte)DebugAnalogInfo_Enum.IQC_TXDCI);
+            info.Add((byte)DebugAnalogInfo_Enum.IQC_TXDCI, byteArray_analoginfo_iqc_tx_di_demod);
 
             byte[] byteArray_analoginfo_iqc_tx_dq_demod = new byte[device.DebugAnalogInfoLenTable[15]];
             byteArray_analoginfo_iqc_tx_dq_demod[0] = (byte)(((int)numericUpDown_debuganalog_iqctxdcq.Value) >> 8);
             byteArray_analoginfo_iqc_tx_dq_demod[1] = (byte)(((int)numericUpDown_debuganalog_iqctxdcq.Value) & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_TX_DQ_DEMOD))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_TX_DQ_DEMOD);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_TX_DQ_DEMOD, byteArray_analoginfo_iqc_tx_dq_demod);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.IQC_TXDCQ))
+                info.Remove((byte)DebugAnalogInfo_Enum.IQC_TXDCQ);
+            info.Add((byte)DebugAnalogInfo_Enum.IQC_TXDCQ, byteArray_analoginfo_iqc_tx_dq_demod);
 
             byte[] byteArray_analoginfo_iqc_rx_coeff_amp = new byte[device.DebugAnalogInfoLenTable[16]];
             byteArray_analoginfo_iqc_rx_coeff_amp[0] = (byte)(((int)numericUpDown_debuganalog_rxcoefamp_0.Value) >> 8);
@@ -204,9 +204,9 @@ namespace ZALRIVIA.EvriRix
             byteArray_analoginfo_iqc_rx_coeff_amp[9] = (byte)(((int)numericUpDown_debuganalog_rxcoefamp_4.Value) & 0xFF);
             byteArray_analoginfo_iqc_rx_coeff_amp[10] = (byte)(((int)numericUpDown_debuganalog_rxcoefamp_5.Value) >> 8);
             byteArray_analoginfo_iqc_rx_coeff_amp[11] = (byte)(((int)numericUpDown_debuganalog_rxcoefamp_5.Value) & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_RX_COEF_AMP))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_RX_COEF_AMP);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_RX_COEF_AMP, byteArray_analoginfo_iqc_rx_coeff_amp);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.IQC_rx_coef_amp))
+                info.Remove((byte)DebugAnalogInfo_Enum.IQC_rx_coef_amp);
+            info.Add((byte)DebugAnalogInfo_Enum.IQC_rx_coef_amp, byteArray_analoginfo_iqc_rx_coeff_amp);
 
             byte[] byteArray_analoginfo_iqc_rx_coeff_phi = new byte[device.DebugAnalogInfoLenTable[17]];
             byteArray_analoginfo_iqc_rx_coeff_phi[0] = (byte)(((int)numericUpDown_debuganalog_rxcoefphi_0.Value) >> 8);
@@ -221,9 +221,9 @@ namespace ZALRIVIA.EvriRix
             byteArray_analoginfo_iqc_rx_coeff_phi[9] = (byte)(((int)numericUpDown_debuganalog_rxcoefphi_4.Value) & 0xFF);
             byteArray_analoginfo_iqc_rx_coeff_phi[10] = (byte)(((int)numericUpDown_debuganalog_rxcoefphi_5.Value) >> 8);
             byteArray_analoginfo_iqc_rx_coeff_phi[11] = (byte)(((int)numericUpDown_debuganalog_rxcoefphi_5.Value) & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_RX_COEF_PHI))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_RX_COEF_PHI);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_IQC_RX_COEF_PHI, byteArray_analoginfo_iqc_rx_coeff_phi);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.IQC_rx_coef_phi))
+                info.Remove((byte)DebugAnalogInfo_Enum.IQC_rx_coef_phi);
+            info.Add((byte)DebugAnalogInfo_Enum.IQC_rx_coef_phi, byteArray_analoginfo_iqc_rx_coeff_phi);
 
             byte[] byteArray_analoginfo_sq_level_open = new byte[device.DebugAnalogInfoLenTable[18]];
             // Squelch open levels 1 to 5 are packed in order as 16-bit big-endian pairs, taking
@@ -238,9 +238,9 @@ namespace ZALRIVIA.EvriRix
             byteArray_analoginfo_sq_level_open[7] = (byte)(((int)numericUpDown_debuganalog_sqlevelopen4.Value) & 0xFF);
             byteArray_analoginfo_sq_level_open[8] = (byte)(((int)numericUpDown_debuganalog_sqlevelopen5.Value) >> 8);
             byteArray_analoginfo_sq_level_open[9] = (byte)(((int)numericUpDown_debuganalog_sqlevelopen5.Value) & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_SQ_LEVEL_OPEN))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_SQ_LEVEL_OPEN);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_SQ_LEVEL_OPEN, byteArray_analoginfo_sq_level_open);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.SQ_OOBE_HI_Level))
+                info.Remove((byte)DebugAnalogInfo_Enum.SQ_OOBE_HI_Level);
+            info.Add((byte)DebugAnalogInfo_Enum.SQ_OOBE_HI_Level, byteArray_analoginfo_sq_level_open);
 
             byte[] byteArray_analoginfo_sq_level_close = new byte[device.DebugAnalogInfoLenTable[19]];
             byteArray_analoginfo_sq_level_close[0] = (byte)(((int)numericUpDown_debuganalog_sqlevelclose1.Value) >> 8);
@@ -253,9 +253,9 @@ namespace ZALRIVIA.EvriRix
             byteArray_analoginfo_sq_level_close[7] = (byte)(((int)numericUpDown_debuganalog_sqlevelclose4.Value) & 0xFF);
             byteArray_analoginfo_sq_level_close[8] = (byte)(((int)numericUpDown_debuganalog_sqlevelclose5.Value) >> 8);
             byteArray_analoginfo_sq_level_close[9] = (byte)(((int)numericUpDown_debuganalog_sqlevelclose5.Value) & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_SQ_LEVEL_CLOSE))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_SQ_LEVEL_CLOSE);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_SQ_LEVEL_CLOSE, byteArray_analoginfo_sq_level_close);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.SQ_OOBE_LOW_Level))
+                info.Remove((byte)DebugAnalogInfo_Enum.SQ_OOBE_LOW_Level);
+            info.Add((byte)DebugAnalogInfo_Enum.SQ_OOBE_LOW_Level, byteArray_analoginfo_sq_level_close);
 
             byte[] byteArray_analoginfo_pmuaphlis_config = new byte[device.DebugAnalogInfoLenTable[20]];
             // Power-amplifier levels are scaled by 1000 and truncated toward zero before packing
@@ -272,9 +272,9 @@ namespace ZALRIVIA.EvriRix
             byteArray_analoginfo_pmuaphlis_config[7] = (byte)(((int)(numericUpDown_debuganalog_pahlevel4.Value * 1000)) & 0xFF);
             byteArray_analoginfo_pmuaphlis_config[8] = (byte)((int)(numericUpDown_debuganalog_pahlevel5.Value * 1000) >> 8);
             byteArray_analoginfo_pmuaphlis_config[9] = (byte)(((int)(numericUpDown_debuganalog_pahlevel5.Value * 1000)) & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_PMUAPHLIS_CONFIG))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_PMUAPHLIS_CONFIG);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_PMUAPHLIS_CONFIG, byteArray_analoginfo_pmuaphlis_config);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.PA_H_Level))
+                info.Remove((byte)DebugAnalogInfo_Enum.PA_H_Level);
+            info.Add((byte)DebugAnalogInfo_Enum.PA_H_Level, byteArray_analoginfo_pmuaphlis_config);
 
             byte[] byteArray_analoginfo_pmuaplis_config = new byte[device.DebugAnalogInfoLenTable[21]];
             byteArray_analoginfo_pmuaplis_config[0] = (byte)((int)(numericUpDown_debuganalog_paLlevel1.Value * 1000) >> 8);
@@ -287,29 +287,29 @@ namespace ZALRIVIA.EvriRix
             byteArray_analoginfo_pmuaplis_config[7] = (byte)(((int)(numericUpDown_debuganalog_paLlevel4.Value * 1000)) & 0xFF);
             byteArray_analoginfo_pmuaplis_config[8] = (byte)((int)(numericUpDown_debuganalog_paLlevel5.Value * 1000) >> 8);
             byteArray_analoginfo_pmuaplis_config[9] = (byte)(((int)(numericUpDown_debuganalog_paLlevel5.Value * 1000)) & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_PMUAPLIS_CONFIG))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_PMUAPLIS_CONFIG);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_PMUAPLIS_CONFIG, byteArray_analoginfo_pmuaplis_config);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.PA_L_Level))
+                info.Remove((byte)DebugAnalogInfo_Enum.PA_L_Level);
+            info.Add((byte)DebugAnalogInfo_Enum.PA_L_Level, byteArray_analoginfo_pmuaplis_config);
 
             byte[] byteArray_analoginfo_poutgain = new byte[device.DebugAnalogInfoLenTable[22]];
             // The output gain, the two AGC settings below it, and the squelch detect time at the
             // end are all one-byte sections written at offset 0.
             byteArray_analoginfo_poutgain[0] = (byte)(numericUpDown_debuganalog_37poutgain.Value);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_POUTGAIN))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_POUTGAIN);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_POUTGAIN, byteArray_analoginfo_poutgain);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.SCT37_POUTGAIN))
+                info.Remove((byte)DebugAnalogInfo_Enum.SCT37_POUTGAIN);
+            info.Add((byte)DebugAnalogInfo_Enum.SCT37_POUTGAIN, byteArray_analoginfo_poutgain);
 
             byte[] byteArray_analoginfo_agc_t_mcuana = new byte[device.DebugAnalogInfoLenTable[23]];
             byteArray_analoginfo_agc_t_mcuana[0] = (byte)(numericUpDown_debuganalog_Agc_T_McuAna.Value);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_AGC_T_MCUANA))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_AGC_T_MCUANA);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_AGC_T_MCUANA, byteArray_analoginfo_agc_t_mcuana);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.Agc_Target_Mcu_Ana))
+                info.Remove((byte)DebugAnalogInfo_Enum.Agc_Target_Mcu_Ana);
+            info.Add((byte)DebugAnalogInfo_Enum.Agc_Target_Mcu_Ana, byteArray_analoginfo_agc_t_mcuana);
 
             byte[] byteArray_analoginfo_agc_thresh = new byte[device.DebugAnalogInfoLenTable[24]];
             byteArray_analoginfo_agc_thresh[0] = (byte)(numericUpDown_debuganalog_Agc_Thresh.Value);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_AGC_THRESH))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_AGC_THRESH);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_AGC_THRESH, byteArray_analoginfo_agc_thresh);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.Agc_Thresh))
+                info.Remove((byte)DebugAnalogInfo_Enum.Agc_Thresh);
+            info.Add((byte)DebugAnalogInfo_Enum.Agc_Thresh, byteArray_analoginfo_agc_thresh);
 
             byte[] byteArray_analoginfo_dcoffset = new byte[device.DebugAnalogInfoLenTable[25]];
             // Same scale-by-1000 rule as the PA levels. A negative offset such as -0.5 becomes
@@ -317,9 +317,9 @@ namespace ZALRIVIA.EvriRix
             // low 16 bits, 0xFE then 0x0C.
             byteArray_analoginfo_dcoffset[0] = (byte)((int)(numericUpDown_debuganalog_dcoffset.Value * 1000) >> 8);
             byteArray_analoginfo_dcoffset[1] = (byte)(((int)(numericUpDown_debuganalog_dcoffset.Value * 1000)) & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_DCOFFSET))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_DCOFFSET);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_DCOFFSET, byteArray_analoginfo_dcoffset);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.DC_OFFSET))
+                info.Remove((byte)DebugAnalogInfo_Enum.DC_OFFSET);
+            info.Add((byte)DebugAnalogInfo_Enum.DC_OFFSET, byteArray_analoginfo_dcoffset);
 
             byte[] byteArray_analoginfo_vox_level_open = new byte[device.DebugAnalogInfoLenTable[27]];
             // VOX open levels 1 to 5 are packed as 16-bit big-endian pairs, taking bytes 0 to 9.
@@ -335,9 +335,9 @@ namespace ZALRIVIA.EvriRix
             byteArray_analoginfo_vox_level_open[7] = (byte)(((int)numericUpDown_debuganalog_voxlevelopen4.Value) & 0xFF);
             byteArray_analoginfo_vox_level_open[8] = (byte)(((int)numericUpDown_debuganalog_voxlevelopen5.Value) >> 8);
             byteArray_analoginfo_vox_level_open[9] = (byte)(((int)numericUpDown_debuganalog_voxlevelopen5.Value) & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_VOX_LEVEL_OPEN))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_VOX_LEVEL_OPEN);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_VOX_LEVEL_OPEN, byteArray_analoginfo_vox_level_open);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.VOX_LEVEL_HIGH_GAIN))
+                info.Remove((byte)DebugAnalogInfo_Enum.VOX_LEVEL_HIGH_GAIN);
+            info.Add((byte)DebugAnalogInfo_Enum.VOX_LEVEL_HIGH_GAIN, byteArray_analoginfo_vox_level_open);
 
             // VOX close levels are sized from table entry 26 and use the same five-pair layout as
             // the open levels.
@@ -352,16 +352,16 @@ namespace ZALRIVIA.EvriRix
             byteArray_analoginfo_vox_level_close[7] = (byte)(((int)numericUpDown_debuganalog_voxlevelclose4.Value) & 0xFF);
             byteArray_analoginfo_vox_level_close[8] = (byte)(((int)numericUpDown_debuganalog_voxlevelclose5.Value) >> 8);
             byteArray_analoginfo_vox_level_close[9] = (byte)(((int)numericUpDown_debuganalog_voxlevelclose5.Value) & 0xFF);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_VOX_LEVEL_CLOSE))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_VOX_LEVEL_CLOSE);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_VOX_LEVEL_CLOSE, byteArray_analoginfo_vox_level_close);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.VOX_LEVEL_LOW_GAIN))
+                info.Remove((byte)DebugAnalogInfo_Enum.VOX_LEVEL_LOW_GAIN);
+            info.Add((byte)DebugAnalogInfo_Enum.VOX_LEVEL_LOW_GAIN, byteArray_analoginfo_vox_level_close);
 
             // This is the last section written, and its length is taken from table entry 28.
             byte[] byteArray_analoginfo_anasqdetecttime = new byte[device.DebugAnalogInfoLenTable[28]];
             byteArray_analoginfo_anasqdetecttime[0] = (byte)(numericUpDown_debuganalog_anasqdetecttime.Value);
-            if (info.ContainsKey((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_ANASQ_DETECTTIME))
-                info.Remove((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_ANASQ_DETECTTIME);
-            info.Add((byte)ConstValue.AnalogInfoIndex.AnalogInfoIndex_ANASQ_DETECTTIME, byteArray_analoginfo_anasqdetecttime);
+            if (info.ContainsKey((byte)DebugAnalogInfo_Enum.Analog_Detection_Time))
+                info.Remove((byte)DebugAnalogInfo_Enum.Analog_Detection_Time);
+            info.Add((byte)DebugAnalogInfo_Enum.Analog_Detection_Time, byteArray_analoginfo_anasqdetecttime);
 
         }
 

@@ -32,15 +32,15 @@ namespace ZALRIVIA.EvriRix
             InitializeComponent();
             ComponentResourceManager res = new ComponentResourceManager(typeof(FormMain));
             string currentCulture = "zh-CN";
-            if (LANG == LanguageEnum.SIMPLIFIED_CHINESE)
+            if (LANG == LanguageEnum.CHS)
             {
                 currentCulture = "zh-CN";
             }
-            else if (LANG == LanguageEnum.ENGLISH)
+            else if (LANG == LanguageEnum.EN)
             {
                 currentCulture = "en";
             }
-            else if (LANG == LanguageEnum.TRADITIONAL_CHINESE)
+            else if (LANG == LanguageEnum.TW)
             {
                 currentCulture = "zh-TW";
             }

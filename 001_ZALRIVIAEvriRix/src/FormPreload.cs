@@ -40,7 +40,7 @@ namespace ZALRIVIA.EvriRix
         public static PreloadProtocol preload_protocol = PreloadProtocol.PRO_DMR_AND_ANA;
 
         //global var for current language.
-        public static LanguageEnum lang = LanguageEnum.SIMPLIFIED_CHINESE;
+        public static LanguageEnum lang = LanguageEnum.CHS;
 
         //Resource component.
         ComponentResourceManager res = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
@@ -96,7 +96,7 @@ namespace ZALRIVIA.EvriRix
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture
                 = System.Globalization.CultureInfo.GetCultureInfo("zh-CN");
-                lang = LanguageEnum.SIMPLIFIED_CHINESE;
+                lang = LanguageEnum.CHS;
 
                 this.toolStripMenuItem_chinese.CheckState = System.Windows.Forms.CheckState.Checked;
                 this.toolStripMenuItem_traditional_chinese.CheckState = System.Windows.Forms.CheckState.Unchecked;
@@ -106,7 +106,7 @@ namespace ZALRIVIA.EvriRix
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture
                 = System.Globalization.CultureInfo.GetCultureInfo("en");
-                lang = LanguageEnum.ENGLISH;
+                lang = LanguageEnum.EN;
 
                 this.toolStripMenuItem_chinese.CheckState = System.Windows.Forms.CheckState.Unchecked;
                 this.toolStripMenuItem_traditional_chinese.CheckState = System.Windows.Forms.CheckState.Unchecked;
@@ -116,7 +116,7 @@ namespace ZALRIVIA.EvriRix
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture
                 = System.Globalization.CultureInfo.GetCultureInfo("zh-TW");
-                lang = LanguageEnum.TRADITIONAL_CHINESE;
+                lang = LanguageEnum.TW;
 
                 this.toolStripMenuItem_chinese.CheckState = System.Windows.Forms.CheckState.Unchecked;
                 this.toolStripMenuItem_traditional_chinese.CheckState = System.Windows.Forms.CheckState.Checked;

@@ -144,13 +144,13 @@ namespace ZALRIVIA.EvriRix
             // selects English.
             if (language == "ZH")
             {
-                FormMain.versionLanguage = LanguageEnum.ZH;
-                FormPreload.lang = LanguageEnum.ZH;
+                FormMain.versionLanguage = LanguageEnum.CHS;
+                FormPreload.lang = LanguageEnum.CHS;
             }
             else if (language == "CHT")
             {
-                FormMain.versionLanguage = LanguageEnum.CHT;
-                FormPreload.lang = LanguageEnum.CHT;
+                FormMain.versionLanguage = LanguageEnum.TW;
+                FormPreload.lang = LanguageEnum.TW;
             }
             else
             {
@@ -174,11 +174,11 @@ namespace ZALRIVIA.EvriRix
 
         public void updateLanguage(LanguageEnum l)
         {
-            if (l == LanguageEnum.ZH)
+            if (l == LanguageEnum.CHS)
             {
                 language = "ZH";
             }
-            else if (l == LanguageEnum.CHT)
+            else if (l == LanguageEnum.TW)
             {
                 language = "CHT";
             }

@@ -71,6 +71,11 @@ namespace ZALRIVIA.EvriRix
         COMMONNXDNBASE_TYPE = 0xB3,
         NXDN_GROUPLIST = 0xB4,
         NXDN_CALLIDLIST = 0xB5,
+        /// <summary>
+        /// The version reply (CTL_CPS_VERSION). No frame carries this code: readinfo_process skips
+        /// the reply's type byte, so it only has to be unique.
+        /// </summary>
+        EEP_VER_INFO = 0xFF,
     }
     
     //* 系统公共参数ENUM *
@@ -742,6 +747,7 @@ namespace ZALRIVIA.EvriRix
         /// NULL is a member at index 3. It is not a C# null.
         /// </summary>
         NULL,
+        Russian,
     }
 
     /// <summary>
