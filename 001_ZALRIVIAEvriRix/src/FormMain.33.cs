@@ -71,8 +71,8 @@ namespace ZALRIVIA.EvriRix
                             dataGridView_scan_en_ch.Rows[i].Cells[0].Value = (i + 1).ToString();
                         }
                     }
-                    // The list type is recomputed only when the removed channel was not ALLFMCh.
-                    // Removing an ALLFMCh channel cannot turn the remaining set into all-ALLFMCh.
+                    // The list type is recomputed only when the removed channel was not ANALOG.
+                    // Removing an ANALOG channel cannot turn the remaining set into all-ANALOG.
                     if (ctype != ProtocolEnum.ANALOG)
                     {
                         byte[] length = new byte[0];
@@ -96,8 +96,8 @@ namespace ZALRIVIA.EvriRix
                                     }
                                 }
                                 // istrue is still true only when every remaining entry is an
-                                // ALLFMCh channel, or when length[0] is 0. In that case the
-                                // list-level type in key 6 is rewritten to ALLFMCh.
+                                // ANALOG channel, or when length[0] is 0. In that case the
+                                // list-level type in key 6 is rewritten to ANALOG.
                                 if (istrue)
                                 {
                                     // This writes into the array read from key 6, so the
