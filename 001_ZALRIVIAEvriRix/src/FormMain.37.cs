@@ -176,7 +176,7 @@ namespace ZALRIVIA.EvriRix
                 reciveData = device.FWCtl(new byte[] { 0x00, 0x01, 0x00 });
                 AppointZoneInfo_ViewToSave(AppointZoneList[0]);
                 byte[] appoint = new byte[0];
-                // Appoint (start-up) zone and wait (standby) zone share the RADIO_ZONE_APPOINT
+                // Appoint (start-up) zone and wait (standby) zone share the APPOINT_INIT
                 // address. Sub-index 0 selects appoint and 1 selects wait.
                 appoint = CreatFWriteCmd(ParameterType.APPOINT_INIT, 0, AppointZoneList[0], device.AppointZoneLenTable);
                 textBox6.Text = "";

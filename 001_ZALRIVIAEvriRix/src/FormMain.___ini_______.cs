@@ -610,8 +610,8 @@ namespace ZALRIVIA.EvriRix
 
                 bret = true;
                 #region Alarm
-                // The section name passed here is READINGO_DIG_ALARM_INFO, spelled as the enum
-                // member is declared.
+                // The block type passed here is DIG_ALARM, the same code as the write path
+                // uses.
                 str = file.ReadString("ALARMINFO", "DIGALARM", "");
                 if (str != "")
                 {
@@ -672,7 +672,7 @@ namespace ZALRIVIA.EvriRix
                 {
                     byte_temp = StringToBytes(str);
 
-                    // The five menu pages share READINFO_COMMON_MENU_UI. Each page has its own
+                    // The five menu pages share Menu_Dis. Each page has its own
                     // target and length table, selected by key name: BASIC→0, SCAN→1, CALLLIST→2,
                     // SETTING→3, CALLHISTORY→4.
                     if (readinfo_process(ParameterType.Menu_Dis, Menu_Dis_0[0], device.Menu_DisLenTable0, byte_temp) == false)

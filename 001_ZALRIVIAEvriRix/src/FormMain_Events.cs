@@ -257,7 +257,7 @@ namespace ZALRIVIA.EvriRix
                 }
                 if ((programe_f1type & 4096) != 0)//VFO
                 {
-                    // VFO B repeats the VFO A layout under DIG_CHAN_VFOB_PARA_DMR with indexes 1
+                    // VFO B repeats the VFO A layout under CHANNEL_VFOB_TYPE with indexes 1
                     // to 3.
                     VFOB_DmrCHinfo_ViewToSave(RadioVFOBDIGChInfoList[0]);
                     tempinfo = "";
@@ -567,7 +567,7 @@ namespace ZALRIVIA.EvriRix
                 {
 	                //DFR INNO
 	                tempinfo = "";
-	                // The DFR base record is sent with the COMMON_PSL_BASE_INFO parameter type.
+	                // The DFR base record is sent with the COMMONDFRBASE_TYPE parameter type.
 	                byteresult = CreatFWriteCmd(ParameterType.COMMONDFRBASE_TYPE , 0, CommonDFRBaseInfo, device.CommonDFRBaseInfoLenTable);
 	                tempinfo = tempinfo + BytesToString(byteresult);
 	                tempinfo = tempinfo + " ";
