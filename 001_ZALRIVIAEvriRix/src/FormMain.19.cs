@@ -49,7 +49,7 @@ namespace ZALRIVIA.EvriRix
 			byte[] bytes = new byte[1];
 			// A SelectedIndex of -1 (no selection) makes this lookup throw. The byte casts of
 			// SelectedIndex elsewhere would instead store 255.
-			bytes[0] = FormMain.Vocselvalue[this.comboBox_DPMR_VOCSEL.SelectedIndex];
+			bytes[0] = this.Vocselvalue[this.comboBox_DPMR_VOCSEL.SelectedIndex];
 			if (info.ContainsKey((byte)1))
 			{
 				info.Remove((byte)1);
@@ -271,7 +271,7 @@ namespace ZALRIVIA.EvriRix
 			info.Add((byte)0, array2);
 
 			byte[] bytes = new byte[1];
-			bytes[0] = FormMain.Vocselvalue[this.comboBox_NXDN_VOCSEL.SelectedIndex];
+			bytes[0] = this.Vocselvalue[this.comboBox_NXDN_VOCSEL.SelectedIndex];
 			if (info.ContainsKey((byte)1))
 			{
 				info.Remove((byte)1);
@@ -515,9 +515,9 @@ namespace ZALRIVIA.EvriRix
 			// When vocoder selection is disabled, the default index is written instead of the
 			// combo's choice. Either index must be within Vocselvalue.
 			if(this.vocoder_select_enabled == true)
-				bytes[0] = FormMain.Vocselvalue[this.comboBox_DMR_VOCSEL.SelectedIndex];
+				bytes[0] = this.Vocselvalue[this.comboBox_DMR_VOCSEL.SelectedIndex];
 			else
-				bytes[0] = FormMain.Vocselvalue[this.vocoder_default_index];
+				bytes[0] = this.Vocselvalue[this.vocoder_default_index];
 			if (info.ContainsKey((byte)1))
 			{
 				info.Remove((byte)1);
@@ -781,7 +781,7 @@ namespace ZALRIVIA.EvriRix
 
 			byte[] bytes = new byte[1];
 
-			bytes[0] = FormMain.Vocselvalue[this.comboBox_VFOA_VOCSEL.SelectedIndex];
+			bytes[0] = this.Vocselvalue[this.comboBox_VFOA_VOCSEL.SelectedIndex];
 
 			if (info.ContainsKey((byte)1))
 			{

@@ -137,11 +137,11 @@ namespace ZALRIVIA.EvriRix
 
         // With rfVersion set, the language bit follows the combo box (index 1 sets bit0).
         // Otherwise it follows the build language, and only zh_cn sets it.
-        if(this.rfVersion)
+        if(rfVersion)
             buff[0] |= (this.comboBox_baseinfo_languge.SelectedIndex == 1) ? (byte)0x01 : (byte)0x00;   
         else
         {
-            if (this.versionLanguage == LanguageEnum.zh_cn)
+            if (versionLanguage == LanguageEnum.zh_cn)
                 buff[0] |= 0x01;
             else
                 buff[0] |= 0x00;
