@@ -736,19 +736,16 @@ namespace ZALRIVIA.EvriRix
                 VFOB_AnaCHinfo_ViewToSave(RadioVFOBANAChInfoList[0]);
                 VFOBMiscCHinfo_ViewToSave(RadioVFOBMICChInfoList[0]);
             }
+            // The wait zone, the SMS texts and the key list are saved from their pages only when
+            // their node is left (TreeviewCurrentNodeViewToSave above): neither the file nor the
+            // write takes the wait zone, and the grids hold no value for an entry without text.
             AppointZoneInfo_ViewToSave(AppointZoneList[0]);
-            WaitZoneInfo_ViewToSave(WaitZoneList[0]);
             DIG_ALARM_ViewToSave(DigAlarmList[0]);
             Menu_Dis_0_ViewToSave(Menu_Dis_0[0]);
             Menu_Dis_1_ViewToSave(Menu_Dis_1[0]);
             Menu_Dis_2_ViewToSave(Menu_Dis_2[0]);
             Menu_Dis_3_ViewToSave(Menu_Dis_3[0]);
             Menu_Dis_4_ViewToSave(Menu_Dis_4[0]);
-            CommonSmsgListinfo_ViewToSave(CommonSmsgList);
-            if ((programe_f2type & (1 << 1)) != 0)
-            {
-                CommonDigEncryptionKeyListinfo_ViewToSave(DigEncryptionKeyList);
-            }
         }
     }
 }
