@@ -601,42 +601,20 @@ namespace ZALRIVIA.EvriRix
                 }
                 return;
             }
-            CommonZoneListNode_SaveToView(CommonZoneList);
+            // DMR and NXDN base pages with their group nodes, and the zone nodes.
+            channel_zone_saveToView();
             CommonScanListNode_SaveToView(CommonScanList);
             if ((programe_f1type & (1 << 1)) != 0)
             {
                 CommonDmrGroupListNode_SaveToView(CommonDPMRRxGroupList, 0);
-            }
-            if ((programe_f1type & (1 << 2)) != 0)
-            {
-                CommonDmrGroupListNode_SaveToView(CommonDMRRxGroupList, 1);
-            }
-            if ((programe_f1type & DBT_DEVICEARRIVAL) != 0)
-            {
-                CommonDmrGroupListNode_SaveToView(CommonNXDNRxGroupList, 5);
+                CommonDPMRBaseinfo_SaveToView(CommonDPMRBaseInfo);
             }
             if ((programe_f1type & (1 << 11)) != 0)
             {
                 CommonDfrGroupListNode_SaveToView(CommonDFRRxGroupList, true);
-            }
-
-            CommonBaseinfo_SaveToView(CommonBaseInfo);
-            if ((programe_f1type & (1 << 1)) != 0)
-            {
-                CommonDPMRBaseinfo_SaveToView(CommonDPMRBaseInfo);
-            }
-            if ((programe_f1type & DBT_DEVICEARRIVAL) != 0)
-            {
-                CommonNXDNBaseinfo_SaveToView(CommonNXDNBaseInfo);
-            }
-            if ((programe_f1type & (1 << 2)) != 0)
-            {
-                CommonDMRBaseinfo_SaveToView(CommonDMRBaseInfo);
-            }
-            if ((programe_f1type & (1 << 11)) != 0)
-            {
                 CommonDFRBaseinfo_SaveToView(CommonDFRBaseInfo);
             }
+            CommonBaseinfo_SaveToView(CommonBaseInfo);
 
             debugParamSaveToView();
             if ((programe_f1type & (1 << 1)) != 0 && (programe_f1type & (1 << 5)) != 0)
