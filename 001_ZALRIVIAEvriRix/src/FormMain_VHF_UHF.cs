@@ -1,6 +1,5 @@
 namespace ZALRIVIA.EvriRix
 {
-    using ChnCharInfo;
     using Microsoft.Win32;
     using System;
     using System.Collections.Generic;
