@@ -134,8 +134,8 @@ namespace ZALRIVIA.EvriRix
         public void updateFormMainInfo()
         {
             // Icon files are looked up in the "images" folder next to the executable.
-            FormMain.brandIconName = System.Windows.Forms.Application.StartupPath + "\\images\\" + branIconName;
-            FormMain.logoIconName = System.Windows.Forms.Application.StartupPath + "\\images\\" + logoName;
+            FormMain.brandIconName = Path.Combine(System.Windows.Forms.Application.StartupPath, "images", branIconName);
+            FormMain.logoIconName = Path.Combine(System.Windows.Forms.Application.StartupPath, "images", logoName);
             FormMain.brandType = (FormMain.CustomBrandType)brandType;
             FormMain.thisver = FormMain.getBrandTypeVersion(FormMain.brandType);
 
