@@ -8,13 +8,12 @@ namespace ZALRIVIA.EvriRix
 {
     /// <summary>
     /// 打印窗口. Shows the text it is given; 打印 prints it through the print dialog and closes with
-    /// DialogResult.OK, 打印预览 shows the pages first.
+    /// DialogResult.OK.
     /// </summary>
     public class FormPrint : Form
     {
         private TextBox textBox_print;
         private Button button_print;
-        private Button button_preview;
         private Button button_close;
         private PrintDocument printDocument;
         private IContainer components = null;
@@ -30,21 +29,22 @@ namespace ZALRIVIA.EvriRix
 
         private void button_print_Click(object sender, EventArgs e)
         {
-            PrintDialog dlg = new PrintDialog();
-            dlg.Document = this.printDocument;
-            dlg.UseEXDialog = true;
-            if (dlg.ShowDialog() == DialogResult.OK)
+            try
             {
-                this.printDocument.Print();
-                this.DialogResult = DialogResult.OK;
+                PrintDialog dlg = new PrintDialog();
+                dlg.Document = this.printDocument;
+                dlg.UseEXDialog = true;
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    this.printDocument.Print();
+                    this.DialogResult = DialogResult.OK;
+                }
             }
-        }
-
-        private void button_preview_Click(object sender, EventArgs e)
-        {
-            PrintPreviewDialog dlg = new PrintPreviewDialog();
-            dlg.Document = this.printDocument;
-            dlg.ShowDialog(this);
+            catch (InvalidPrinterException ex)
+            {
+                // No printer is installed.
+                new FormMsg(this.Text, this.button_close.Text, "", ex.Message).ShowDialog();
+            }
         }
 
         private void printDocument_BeginPrint(object sender, PrintEventArgs e)
@@ -84,7 +84,6 @@ namespace ZALRIVIA.EvriRix
         {
             this.textBox_print = new System.Windows.Forms.TextBox();
             this.button_print = new System.Windows.Forms.Button();
-            this.button_preview = new System.Windows.Forms.Button();
             this.button_close = new System.Windows.Forms.Button();
             this.printDocument = new System.Drawing.Printing.PrintDocument();
             this.SuspendLayout();
@@ -107,24 +106,13 @@ namespace ZALRIVIA.EvriRix
             // button_print
             // 
             this.button_print.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button_print.Location = new System.Drawing.Point(335, 405);
+            this.button_print.Location = new System.Drawing.Point(416, 405);
             this.button_print.Name = "button_print";
             this.button_print.Size = new System.Drawing.Size(75, 23);
             this.button_print.TabIndex = 1;
             this.button_print.Text = "打印";
             this.button_print.UseVisualStyleBackColor = true;
             this.button_print.Click += new System.EventHandler(this.button_print_Click);
-            // 
-            // button_preview
-            // 
-            this.button_preview.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button_preview.Location = new System.Drawing.Point(416, 405);
-            this.button_preview.Name = "button_preview";
-            this.button_preview.Size = new System.Drawing.Size(75, 23);
-            this.button_preview.TabIndex = 2;
-            this.button_preview.Text = "打印预览";
-            this.button_preview.UseVisualStyleBackColor = true;
-            this.button_preview.Click += new System.EventHandler(this.button_preview_Click);
             // 
             // button_close
             // 
@@ -133,7 +121,7 @@ namespace ZALRIVIA.EvriRix
             this.button_close.Location = new System.Drawing.Point(497, 405);
             this.button_close.Name = "button_close";
             this.button_close.Size = new System.Drawing.Size(75, 23);
-            this.button_close.TabIndex = 3;
+            this.button_close.TabIndex = 2;
             this.button_close.Text = "关闭";
             this.button_close.UseVisualStyleBackColor = true;
             // 
@@ -150,7 +138,6 @@ namespace ZALRIVIA.EvriRix
             this.CancelButton = this.button_close;
             this.ClientSize = new System.Drawing.Size(584, 440);
             this.Controls.Add(this.button_close);
-            this.Controls.Add(this.button_preview);
             this.Controls.Add(this.button_print);
             this.Controls.Add(this.textBox_print);
             this.MinimizeBox = false;
