@@ -501,12 +501,15 @@ namespace ZALRIVIA.EvriRix
 
         /// <summary>
         /// Reads entries 0, 1, ... of a list until the radio has no more. As in file_to_info, entry
-        /// 0 is kept and the entries after it are dropped first; their tree nodes follow in
-        /// save_to_view.
+        /// 0 (if any: contacts, texts and keys may be empty) is kept and the entries after it are
+        /// dropped first; their tree nodes follow in save_to_view.
         /// </summary>
         private bool read_info_list(ParameterType ptype, List<Dictionary<byte, byte[]>> infolist, byte[] infolentabl, int max_leng)
         {
-            infolist.RemoveRange(1, infolist.Count - 1);
+            if (infolist.Count > 1)
+            {
+                infolist.RemoveRange(1, infolist.Count - 1);
+            }
             for (int j = 0; j < max_leng; j++)
             {
                 Dictionary<byte, byte[]> info = (j < infolist.Count) ? infolist[j] : new Dictionary<byte, byte[]>();
