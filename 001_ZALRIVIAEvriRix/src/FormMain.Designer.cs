@@ -3118,7 +3118,7 @@ namespace ZALRIVIA.EvriRix
             this.splitContainer1.Panel1.Controls.Add(this.treeView);
             this.splitContainer1.Panel2.Controls.Add(this.splitContainer2);
             this.splitContainer1.FixedPanel = FixedPanel.Panel1;
-            this.splitContainer1.Size = new Size(1280, 751);
+            this.splitContainer1.Size = new Size(1100, 651);
             this.splitContainer1.SplitterDistance = 230;
             this.treeView.Dock = DockStyle.Fill;
             this.treeView.ImageList = this.imageList;
@@ -3138,8 +3138,8 @@ namespace ZALRIVIA.EvriRix
             this.splitContainer2.Panel1.Controls.Add(this.panel1);
             this.splitContainer2.Panel2.Controls.Add(this.webBrowser1);
             this.splitContainer2.FixedPanel = FixedPanel.Panel2;
-            this.splitContainer2.Size = new Size(1046, 751);
-            this.splitContainer2.SplitterDistance = 590;
+            this.splitContainer2.Size = new Size(866, 651);
+            this.splitContainer2.SplitterDistance = 500;
             this.panel1.Controls.Add(this.tabControl);
             this.panel1.Dock = DockStyle.Fill;
             this.panel1.Name = "panel1";
@@ -4993,7 +4993,10 @@ namespace ZALRIVIA.EvriRix
             this.label449.Name = "label449";
             this.label449.SetBounds(3, 421, 150, 21);
             resources.ApplyResources(this.label449, "label449");
-            this.numericUpDown_dmr_freq_offset.Maximum = new decimal(255);
+            this.numericUpDown_dmr_freq_offset.DecimalPlaces = 5;
+            this.numericUpDown_dmr_freq_offset.Increment = new decimal(0.00625);
+            this.numericUpDown_dmr_freq_offset.Maximum = new decimal(1000);
+            this.numericUpDown_dmr_freq_offset.Minimum = new decimal(-1000);
             this.numericUpDown_dmr_freq_offset.Name = "numericUpDown_dmr_freq_offset";
             this.numericUpDown_dmr_freq_offset.SetBounds(159, 419, 150, 21);
             this.numericUpDown_dmr_freq_offset.Validated += new EventHandler(this.numericUpDown_dmr_freq_offset_Validated);
@@ -5346,7 +5349,10 @@ namespace ZALRIVIA.EvriRix
             this.label450.Name = "label450";
             this.label450.SetBounds(630, 337, 150, 21);
             resources.ApplyResources(this.label450, "label450");
-            this.numericUpDown_ANA_freq_offset.Maximum = new decimal(255);
+            this.numericUpDown_ANA_freq_offset.DecimalPlaces = 5;
+            this.numericUpDown_ANA_freq_offset.Increment = new decimal(0.00625);
+            this.numericUpDown_ANA_freq_offset.Maximum = new decimal(1000);
+            this.numericUpDown_ANA_freq_offset.Minimum = new decimal(-1000);
             this.numericUpDown_ANA_freq_offset.Name = "numericUpDown_ANA_freq_offset";
             this.numericUpDown_ANA_freq_offset.SetBounds(786, 335, 150, 21);
             this.numericUpDown_ANA_freq_offset.Validated += new EventHandler(this.numericUpDown_ANA_freq_offset_Validated);
@@ -5620,7 +5626,10 @@ namespace ZALRIVIA.EvriRix
             this.label451.Name = "label451";
             this.label451.SetBounds(3, 389, 150, 21);
             resources.ApplyResources(this.label451, "label451");
-            this.numericUpDown_dpmr_freq_offset.Maximum = new decimal(255);
+            this.numericUpDown_dpmr_freq_offset.DecimalPlaces = 5;
+            this.numericUpDown_dpmr_freq_offset.Increment = new decimal(0.00625);
+            this.numericUpDown_dpmr_freq_offset.Maximum = new decimal(1000);
+            this.numericUpDown_dpmr_freq_offset.Minimum = new decimal(-1000);
             this.numericUpDown_dpmr_freq_offset.Name = "numericUpDown_dpmr_freq_offset";
             this.numericUpDown_dpmr_freq_offset.SetBounds(159, 387, 150, 21);
             this.numericUpDown_dpmr_freq_offset.Validated += new EventHandler(this.numericUpDown_dpmr_freq_offset_Validated);
@@ -10184,7 +10193,10 @@ namespace ZALRIVIA.EvriRix
             this.checkBox_DFR_rxonly.SetBounds(788, 47, 150, 21);
             this.checkBox_DFR_rxonly.MouseClick += new MouseEventHandler(this.checkBox_DFR_rxonly_MouseClick);
             resources.ApplyResources(this.checkBox_DFR_rxonly, "checkBox_DFR_rxonly");
-            this.numericUpDown_dfr_freq_offset.Maximum = new decimal(255);
+            this.numericUpDown_dfr_freq_offset.DecimalPlaces = 5;
+            this.numericUpDown_dfr_freq_offset.Increment = new decimal(0.00625);
+            this.numericUpDown_dfr_freq_offset.Maximum = new decimal(1000);
+            this.numericUpDown_dfr_freq_offset.Minimum = new decimal(-1000);
             this.numericUpDown_dfr_freq_offset.Name = "numericUpDown_dfr_freq_offset";
             this.numericUpDown_dfr_freq_offset.SetBounds(8, 74, 150, 21);
             this.numericUpDown_dfr_freq_offset.MouseClick += new MouseEventHandler(this.numericUpDown_dfr_freq_offset_MouseClick);
@@ -11393,6 +11405,10 @@ namespace ZALRIVIA.EvriRix
             this.label_nxdn_channel_freq_offset.Name = "label_nxdn_channel_freq_offset";
             this.label_nxdn_channel_freq_offset.SetBounds(3, 5, 150, 21);
             resources.ApplyResources(this.label_nxdn_channel_freq_offset, "label_nxdn_channel_freq_offset");
+            this.numericUpDown_NXDN_freq_offset.DecimalPlaces = 5;
+            this.numericUpDown_NXDN_freq_offset.Increment = new decimal(0.00625);
+            this.numericUpDown_NXDN_freq_offset.Maximum = new decimal(1000);
+            this.numericUpDown_NXDN_freq_offset.Minimum = new decimal(-1000);
             this.numericUpDown_NXDN_freq_offset.Name = "numericUpDown_NXDN_freq_offset";
             this.numericUpDown_NXDN_freq_offset.SetBounds(159, 3, 150, 21);
             this.button_NXDN_freqcopy.UseVisualStyleBackColor = true;
@@ -12091,7 +12107,7 @@ namespace ZALRIVIA.EvriRix
             resources.ApplyResources(this.label222, "label222");
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(1280, 800);
+            this.ClientSize = new Size(1100, 700);
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.toolStrip_second);
             this.Controls.Add(this.menuStrip_main);
