@@ -4774,6 +4774,8 @@ namespace ZALRIVIA.EvriRix
             this.button_zone_up.Click += new EventHandler(this.button_zone_up_Click);
             resources.ApplyResources(this.button_zone_up, "button_zone_up");
             this.dataGridView_zone_en_ch.AllowUserToAddRows = false;
+            this.dataGridView_zone_en_ch.MultiSelect = false;
+            this.dataGridView_zone_en_ch.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView_zone_en_ch.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_zone_en_ch.Columns.AddRange(new DataGridViewColumn[] { this.Column13, this.dataGridViewTextBoxColumn2 });
             this.Column13.Name = "Column13";
@@ -4793,6 +4795,8 @@ namespace ZALRIVIA.EvriRix
             this.button_zone_increament.Click += new EventHandler(this.button_zone_increament_Click);
             resources.ApplyResources(this.button_zone_increament, "button_zone_increament");
             this.dataGridView_zone_totalch.AllowUserToAddRows = false;
+            this.dataGridView_zone_totalch.MultiSelect = false;
+            this.dataGridView_zone_totalch.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView_zone_totalch.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_zone_totalch.Columns.AddRange(new DataGridViewColumn[] { this.Column10 });
             this.Column10.Name = "Column10";
@@ -5895,6 +5899,8 @@ namespace ZALRIVIA.EvriRix
             this.button_rxgrouplist_up.MouseClick += new MouseEventHandler(this.button_rxgrouplist_up_MouseClick);
             resources.ApplyResources(this.button_rxgrouplist_up, "button_rxgrouplist_up");
             this.dataGridView_rxgrouplist_en_ch.AllowUserToAddRows = false;
+            this.dataGridView_rxgrouplist_en_ch.MultiSelect = false;
+            this.dataGridView_rxgrouplist_en_ch.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView_rxgrouplist_en_ch.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_rxgrouplist_en_ch.Columns.AddRange(new DataGridViewColumn[] { this.dataGridViewTextBoxColumn5, this.dataGridViewTextBoxColumn6 });
             this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
@@ -5915,6 +5921,8 @@ namespace ZALRIVIA.EvriRix
             this.button_rxgrouplist_increament.MouseClick += new MouseEventHandler(this.button_rxgrouplist_increament_MouseClick);
             resources.ApplyResources(this.button_rxgrouplist_increament, "button_rxgrouplist_increament");
             this.dataGridView_rxgrouplist_totalch.AllowUserToAddRows = false;
+            this.dataGridView_rxgrouplist_totalch.MultiSelect = false;
+            this.dataGridView_rxgrouplist_totalch.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView_rxgrouplist_totalch.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_rxgrouplist_totalch.Columns.AddRange(new DataGridViewColumn[] { this.dataGridViewTextBoxColumn7 });
             this.dataGridViewTextBoxColumn7.Name = "dataGridViewTextBoxColumn7";
@@ -5984,6 +5992,8 @@ namespace ZALRIVIA.EvriRix
             this.button_scan_up.MouseClick += new MouseEventHandler(this.button_scan_up_MouseClick);
             resources.ApplyResources(this.button_scan_up, "button_scan_up");
             this.dataGridView_scan_en_ch.AllowUserToAddRows = false;
+            this.dataGridView_scan_en_ch.MultiSelect = false;
+            this.dataGridView_scan_en_ch.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView_scan_en_ch.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_scan_en_ch.Columns.AddRange(new DataGridViewColumn[] { this.dataGridViewTextBoxColumn1, this.dataGridViewTextBoxColumn3 });
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
@@ -6006,6 +6016,8 @@ namespace ZALRIVIA.EvriRix
             this.button_scan_increament.MouseClick += new MouseEventHandler(this.button_scan_increament_MouseClick);
             resources.ApplyResources(this.button_scan_increament, "button_scan_increament");
             this.dataGridView_scan_totalch.AllowUserToAddRows = false;
+            this.dataGridView_scan_totalch.MultiSelect = false;
+            this.dataGridView_scan_totalch.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView_scan_totalch.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_scan_totalch.Columns.AddRange(new DataGridViewColumn[] { this.dataGridViewTextBoxColumn4 });
             this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
