@@ -5176,6 +5176,7 @@ namespace ZALRIVIA.EvriRix
             this.lab_Mixed_Channel_Warning.SetBounds(320, 130, 150, 21);
             resources.ApplyResources(this.lab_Mixed_Channel_Warning, "lab_Mixed_Channel_Warning");
             this.comboBox_DMR_encryption_key.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox_DMR_encryption_key.Items.AddRange(new object[] { resources.GetString("comboBox_DMR_encryption_key.Items") });
             this.comboBox_DMR_encryption_key.Name = "comboBox_DMR_encryption_key";
             this.comboBox_DMR_encryption_key.SetBounds(476, 128, 150, 20);
             this.comboBox_DMR_encryption_key.MouseClick += new MouseEventHandler(this.comboBox_DMR_encryption_key_MouseClick);
@@ -11646,6 +11647,7 @@ namespace ZALRIVIA.EvriRix
             this.checkBox_fall_down_WARNING_NXDN.MouseClick += new MouseEventHandler(this.checkBox_fall_down_WARNING_NXDN_MouseClick);
             resources.ApplyResources(this.checkBox_fall_down_WARNING_NXDN, "checkBox_fall_down_WARNING_NXDN");
             this.comboBox_NXDN_encryption_key.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox_NXDN_encryption_key.Items.AddRange(new object[] { resources.GetString("comboBox_NXDN_encryption_key.Items") });
             this.comboBox_NXDN_encryption_key.Name = "comboBox_NXDN_encryption_key";
             this.comboBox_NXDN_encryption_key.SetBounds(315, 441, 150, 20);
             this.comboBox_NXDN_encryption_key.MouseClick += new MouseEventHandler(this.comboBox_NXDN_encryption_key_MouseClick);
