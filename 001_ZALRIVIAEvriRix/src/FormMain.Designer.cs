@@ -3118,7 +3118,7 @@ namespace ZALRIVIA.EvriRix
             this.splitContainer1.Panel1.Controls.Add(this.treeView);
             this.splitContainer1.Panel2.Controls.Add(this.splitContainer2);
             this.splitContainer1.FixedPanel = FixedPanel.Panel1;
-            this.splitContainer1.Size = new Size(1280, 751);
+            this.splitContainer1.Size = new Size(1100, 651);
             this.splitContainer1.SplitterDistance = 230;
             this.treeView.Dock = DockStyle.Fill;
             this.treeView.ImageList = this.imageList;
@@ -3138,8 +3138,8 @@ namespace ZALRIVIA.EvriRix
             this.splitContainer2.Panel1.Controls.Add(this.panel1);
             this.splitContainer2.Panel2.Controls.Add(this.webBrowser1);
             this.splitContainer2.FixedPanel = FixedPanel.Panel2;
-            this.splitContainer2.Size = new Size(1046, 751);
-            this.splitContainer2.SplitterDistance = 590;
+            this.splitContainer2.Size = new Size(866, 651);
+            this.splitContainer2.SplitterDistance = 500;
             this.panel1.Controls.Add(this.tabControl);
             this.panel1.Dock = DockStyle.Fill;
             this.panel1.Name = "panel1";
@@ -4774,6 +4774,8 @@ namespace ZALRIVIA.EvriRix
             this.button_zone_up.Click += new EventHandler(this.button_zone_up_Click);
             resources.ApplyResources(this.button_zone_up, "button_zone_up");
             this.dataGridView_zone_en_ch.AllowUserToAddRows = false;
+            this.dataGridView_zone_en_ch.MultiSelect = false;
+            this.dataGridView_zone_en_ch.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView_zone_en_ch.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_zone_en_ch.Columns.AddRange(new DataGridViewColumn[] { this.Column13, this.dataGridViewTextBoxColumn2 });
             this.Column13.Name = "Column13";
@@ -4793,6 +4795,8 @@ namespace ZALRIVIA.EvriRix
             this.button_zone_increament.Click += new EventHandler(this.button_zone_increament_Click);
             resources.ApplyResources(this.button_zone_increament, "button_zone_increament");
             this.dataGridView_zone_totalch.AllowUserToAddRows = false;
+            this.dataGridView_zone_totalch.MultiSelect = false;
+            this.dataGridView_zone_totalch.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView_zone_totalch.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_zone_totalch.Columns.AddRange(new DataGridViewColumn[] { this.Column10 });
             this.Column10.Name = "Column10";
@@ -4993,7 +4997,10 @@ namespace ZALRIVIA.EvriRix
             this.label449.Name = "label449";
             this.label449.SetBounds(3, 421, 150, 21);
             resources.ApplyResources(this.label449, "label449");
-            this.numericUpDown_dmr_freq_offset.Maximum = new decimal(255);
+            this.numericUpDown_dmr_freq_offset.DecimalPlaces = 5;
+            this.numericUpDown_dmr_freq_offset.Increment = new decimal(0.00625);
+            this.numericUpDown_dmr_freq_offset.Maximum = new decimal(1000);
+            this.numericUpDown_dmr_freq_offset.Minimum = new decimal(-1000);
             this.numericUpDown_dmr_freq_offset.Name = "numericUpDown_dmr_freq_offset";
             this.numericUpDown_dmr_freq_offset.SetBounds(159, 419, 150, 21);
             this.numericUpDown_dmr_freq_offset.Validated += new EventHandler(this.numericUpDown_dmr_freq_offset_Validated);
@@ -5169,6 +5176,7 @@ namespace ZALRIVIA.EvriRix
             this.lab_Mixed_Channel_Warning.SetBounds(320, 130, 150, 21);
             resources.ApplyResources(this.lab_Mixed_Channel_Warning, "lab_Mixed_Channel_Warning");
             this.comboBox_DMR_encryption_key.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox_DMR_encryption_key.Items.AddRange(new object[] { resources.GetString("comboBox_DMR_encryption_key.Items") });
             this.comboBox_DMR_encryption_key.Name = "comboBox_DMR_encryption_key";
             this.comboBox_DMR_encryption_key.SetBounds(476, 128, 150, 20);
             this.comboBox_DMR_encryption_key.MouseClick += new MouseEventHandler(this.comboBox_DMR_encryption_key_MouseClick);
@@ -5346,7 +5354,10 @@ namespace ZALRIVIA.EvriRix
             this.label450.Name = "label450";
             this.label450.SetBounds(630, 337, 150, 21);
             resources.ApplyResources(this.label450, "label450");
-            this.numericUpDown_ANA_freq_offset.Maximum = new decimal(255);
+            this.numericUpDown_ANA_freq_offset.DecimalPlaces = 5;
+            this.numericUpDown_ANA_freq_offset.Increment = new decimal(0.00625);
+            this.numericUpDown_ANA_freq_offset.Maximum = new decimal(1000);
+            this.numericUpDown_ANA_freq_offset.Minimum = new decimal(-1000);
             this.numericUpDown_ANA_freq_offset.Name = "numericUpDown_ANA_freq_offset";
             this.numericUpDown_ANA_freq_offset.SetBounds(786, 335, 150, 21);
             this.numericUpDown_ANA_freq_offset.Validated += new EventHandler(this.numericUpDown_ANA_freq_offset_Validated);
@@ -5620,7 +5631,10 @@ namespace ZALRIVIA.EvriRix
             this.label451.Name = "label451";
             this.label451.SetBounds(3, 389, 150, 21);
             resources.ApplyResources(this.label451, "label451");
-            this.numericUpDown_dpmr_freq_offset.Maximum = new decimal(255);
+            this.numericUpDown_dpmr_freq_offset.DecimalPlaces = 5;
+            this.numericUpDown_dpmr_freq_offset.Increment = new decimal(0.00625);
+            this.numericUpDown_dpmr_freq_offset.Maximum = new decimal(1000);
+            this.numericUpDown_dpmr_freq_offset.Minimum = new decimal(-1000);
             this.numericUpDown_dpmr_freq_offset.Name = "numericUpDown_dpmr_freq_offset";
             this.numericUpDown_dpmr_freq_offset.SetBounds(159, 387, 150, 21);
             this.numericUpDown_dpmr_freq_offset.Validated += new EventHandler(this.numericUpDown_dpmr_freq_offset_Validated);
@@ -5886,6 +5900,8 @@ namespace ZALRIVIA.EvriRix
             this.button_rxgrouplist_up.MouseClick += new MouseEventHandler(this.button_rxgrouplist_up_MouseClick);
             resources.ApplyResources(this.button_rxgrouplist_up, "button_rxgrouplist_up");
             this.dataGridView_rxgrouplist_en_ch.AllowUserToAddRows = false;
+            this.dataGridView_rxgrouplist_en_ch.MultiSelect = false;
+            this.dataGridView_rxgrouplist_en_ch.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView_rxgrouplist_en_ch.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_rxgrouplist_en_ch.Columns.AddRange(new DataGridViewColumn[] { this.dataGridViewTextBoxColumn5, this.dataGridViewTextBoxColumn6 });
             this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
@@ -5906,6 +5922,8 @@ namespace ZALRIVIA.EvriRix
             this.button_rxgrouplist_increament.MouseClick += new MouseEventHandler(this.button_rxgrouplist_increament_MouseClick);
             resources.ApplyResources(this.button_rxgrouplist_increament, "button_rxgrouplist_increament");
             this.dataGridView_rxgrouplist_totalch.AllowUserToAddRows = false;
+            this.dataGridView_rxgrouplist_totalch.MultiSelect = false;
+            this.dataGridView_rxgrouplist_totalch.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView_rxgrouplist_totalch.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_rxgrouplist_totalch.Columns.AddRange(new DataGridViewColumn[] { this.dataGridViewTextBoxColumn7 });
             this.dataGridViewTextBoxColumn7.Name = "dataGridViewTextBoxColumn7";
@@ -5975,6 +5993,8 @@ namespace ZALRIVIA.EvriRix
             this.button_scan_up.MouseClick += new MouseEventHandler(this.button_scan_up_MouseClick);
             resources.ApplyResources(this.button_scan_up, "button_scan_up");
             this.dataGridView_scan_en_ch.AllowUserToAddRows = false;
+            this.dataGridView_scan_en_ch.MultiSelect = false;
+            this.dataGridView_scan_en_ch.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView_scan_en_ch.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_scan_en_ch.Columns.AddRange(new DataGridViewColumn[] { this.dataGridViewTextBoxColumn1, this.dataGridViewTextBoxColumn3 });
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
@@ -5997,6 +6017,8 @@ namespace ZALRIVIA.EvriRix
             this.button_scan_increament.MouseClick += new MouseEventHandler(this.button_scan_increament_MouseClick);
             resources.ApplyResources(this.button_scan_increament, "button_scan_increament");
             this.dataGridView_scan_totalch.AllowUserToAddRows = false;
+            this.dataGridView_scan_totalch.MultiSelect = false;
+            this.dataGridView_scan_totalch.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView_scan_totalch.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_scan_totalch.Columns.AddRange(new DataGridViewColumn[] { this.dataGridViewTextBoxColumn4 });
             this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
@@ -10184,7 +10206,10 @@ namespace ZALRIVIA.EvriRix
             this.checkBox_DFR_rxonly.SetBounds(788, 47, 150, 21);
             this.checkBox_DFR_rxonly.MouseClick += new MouseEventHandler(this.checkBox_DFR_rxonly_MouseClick);
             resources.ApplyResources(this.checkBox_DFR_rxonly, "checkBox_DFR_rxonly");
-            this.numericUpDown_dfr_freq_offset.Maximum = new decimal(255);
+            this.numericUpDown_dfr_freq_offset.DecimalPlaces = 5;
+            this.numericUpDown_dfr_freq_offset.Increment = new decimal(0.00625);
+            this.numericUpDown_dfr_freq_offset.Maximum = new decimal(1000);
+            this.numericUpDown_dfr_freq_offset.Minimum = new decimal(-1000);
             this.numericUpDown_dfr_freq_offset.Name = "numericUpDown_dfr_freq_offset";
             this.numericUpDown_dfr_freq_offset.SetBounds(8, 74, 150, 21);
             this.numericUpDown_dfr_freq_offset.MouseClick += new MouseEventHandler(this.numericUpDown_dfr_freq_offset_MouseClick);
@@ -11393,6 +11418,10 @@ namespace ZALRIVIA.EvriRix
             this.label_nxdn_channel_freq_offset.Name = "label_nxdn_channel_freq_offset";
             this.label_nxdn_channel_freq_offset.SetBounds(3, 5, 150, 21);
             resources.ApplyResources(this.label_nxdn_channel_freq_offset, "label_nxdn_channel_freq_offset");
+            this.numericUpDown_NXDN_freq_offset.DecimalPlaces = 5;
+            this.numericUpDown_NXDN_freq_offset.Increment = new decimal(0.00625);
+            this.numericUpDown_NXDN_freq_offset.Maximum = new decimal(1000);
+            this.numericUpDown_NXDN_freq_offset.Minimum = new decimal(-1000);
             this.numericUpDown_NXDN_freq_offset.Name = "numericUpDown_NXDN_freq_offset";
             this.numericUpDown_NXDN_freq_offset.SetBounds(159, 3, 150, 21);
             this.button_NXDN_freqcopy.UseVisualStyleBackColor = true;
@@ -11618,6 +11647,7 @@ namespace ZALRIVIA.EvriRix
             this.checkBox_fall_down_WARNING_NXDN.MouseClick += new MouseEventHandler(this.checkBox_fall_down_WARNING_NXDN_MouseClick);
             resources.ApplyResources(this.checkBox_fall_down_WARNING_NXDN, "checkBox_fall_down_WARNING_NXDN");
             this.comboBox_NXDN_encryption_key.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox_NXDN_encryption_key.Items.AddRange(new object[] { resources.GetString("comboBox_NXDN_encryption_key.Items") });
             this.comboBox_NXDN_encryption_key.Name = "comboBox_NXDN_encryption_key";
             this.comboBox_NXDN_encryption_key.SetBounds(315, 441, 150, 20);
             this.comboBox_NXDN_encryption_key.MouseClick += new MouseEventHandler(this.comboBox_NXDN_encryption_key_MouseClick);
@@ -12091,7 +12121,7 @@ namespace ZALRIVIA.EvriRix
             resources.ApplyResources(this.label222, "label222");
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(1280, 800);
+            this.ClientSize = new Size(1100, 700);
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.toolStrip_second);
             this.Controls.Add(this.menuStrip_main);
