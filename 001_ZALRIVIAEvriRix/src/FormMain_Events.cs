@@ -68,8 +68,8 @@ namespace ZALRIVIA.EvriRix
                 UseIniFile ini = new UseIniFile(filename);
                 //删掉整节
                 ini.EraseSection("Channel");
-                // NXDN sections, REINFO and DEBUGNXDNINFO are written below but are not in this
-                // erase list, so a shorter NXDN list can leave stale keys behind.
+                // COMMONNXDNBASEINFO, REINFO and DEBUGNXDNINFO are not in this erase list: each is
+                // one record, rewritten under the same bit that reads it back.
                 ini.EraseSection("COMMONBASEINFO");
                 ini.EraseSection("SMSGLISTINFO");
                 ini.EraseSection("ZONELISTINFO");
@@ -80,6 +80,8 @@ namespace ZALRIVIA.EvriRix
                 ini.EraseSection("DPMRCALLIDLISTINFO");
                 ini.EraseSection("DMRCALLIDLISTINFO");
                 ini.EraseSection("DFRCALLIDLISTINFO");
+                ini.EraseSection("NXDNGROUPLISTINFO");
+                ini.EraseSection("NXDNCALLIDLISTINFO");
                 ini.EraseSection("COMMONDPMRBASEINFO");
                 ini.EraseSection("COMMONDMRBASEINFO");
                 ini.EraseSection("COMMONDFRBASEINFO");
