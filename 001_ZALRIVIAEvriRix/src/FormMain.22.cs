@@ -581,24 +581,24 @@ namespace ZALRIVIA.EvriRix
             s = info.TryGetValue(0, out _info);
             if (s)
             {
-                comboBox_appoint_waitZONE_A.SelectedIndex = _info[0];
+                comboBox_appoint_waitZONE_A.SelectedIndex = (sbyte)_info[0];
             }
             s = info.TryGetValue(1, out _info);
             if (s)
             {
                 // For the standby channel entries, the channel index is byte 2, not byte 0.
-                comboBox_appoint_waitCH_A.SelectedIndex = _info[2];
+                comboBox_appoint_waitCH_A.SelectedIndex = (sbyte)_info[2];
             }
             s = info.TryGetValue(2, out _info);
             if (s)
             {
                 System.Console.WriteLine("WZONE_B={0}", _info[0]);
-                comboBox_appoint_waitZONE_B.SelectedIndex = _info[0];
+                comboBox_appoint_waitZONE_B.SelectedIndex = (sbyte)_info[0];
             }
             s = info.TryGetValue(3, out _info);
             if (s)
             {
-                comboBox_appoint_waitCH_B.SelectedIndex = _info[2];
+                comboBox_appoint_waitCH_B.SelectedIndex = (sbyte)_info[2];
             }
         }
         private void DIG_ALARMinfo_SaveToView(Dictionary<byte, byte[]> info)
