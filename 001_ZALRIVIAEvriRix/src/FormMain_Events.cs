@@ -304,6 +304,13 @@ namespace ZALRIVIA.EvriRix
                 tempinfo = tempinfo + BytesToString(byteresult);
                 tempinfo = tempinfo + " ";
                 ini.WriteString("ALARMINFO", "DIGALARM", tempinfo);
+                //DUALBANDINFO
+                ini.WriteString("DUALBANDINFO", "DUALBAND", BytesToString(CreatFWriteCmd(ParameterType.APPOINT_INIT, 0, AppointZoneList[0], device.AppointZoneLenTable)) + " ");
+                if ((programe_f2type & 0x0001) != 0)
+                {
+                    WaitZoneInfo_ViewToSave(WaitZoneList[0]);
+                    ini.WriteString("DUALBANDINFO", "WAITZONE", BytesToString(CreatFWriteCmd(ParameterType.APPOINT_INIT, 1, WaitZoneList[0], device.WaitZoneLenTable)) + " ");
+                }
 
                 //UI
                 bool UIFromFile = false;
