@@ -62,7 +62,7 @@ namespace ZALRIVIA.EvriRix
 
                 //BSDEBUGANALOGINFO
                 str = file.ReadString("BSDEBUGANALOGINFO", "NONE", "");
-                // BSDEBUGANALOGINFO is also required in this branch. When this branch runs, none
+                // BSDEBUGANALOGINFO is also required here when bit 32 is set. When this branch runs, none
                 // of the channel, list or base sections below are read.
                 if (str != "")
                 {
@@ -76,7 +76,7 @@ namespace ZALRIVIA.EvriRix
                         return;
                     }
                 }
-                else
+                else if ((programe_f1type & 32) != 0)
                 {
                     str = res.GetString("MESSAGEBOX_STR[16]");
                     String caption = res.GetString("MESSAGEBOX_STR[11]");// "错误";
