@@ -303,7 +303,7 @@ namespace ZALRIVIA.EvriRix
             for (int index = 0; index < RadioMiscChInfoList.Count; index++)
             {
                 byte[] data = new byte[0];
-                if (info_type < 2)
+                if (info_type != (int)ProtocolEnum.ANALOG)
                 {
                     byte[] types = new byte[0];
                     ret = RadioMiscChInfoList[index].TryGetValue(MISC_CH_TYPE_KEY, out types);

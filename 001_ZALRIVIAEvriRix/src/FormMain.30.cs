@@ -287,17 +287,17 @@ namespace ZALRIVIA.EvriRix
                 //改变所有区域里信道索引大于deletenode的信道索引
                 for (int i = 0; i < CommonZoneList.Count; i++)
                 {
-                    CommonZoneInfoRemove(CommonZoneList[i], 0, deletenode);
+                    CommonZoneInfoRemove(CommonZoneList[i], (int)ProtocolEnum.NXDN, deletenode);
                 }
-                CommonZoneInfochindexAdjust(0, deletenode + 1, treeView.SelectedNode.Parent.Nodes.Count, false);
+                CommonZoneInfochindexAdjust((int)ProtocolEnum.NXDN, deletenode + 1, treeView.SelectedNode.Parent.Nodes.Count, false);
                 //改变所有扫描列表里信道索引大于deletenode的信道索引
                 for (int i = 0; i < CommonScanList.Count; i++)
                 {
-                    CommonScanListInfoRemove(CommonScanList[i], 0, deletenode);
+                    CommonScanListInfoRemove(CommonScanList[i], (int)ProtocolEnum.NXDN, deletenode);
                 }
-                CommonScanListInfochindexAdjust(0, deletenode + 1, treeView.SelectedNode.Parent.Nodes.Count, false);
+                CommonScanListInfochindexAdjust((int)ProtocolEnum.NXDN, deletenode + 1, treeView.SelectedNode.Parent.Nodes.Count, false);
                 //改变混合信道所有信道索引
-                MiscInfochindexAdjust(0, deletenode + 1, false);
+                MiscInfochindexAdjust((int)ProtocolEnum.NXDN, deletenode + 1, false);
             }
             else if (treeView.SelectedNode.Name.IndexOf("DMR数字信道节点") != -1)
             {
