@@ -116,11 +116,11 @@ namespace ZALRIVIA.EvriRix
                     treeView.SelectedNode.Parent.Nodes.Insert(index, chnode);
                     Digchinfo_InitSet(RadioNXDNChInfoList[index], (int)ProtocolEnum.NXDN, chindex);
                     //调整区域信息中的通道编号
-                    CommonZoneInfochindexAdjust((int)ProtocolEnum.DPMR, index, treeView.SelectedNode.Parent.Nodes.Count - 1, true);
+                    CommonZoneInfochindexAdjust((int)ProtocolEnum.NXDN, index, treeView.SelectedNode.Parent.Nodes.Count - 1, true);
                     //调整扫描列表信息中的通道编号
-                    CommonScanListInfochindexAdjust((int)ProtocolEnum.DPMR, index, treeView.SelectedNode.Parent.Nodes.Count - 1, true);
+                    CommonScanListInfochindexAdjust((int)ProtocolEnum.NXDN, index, treeView.SelectedNode.Parent.Nodes.Count - 1, true);
                     //调整其他信息中的信道号
-                    MiscInfochindexAdjust((int)ProtocolEnum.DPMR, index, true);
+                    MiscInfochindexAdjust((int)ProtocolEnum.NXDN, index, true);
                 }
 
             }
