@@ -380,8 +380,8 @@ namespace ZALRIVIA.EvriRix
             }
             else if (treeView.SelectedNode.Name.IndexOf("DFR数字信道节点") != -1)
             {
-                // Deleting a DFR channel updates zones and scan lists only. Unlike the DPMR, NXDN,
-                // DMR and analog branches, it does not call MiscInfochindexAdjust.
+                // Deleting a DFR channel updates zones, scan lists and the MISC channels, as the DPMR,
+                // NXDN, DMR and analog branches do.
                 deletenode = treeView.SelectedNode.Index;
                 //删除的树结点若是数字信道主结点，则相应的数字信道list项也被删除
                 RadioDFRChInfoList.RemoveAt(deletenode);
@@ -404,6 +404,7 @@ namespace ZALRIVIA.EvriRix
                     CommonScanListInfoRemove(CommonScanList[i], 4, deletenode);
                 }
                 CommonScanListInfochindexAdjust(4, deletenode + 1, treeView.SelectedNode.Parent.Nodes.Count, false);
+                MiscInfochindexAdjust(4, deletenode + 1, false);
             }
             else if (treeView.SelectedNode.Name.IndexOf("区域节点") != -1)
             {

@@ -255,6 +255,7 @@ namespace ZALRIVIA.EvriRix
                 CommonZoneInfochindexAdjust((int)ProtocolEnum.DFR, index, treeView.SelectedNode.Parent.Nodes.Count - 1, true);
                 //调整扫描列表信息中的通道编号
                 CommonScanListInfochindexAdjust((int)ProtocolEnum.DFR, index, treeView.SelectedNode.Parent.Nodes.Count - 1, true);
+                MiscInfochindexAdjust((int)ProtocolEnum.DFR, index, true);
             }
             else if (treeView.SelectedNode.Name.IndexOf("区域节点") != -1)
             {
