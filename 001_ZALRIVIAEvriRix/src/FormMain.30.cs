@@ -445,11 +445,12 @@ namespace ZALRIVIA.EvriRix
                     treeView.SelectedNode = CurrentSelcetNode;
                 }
                 // Channels point to scan lists by number. The second argument picks the field to
-                // renumber: the digital kinds use one field and analog uses another. NXDN and
-                // mixed channels are not renumbered here.
+                // renumber: the digital kinds use one field and analog uses another. Mixed
+                // channels have no scan-list field.
                 ChListNumindexAdjust(RadioDPMRChInfoList, 15, deletenode + 1, false);
                 ChListNumindexAdjust(RadioDMRChInfoList, 15, deletenode + 1, false);
                 ChListNumindexAdjust(RadioDFRChInfoList, 15, deletenode + 1, false);
+                ChListNumindexAdjust(RadioNXDNChInfoList, 15, deletenode + 1, false);
                 ChListNumindexAdjust(RadioAnalogChInfoList, 8, deletenode + 1, false);
             }
             else if (treeView.SelectedNode.Name.IndexOf("DPMR接收组列表节点") != -1)

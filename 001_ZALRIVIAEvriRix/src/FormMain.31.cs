@@ -323,6 +323,7 @@ namespace ZALRIVIA.EvriRix
                     ChListNumindexAdjust(RadioDPMRChInfoList, 15, index, true);
                     ChListNumindexAdjust(RadioAnalogChInfoList, 8, index, true);
                     ChListNumindexAdjust(RadioDFRChInfoList, 15, index, true);
+                    ChListNumindexAdjust(RadioNXDNChInfoList, 15, index, true);
                 }
 
             }
