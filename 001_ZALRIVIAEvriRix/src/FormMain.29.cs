@@ -606,15 +606,15 @@ namespace ZALRIVIA.EvriRix
             // CurrentPastNode is set even when paste stays disabled. The selected node must have a
             // parent and a grandparent, otherwise the checks below fail on a null reference.
             CurrentPastNode = treeView.SelectedNode;
-            // Only leaf entries two levels below a channel, zone, scan-list or receive-group-list
-            // category can be pasted from. A plain "信道节点" match covers every channel type.
+            // Only channel entries (two levels below 信道节点) and zone, scan-list or receive-group
+            // entries (right below their list node) can be pasted from. A plain "信道节点" match covers every channel type.
             if (treeView.SelectedNode.Parent.Parent.Name.IndexOf("信道节点") != -1 ||
-                treeView.SelectedNode.Parent.Parent.Name.IndexOf("区域节点") != -1 ||
-                treeView.SelectedNode.Parent.Parent.Name.IndexOf("扫描列表节点") != -1 || 
-                treeView.SelectedNode.Parent.Parent.Name.IndexOf("DPMR接收组列表节点") != -1 ||
-                treeView.SelectedNode.Parent.Parent.Name.IndexOf("DMR接收组列表节点") != -1 ||
-                treeView.SelectedNode.Parent.Parent.Name.IndexOf("DFR接收组列表节点") != -1 ||
-                treeView.SelectedNode.Parent.Parent.Name.IndexOf("NXDN接收组列表节点") != -1)
+                treeView.SelectedNode.Parent.Name.IndexOf("区域节点") != -1 ||
+                treeView.SelectedNode.Parent.Name.IndexOf("扫描列表节点") != -1 || 
+                treeView.SelectedNode.Parent.Name.IndexOf("DPMR接收组列表节点") != -1 ||
+                treeView.SelectedNode.Parent.Name.IndexOf("DMR接收组列表节点") != -1 ||
+                treeView.SelectedNode.Parent.Name.IndexOf("DFR接收组列表节点") != -1 ||
+                treeView.SelectedNode.Parent.Name.IndexOf("NXDN接收组列表节点") != -1)
             {
                 // The index within its parent is stored so paste can locate the matching data-list
                 // entry.
