@@ -11,8 +11,8 @@ namespace ZALRIVIA.EvriRix
         /// Loads every section of the INI file at filename into the in-memory parameter tables and
         /// tree nodes. The sections read depend on the bits of programe_f1type and programe_f2type.
         /// Any parse failure shows the error box and returns at once. Sections read before the
-        /// failure stay applied, and save_to_view is not called. The success message and
-        /// save_to_view run only once every enabled section has been read.
+        /// failure stay applied. The success message is shown only once every enabled section
+        /// has been read; the caller then runs save_to_view.
         /// </summary>
         public void file_to_info(String filename)
         {
@@ -1462,9 +1462,6 @@ namespace ZALRIVIA.EvriRix
             str = res.GetString("MESSAGEBOX_STR[17]");
             String caption1 = res.GetString("MESSAGEBOX_STR[9]");
             MsgboxShow_NoCancel_NoReturn(caption1, str);
-            // The view is refreshed from the loaded tables only after the success message has been
-            // closed.
-            save_to_view();
         }
     }
 }
