@@ -183,9 +183,7 @@ namespace ZALRIVIA.EvriRix
             info.Add(6, TxFreqvalb);
 
             byte[] callListIndexvalb = new byte[1];
-            // This reads the VFOA call list combo while building VFOB's record, so the two
-            // channels share the same call list selection.
-            callListIndexvalb[0] = (byte)this.comboBox_VFOA_CALLLIST_NUM.SelectedIndex ;
+            callListIndexvalb[0] = (byte)this.comboBox_VFOB_CALLLIST_NUM.SelectedIndex ;
             if (info.ContainsKey(7))
             {
                 info.Remove(7);
