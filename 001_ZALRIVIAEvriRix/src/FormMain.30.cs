@@ -287,17 +287,17 @@ namespace ZALRIVIA.EvriRix
                 //改变所有区域里信道索引大于deletenode的信道索引
                 for (int i = 0; i < CommonZoneList.Count; i++)
                 {
-                    CommonZoneInfoRemove(CommonZoneList[i], 0, deletenode);
+                    CommonZoneInfoRemove(CommonZoneList[i], (int)ProtocolEnum.NXDN, deletenode);
                 }
-                CommonZoneInfochindexAdjust(0, deletenode + 1, treeView.SelectedNode.Parent.Nodes.Count, false);
+                CommonZoneInfochindexAdjust((int)ProtocolEnum.NXDN, deletenode + 1, treeView.SelectedNode.Parent.Nodes.Count, false);
                 //改变所有扫描列表里信道索引大于deletenode的信道索引
                 for (int i = 0; i < CommonScanList.Count; i++)
                 {
-                    CommonScanListInfoRemove(CommonScanList[i], 0, deletenode);
+                    CommonScanListInfoRemove(CommonScanList[i], (int)ProtocolEnum.NXDN, deletenode);
                 }
-                CommonScanListInfochindexAdjust(0, deletenode + 1, treeView.SelectedNode.Parent.Nodes.Count, false);
+                CommonScanListInfochindexAdjust((int)ProtocolEnum.NXDN, deletenode + 1, treeView.SelectedNode.Parent.Nodes.Count, false);
                 //改变混合信道所有信道索引
-                MiscInfochindexAdjust(0, deletenode + 1, false);
+                MiscInfochindexAdjust((int)ProtocolEnum.NXDN, deletenode + 1, false);
             }
             else if (treeView.SelectedNode.Name.IndexOf("DMR数字信道节点") != -1)
             {
@@ -380,8 +380,8 @@ namespace ZALRIVIA.EvriRix
             }
             else if (treeView.SelectedNode.Name.IndexOf("DFR数字信道节点") != -1)
             {
-                // Deleting a DFR channel updates zones and scan lists only. Unlike the DPMR, NXDN,
-                // DMR and analog branches, it does not call MiscInfochindexAdjust.
+                // Deleting a DFR channel updates zones, scan lists and the MISC channels, as the DPMR,
+                // NXDN, DMR and analog branches do.
                 deletenode = treeView.SelectedNode.Index;
                 //删除的树结点若是数字信道主结点，则相应的数字信道list项也被删除
                 RadioDFRChInfoList.RemoveAt(deletenode);
@@ -404,6 +404,7 @@ namespace ZALRIVIA.EvriRix
                     CommonScanListInfoRemove(CommonScanList[i], 4, deletenode);
                 }
                 CommonScanListInfochindexAdjust(4, deletenode + 1, treeView.SelectedNode.Parent.Nodes.Count, false);
+                MiscInfochindexAdjust(4, deletenode + 1, false);
             }
             else if (treeView.SelectedNode.Name.IndexOf("区域节点") != -1)
             {
@@ -444,11 +445,12 @@ namespace ZALRIVIA.EvriRix
                     treeView.SelectedNode = CurrentSelcetNode;
                 }
                 // Channels point to scan lists by number. The second argument picks the field to
-                // renumber: the digital kinds use one field and analog uses another. NXDN and
-                // mixed channels are not renumbered here.
+                // renumber: the digital kinds use one field and analog uses another. Mixed
+                // channels have no scan-list field.
                 ChListNumindexAdjust(RadioDPMRChInfoList, 15, deletenode + 1, false);
                 ChListNumindexAdjust(RadioDMRChInfoList, 15, deletenode + 1, false);
                 ChListNumindexAdjust(RadioDFRChInfoList, 15, deletenode + 1, false);
+                ChListNumindexAdjust(RadioNXDNChInfoList, 15, deletenode + 1, false);
                 ChListNumindexAdjust(RadioAnalogChInfoList, 8, deletenode + 1, false);
             }
             else if (treeView.SelectedNode.Name.IndexOf("DPMR接收组列表节点") != -1)
