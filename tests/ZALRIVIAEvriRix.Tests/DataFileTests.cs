@@ -1,0 +1,40 @@
+using System.IO;
+using Xunit;
+
+namespace ZALRIVIA.EvriRix.Tests
+{
+    public class DataFileTests
+    {
+        static readonly string[] EditedPages = { "设置节点", "DMR数字信道节点1", "模拟信道节点1", "区域节点1", "扫描列表节点1", "DMR基本信息节点" };
+
+        // Save (view_to_save, info_to_file) and open after a fresh start (file_to_info,
+        // save_to_view): every page shows what it showed, the edits included.
+        [Fact]
+        public void SavedFileOpensWithTheSameValuesOnEveryPage()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "evririx-tests", "saved.dat");
+            FormMain first = TestEnv.NewMain();
+            first.Show();
+            var edited = Pages.Edit(first, EditedPages);
+            Assert.Equal(EditedPages.Length, edited.Count);
+            var before = Pages.Snapshot(first);
+            using (new TestEnv.Answer())
+            {
+                TestEnv.Call(first, "view_to_save");
+                first.info_to_file(file);
+            }
+            first.NeedRestart = true;
+            first.Close();
+
+            FormMain second = TestEnv.NewMain();
+            second.Show();
+            var defaults = Pages.Snapshot(second);
+            foreach (string field in edited) Assert.NotEqual(before[field], defaults[field]);
+            second.file_to_info(file);
+            TestEnv.Call(second, "save_to_view");
+            Assert.Equal(before, Pages.Snapshot(second));
+            second.NeedRestart = true;
+            second.Close();
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace ZALRIVIA.EvriRix.Tests
+{
+    /// <summary>
+    /// What the main window shows: every tree node chosen in turn, and each input on its page.
+    /// </summary>
+    static class Pages
+    {
+        public static List<TreeNode> Nodes(FormMain m)
+        {
+            var all = new List<TreeNode>();
+            var stack = new Stack<TreeNode>();
+            foreach (TreeNode n in TestEnv.Get<TreeView>(m, "treeView").Nodes) stack.Push(n);
+            while (stack.Count > 0)
+            {
+                TreeNode n = stack.Pop();
+                all.Add(n);
+                foreach (TreeNode c in n.Nodes) stack.Push(c);
+            }
+            return all;
+        }
+
+        public static TabPage Select(FormMain m, TreeNode node)
+        {
+            TestEnv.Get<TreeView>(m, "treeView").SelectedNode = node;
+            return TestEnv.Get<TabControl>(m, "tabControl").SelectedTab;
+        }
+
+        public static string Value(Control c)
+        {
+            if (c is NumericUpDown) return ((NumericUpDown)c).Value.ToString();
+            if (c is CheckBox) return ((CheckBox)c).Checked.ToString();
+            if (c is RadioButton) return ((RadioButton)c).Checked.ToString();
+            if (c is ComboBox) return ((ComboBox)c).SelectedIndex + ":" + c.Text;
+            if (c is TextBoxBase) return c.Text;
+            if (c is DataGridView)
+            {
+                string s = "";
+                foreach (DataGridViewRow r in ((DataGridView)c).Rows)
+                    foreach (DataGridViewCell cell in r.Cells) s += cell.Value + ";";
+                return s;
+            }
+            return null;
+        }
+
+        static void Inputs(Control parent, List<Control> into)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (Value(c) != null) into.Add(c);
+                else Inputs(c, into);
+            }
+        }
+
+        public static List<Control> Inputs(Control page)
+        {
+            var list = new List<Control>();
+            Inputs(page, list);
+            return list;
+        }
+
+        /// <summary>Node path and input name → the value shown, over every node.</summary>
+        public static Dictionary<string, string> Snapshot(FormMain m)
+        {
+            var shown = new Dictionary<string, string>();
+            foreach (TreeNode n in Nodes(m))
+            {
+                TabPage page = Select(m, n);
+                if (page == null) continue;
+                foreach (Control c in Inputs(page)) shown[n.FullPath + "/" + c.Name] = Value(c);
+            }
+            return shown;
+        }
+
+        /// <summary>
+        /// A user's edit on the page of each node named: its first enabled number field gets
+        /// another value in its range. Returns the field names.
+        /// </summary>
+        public static List<string> Edit(FormMain m, params string[] nodeNames)
+        {
+            var edited = new List<string>();
+            foreach (string name in nodeNames)
+            {
+                TreeNode[] found = TestEnv.Get<TreeView>(m, "treeView").Nodes.Find(name, true);
+                TabPage page = Select(m, found[0]);
+                foreach (Control c in Inputs(page))
+                {
+                    var num = c as NumericUpDown;
+                    if (num == null || !num.Enabled || !num.Visible || num.Maximum - num.Minimum < 2 * num.Increment) continue;
+                    num.Value = num.Value + num.Increment <= num.Maximum ? num.Value + num.Increment : num.Value - num.Increment;
+                    edited.Add(found[0].FullPath + "/" + num.Name);
+                    break;
+                }
+            }
+            Select(m, TestEnv.Get<TreeView>(m, "treeView").Nodes[0]);   // leaving the page keeps the edit
+            return edited;
+        }
+    }
+}
