@@ -577,7 +577,7 @@ namespace ZALRIVIA.EvriRix
 			}
 			if (this.checkBox_DMR_txinterrupt.Checked)
 			{
-				array[1] |= 64;
+				array[1] |= (byte)(this.radioButton_sicommint.Checked ? 128 : this.radioButton_hytint.Checked ? 192 : 64);
 			}
 			if (this.checkBox_duplexvoice.Checked)
 			{
@@ -593,11 +593,11 @@ namespace ZALRIVIA.EvriRix
 			}
 			if (this.checkBox_REC_TX_DMR.Checked)
 			{
-				array[2] |= 8;
+				array[2] |= (byte)(this.radioButton_DMR_REC_Vocoder_TX.Checked ? 16 : 8);
 			}
 			if (this.checkBox_REC_RX_DMR.Checked)
 			{
-				array[2] |= 32;
+				array[2] |= (byte)(this.radioButton_DMR_REC_Vocoder_RX.Checked ? 64 : 32);
 			}
 			if (this.checkBox_fall_down_WARNING_DMR.Checked)
 			{
