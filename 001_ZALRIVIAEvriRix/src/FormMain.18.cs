@@ -258,10 +258,8 @@ namespace ZALRIVIA.EvriRix
                 else
                 {
                     temp24[1] = 0xff;
-                    int value = (int)((double)numericUpDown_bsbaseinfo_rxctcss.Value * 10);
+                    int value = (int)((double)numericUpDown_bsbaseinfo_txctcss.Value * 10);
                     temp24[2] = (byte)((value & 0xff00) >> 8);
-                    // The TX CTCSS value is read from the RX CTCSS control, not a TX one, so any
-                    // change to the TX tone control has no effect on this block.
                     temp24[3] = (byte)((value & 0x00ff));
                 }
             }
