@@ -297,7 +297,7 @@ namespace ZALRIVIA.EvriRix
                 // expected to be 0 or 1. A larger index spills into the next bit.
                 data[0] = (byte)this.comboBox_bsdebuganalogcommon_pinslotA.SelectedIndex;
                 data[0] |= (byte)(this.comboBox_bsdebuganalogcommon_pinslotB.SelectedIndex << 1);
-                data[0] |= (byte)(this.comboBox_bsdebuganalogcommon_pinslotB.SelectedIndex << 2);
+                data[0] |= (byte)(this.comboBox_bsdebuganalogcommon_pinslotPTT.SelectedIndex << 2);
                 if (info.ContainsKey((byte)DebugBSExtRFAnalogInfo_Enum.INPUT_IO_H_L))
                 {
                     info.Remove((byte)DebugBSExtRFAnalogInfo_Enum.INPUT_IO_H_L);
