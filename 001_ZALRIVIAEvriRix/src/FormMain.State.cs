@@ -167,13 +167,6 @@ namespace ZALRIVIA.EvriRix
         /// </summary>
         uint programe_f1type;
         uint programe_f2type;
-        const uint FUNC_MODE_DPMR = (uint)ProgramFeature1Bit_Em.BIT_DPMR;
-        const uint FUNC_MODE_DMR = (uint)ProgramFeature1Bit_Em.BIT_DMR;
-        const uint FUNC_MODE_MIX = (uint)ProgramFeature1Bit_Em.BIT_MISC;
-        const uint FUNC_MODE_ANALOG = (uint)ProgramFeature1Bit_Em.BIT_ANALOG;
-        const uint FUNC_MODE_DFR = (uint)ProgramFeature1Bit_Em.BIT_DFR;
-        const uint FUNC_MODE_NXDN = (uint)ProgramFeature1Bit_Em.BIT_NXDN;
-        const ParameterType PARAMETER_TYPE_MODULE = ParameterType.MODULESETUP_TYPE;
         int TD_518 = 0;
         int RADIO_SN_EN = 1;
         int Debug_para_VISIBLE_contrl = 0;
@@ -264,12 +257,13 @@ namespace ZALRIVIA.EvriRix
             InitializeComponent();
             device = new UserDevice.UserDevice(serialPort);
 
-            // The digital protocol is DMR or NXDN, never both; the others are common to every build.
+            // The digital protocol is DMR or NXDN, never both. The VFO pages use the DMR lists, so
+            // they come with DMR; the others are common to every build.
             bool nxdn = FormPreload.preload_type == PreloadType.PRE_NXDN || FormPreload.preload_protocol == PreloadProtocol.PRO_NXDN_AND_ANA;
             programe_f1type = (uint)(ProgramFeature1Bit_Em.BIT_SMSG | ProgramFeature1Bit_Em.BIT_MISC | ProgramFeature1Bit_Em.BIT_MenuDis |
-                ProgramFeature1Bit_Em.BIT_Encryption | ProgramFeature1Bit_Em.BIT_ANALOG | ProgramFeature1Bit_Em.BIT_VFO |
-                ProgramFeature1Bit_Em.BIT_BOOT_AREAR | ProgramFeature1Bit_Em.BIT_DIGITAL_EMERGENCY_EX |
-                (nxdn ? ProgramFeature1Bit_Em.BIT_NXDN : ProgramFeature1Bit_Em.BIT_DMR) | (rfVersion ? ProgramFeature1Bit_Em.BIT_ProductPara : 0));
+                ProgramFeature1Bit_Em.BIT_Encryption | ProgramFeature1Bit_Em.BIT_ANALOG | ProgramFeature1Bit_Em.BIT_BOOT_AREAR |
+                ProgramFeature1Bit_Em.BIT_DIGITAL_EMERGENCY_EX | (nxdn ? ProgramFeature1Bit_Em.BIT_NXDN : ProgramFeature1Bit_Em.BIT_DMR | ProgramFeature1Bit_Em.BIT_VFO) |
+                (rfVersion ? ProgramFeature1Bit_Em.BIT_ProductPara : 0));
             programe_f2type = (uint)(ProgramFeature2Bit_Em.BIT_WAIT | ProgramFeature2Bit_Em.BIT_DIGITAL_ENCRYPTION_KEYLIST);
             Debug_para_VISIBLE_contrl = rfVersion ? 1 : 0;
             TD_518 = versionType == VersionType.TD_518 ? 1 : 0;
@@ -334,9 +328,9 @@ namespace ZALRIVIA.EvriRix
             VFOZONEinfo_InitSet(CommonVFOAZoneList[0]);
             VFOAchinfo_InitSet();
             VFOBDigchinfo_InitSet();
-            // One default entry for each child node of a list's tree node; the channel types and
-            // the zones start with one node each, since the default zone holds channel 1 of every
-            // type.
+            // One default entry for each child node of a list's tree node, and one node in each
+            // list: the default zone holds channel 1 of every type, and file_to_info and the read
+            // keep entry 0 of the lists and the contact, message and key lists.
             ListInitSet("DPMR数字信道节点", RadioDPMRChInfoList, "CHTYPE_STR[0]", 14, (info, i) => Digchinfo_InitSet(info, (int)ProtocolEnum.DPMR, i));
             ListInitSet("DMR数字信道节点", RadioDMRChInfoList, "CHTYPE_STR[1]", 14, (info, i) => Digchinfo_InitSet(info, (int)ProtocolEnum.DMR, i));
             ListInitSet("NXDN数字信道节点", RadioNXDNChInfoList, "CHTYPE_STR[5]", 14, (info, i) => Digchinfo_InitSet(info, (int)ProtocolEnum.NXDN, i));
@@ -344,11 +338,20 @@ namespace ZALRIVIA.EvriRix
             ListInitSet("模拟信道节点", RadioAnalogChInfoList, "CHTYPE_STR[2]", 15, Anachinfo_InitSet);
             ListInitSet("混合信道节点", RadioMiscChInfoList, "CHTYPE_STR[3]", 16, Miscchinfo_InitSet);
             ListInitSet("区域节点", CommonZoneList, "区域节点.Text", 10, CommonZoneinfo_InitSet);
-            ListInitSet("扫描列表节点", CommonScanList, null, 17, CommonScanListinfo_InitSet);
-            ListInitSet("DPMR接收组列表节点", CommonDPMRRxGroupList, null, 18, (info, i) => CommonRxGroupListinfo_InitSet(info, (int)ProtocolEnum.DPMR, i));
-            ListInitSet("DMR接收组列表节点", CommonDMRRxGroupList, null, 18, (info, i) => CommonRxGroupListinfo_InitSet(info, (int)ProtocolEnum.DMR, i));
-            ListInitSet("NXDN接收组列表节点", CommonNXDNRxGroupList, null, 18, (info, i) => CommonRxGroupListinfo_InitSet(info, (int)ProtocolEnum.NXDN, i));
-            ListInitSet("DFR接收组列表节点", CommonDFRRxGroupList, null, 18, CommonDFRRxGroupListinfo_InitSet);
+            ListInitSet("扫描列表节点", CommonScanList, "SCANLIST_STR[0]", 17, CommonScanListinfo_InitSet);
+            ListInitSet("DPMR接收组列表节点", CommonDPMRRxGroupList, "RXLIST_STR[0]", 18, (info, i) => CommonRxGroupListinfo_InitSet(info, (int)ProtocolEnum.DPMR, i));
+            ListInitSet("DMR接收组列表节点", CommonDMRRxGroupList, "RXLIST_STR[1]", 18, (info, i) => CommonRxGroupListinfo_InitSet(info, (int)ProtocolEnum.DMR, i));
+            ListInitSet("NXDN接收组列表节点", CommonNXDNRxGroupList, "RXLIST_STR[3]", 18, (info, i) => CommonRxGroupListinfo_InitSet(info, (int)ProtocolEnum.NXDN, i));
+            ListInitSet("DFR接收组列表节点", CommonDFRRxGroupList, "RXLIST_STR[2]", 18, CommonDFRRxGroupListinfo_InitSet);
+            foreach (List<Dictionary<byte, byte[]>> list in new List<Dictionary<byte, byte[]>>[] { CommonDMRCallIdList, CommonDPMRCallIdList, CommonNXDNCallIdList, CommonDFRCallIdList,
+                CommonSmsgList, DigEncryptionKeyList })
+                list.Add(new Dictionary<byte, byte[]>());
+            CommonCallIdListinfo_InitSet(CommonDMRCallIdList[0], true, 1);
+            CommonCallIdListinfo_InitSet(CommonDPMRCallIdList[0], false, 1);
+            CommonCallIdListinfo_InitSet(CommonNXDNCallIdList[0], false, 1);
+            CommonCallIdListinfo_InitSet(CommonDFRCallIdList[0], true, 1);
+            CommonSmsgListinfo_InitSet(CommonSmsgList[0]);
+            DigEncryptionKeyListinfo_InitSet(DigEncryptionKeyList[0], 1, 1);
 
             CurrentSelcetNode = treeView.Nodes[0];
             ApplyResource();
@@ -359,14 +362,14 @@ namespace ZALRIVIA.EvriRix
         }
 
         /// <summary>
-        /// Gives list one default entry for each child of the tree node nodeName. With text set, a
-        /// node without children first gets child 1, named as the add menu names it.
+        /// Gives list one default entry for each child of the tree node nodeName; a node without
+        /// children first gets child 1, named as the add menu names it.
         /// </summary>
         private void ListInitSet(string nodeName, List<Dictionary<byte, byte[]>> list, string text, int image, Action<Dictionary<byte, byte[]>, int> initSet)
         {
             foreach (TreeNode tn in treeView.Nodes.Find(nodeName, true))
             {
-                if (tn.Nodes.Count == 0 && text != null)
+                if (tn.Nodes.Count == 0)
                     tn.Nodes.Add(new TreeNode(res.GetString(text) + "1") { Name = nodeName + "1", ImageIndex = image, SelectedImageIndex = image });
                 for (int i = list.Count; i < tn.Nodes.Count; i++)
                 {
