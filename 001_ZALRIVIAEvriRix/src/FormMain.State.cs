@@ -243,6 +243,10 @@ namespace ZALRIVIA.EvriRix
         byte freq_range;
         #endregion
 
+        /// <summary>
+        /// FormPreload builds one window and throws it away before the one it shows, so nothing
+        /// here reaches outside the window: no port is opened and no file written.
+        /// </summary>
         public FormMain(LanguageEnum lang)
         {
             this.lang = lang;
@@ -287,6 +291,8 @@ namespace ZALRIVIA.EvriRix
             if ((programe_f2type & (uint)ProgramFeature2Bit_Em.BIT_DIGITAL_ENCRYPTION_KEYLIST) == 0)
                 foreach (TreeNode node in treeView.Nodes.Find("数字加密节点", true)) node.Remove();
 
+            // Page positions are those of the TabPages in declaration order (the base-station
+            // layout's fixed positions 0, 23..26 and 33 among them).
             string[] pageNodes = { "对讲机信息节点", "设置节点", "功能控制节点", "按键节点", "菜单节点", "提示音指示节点", "短信文本节点", "区域节点",
                 "DMR数字信道节点", "模拟信道节点", "DPMR数字信道节点", "混合信道节点", "DMR基本信息节点", "DMR联系人节点", "DPMR联系人节点",
                 "NXDN联系人节点", "DFR联系人节点", "DMR接收组列表节点", "DPMR接收组列表节点", "NXDN接收组列表节点", "DFR接收组列表节点", "扫描列表节点",
@@ -353,6 +359,8 @@ namespace ZALRIVIA.EvriRix
             CommonSmsgListinfo_InitSet(CommonSmsgList[0]);
             DigEncryptionKeyListinfo_InitSet(DigEncryptionKeyList[0], 1, 1);
 
+            // ApplyResource fills the combo boxes, shows the model, sets the title, thistext and
+            // cpsFilePath; FormMain_Load needs cpsFilePath.
             CurrentSelcetNode = treeView.Nodes[0];
             ApplyResource();
             简体中文ToolStripMenuItem.CheckState = lang == LanguageEnum.CHS ? CheckState.Checked : CheckState.Unchecked;
