@@ -514,9 +514,10 @@ namespace ZALRIVIA.EvriRix
             byte[] alias;
             foreach (Dictionary<byte, byte[]> info in list)
             {
-                // Key 0 is a byte count followed by the UTF-16 name.
+                // Key 0 is a byte count followed by the UTF-16 name; a name saved back from the
+                // grid keeps the buffer's trailing NULs.
                 if (info.TryGetValue(0, out alias) && alias.Length > 0)
-                    names.Add(Encoding.Unicode.GetString(alias, 1, Math.Min(alias[0], alias.Length - 1)));
+                    names.Add(Encoding.Unicode.GetString(alias, 1, Math.Min(alias[0], alias.Length - 1)).TrimEnd('\0'));
             }
             int index = 1;
             while (names.Contains(prefix + index))
