@@ -546,15 +546,15 @@ namespace ZALRIVIA.EvriRix
             {
                 checkBox_baseinfo_lonework_en.Checked = ((val[0] == 0) ? false : true);
                 // The stored response time is one-based, and the decrement turns it into a combo
-                // index. Because val aliases the array held in info, this also changes the
-                // dictionary's copy. A stored 0 wraps to 255, fails the Items.Count test and
-                // selects index 0.
-                val[1]--;
+                // index. It is taken into a copy: val is the array held in info, and a second
+                // showing (open_datafile shows twice) must not decrement it again. A stored 0
+                // wraps to 255, fails the Items.Count test and selects index 0.
+                byte rsptime_index = (byte)(val[1] - 1);
                 // Stored values at or past the item count fall back to entry 0.
-                if (val[1] >= comboBox_baseinfo_lonework_rsptime.Items.Count)
+                if (rsptime_index >= comboBox_baseinfo_lonework_rsptime.Items.Count)
                     comboBox_baseinfo_lonework_rsptime.SelectedIndex = 0;
                 else
-                    comboBox_baseinfo_lonework_rsptime.SelectedIndex = (int)val[1];
+                    comboBox_baseinfo_lonework_rsptime.SelectedIndex = (int)rsptime_index;
                 if (val[2] >= comboBox_baseinfo_lonework_remindertime.Items.Count)
                     comboBox_baseinfo_lonework_remindertime.SelectedIndex = 0;
                 else

@@ -589,12 +589,20 @@ namespace ZALRIVIA.EvriRix
         }
 
         /// <summary>
+        /// Set once save_to_view has filled the pages. Before that the pages hold no data (their
+        /// combos are filled by ApplyResource, which calls view_to_save first), so view_to_save has
+        /// nothing to copy.
+        /// </summary>
+        private bool isSaveToViewDone = false;
+
+        /// <summary>
         /// Shows every page from the parameter tables (after open, read and language change). The
         /// list nodes come first, because the pages fill their combos from the node texts; the
         /// page of the selected list entry comes last.
         /// </summary>
         public void save_to_view()
         {
+            isSaveToViewDone = true;
             if ((programe_f1type & (1 << 8)) > 0)
             {
                 CommonBSBaseinfo_SaveToView(CommonBSBaseInfo);
@@ -664,6 +672,10 @@ namespace ZALRIVIA.EvriRix
         /// </summary>
         public void view_to_save()
         {
+            if (!isSaveToViewDone)
+            {
+                return;
+            }
             TreeviewCurrentNodeViewToSave();
             if ((programe_f1type & (1 << 8)) > 0)
             {
