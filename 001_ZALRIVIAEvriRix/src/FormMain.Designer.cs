@@ -5471,6 +5471,7 @@ namespace ZALRIVIA.EvriRix
             this.label137.SetBounds(8, 22, 150, 21);
             resources.ApplyResources(this.label137, "label137");
             this.comboBox_DPMR_VOCSEL.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox_DPMR_VOCSEL.Items.AddRange(new object[] { resources.GetString("VOCODER_STR[0]"), resources.GetString("VOCODER_STR[1]"), resources.GetString("VOCODER_STR[2]"), resources.GetString("VOCODER_STR[3]"), resources.GetString("VOCODER_STR[4]") });
             this.comboBox_DPMR_VOCSEL.Name = "comboBox_DPMR_VOCSEL";
             this.comboBox_DPMR_VOCSEL.SetBounds(476, 20, 150, 20);
             this.label31.Name = "label31";
@@ -11461,6 +11462,7 @@ namespace ZALRIVIA.EvriRix
             this.label_nxdn_channel_scanlist_num.SetBounds(8, 49, 150, 21);
             resources.ApplyResources(this.label_nxdn_channel_scanlist_num, "label_nxdn_channel_scanlist_num");
             this.comboBox_NXDN_VOCSEL.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox_NXDN_VOCSEL.Items.AddRange(new object[] { resources.GetString("VOCODER_STR[0]"), resources.GetString("VOCODER_STR[1]"), resources.GetString("VOCODER_STR[2]"), resources.GetString("VOCODER_STR[3]"), resources.GetString("VOCODER_STR[4]") });
             this.comboBox_NXDN_VOCSEL.Name = "comboBox_NXDN_VOCSEL";
             this.comboBox_NXDN_VOCSEL.SetBounds(476, 47, 150, 20);
             this.comboBox_NXDN_VOCSEL.MouseClick += new MouseEventHandler(this.comboBox_NXDN_VOCSEL_MouseClick);
@@ -11929,7 +11931,7 @@ namespace ZALRIVIA.EvriRix
             this.label1009.SetBounds(8, 306, 150, 21);
             resources.ApplyResources(this.label1009, "label1009");
             this.comboBox_param_digtal_type.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox_param_digtal_type.Items.AddRange(new object[] { "DMR", "NXDN" });
+            this.comboBox_param_digtal_type.Items.AddRange(new object[] { "DMR", "NXDN", "DMR/NXDN" });
             this.comboBox_param_digtal_type.Name = "comboBox_param_digtal_type";
             this.comboBox_param_digtal_type.SetBounds(476, 304, 150, 20);
             this.label1008.Name = "label1008";

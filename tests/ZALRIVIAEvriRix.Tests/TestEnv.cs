@@ -23,6 +23,10 @@ namespace ZALRIVIA.EvriRix.Tests
             File.Copy(Path.Combine(Dir, "VersionParameter.ini"), vp, true);
             FormMain.runningVP = new VersionParameter(vp);
             FormMain.runningVP.updateFormMainInfo();
+            // The test host is not the program's folder: its files are beside the tests.
+            FormMain.logoIconName = FormMain.logoIconName.Replace(Application.StartupPath, Dir);
+            FormMain.brandIconName = FormMain.brandIconName.Replace(Application.StartupPath, Dir);
+            FormMain.cpsFilePath = Path.Combine(Path.GetDirectoryName(vp), "cps.ini");
         }
 
         public static FormMain NewMain(LanguageEnum lang = LanguageEnum.CHS)
