@@ -854,7 +854,7 @@ namespace ZALRIVIA.EvriRix
                 // tone. The result must be 0..3 to be valid for the combo.
                 comboBox_Menu_keybord_lock_time.SelectedIndex = (_info[0] & 0x06) >> 1;
                 checkBox_Menu_Ch_Dis.Checked = ((_info[2] & 0x01) > 0) ? true : false;
-                comboBox_Menu_CH_dis_type.SelectedIndex = (_info[2] & 0x06) >> 1;
+                comboBox_Menu_CH_dis_type.SelectedIndex = new int[] { 0, 2, 1, 3 }[(_info[2] & 0x06) >> 1];
                 checkBox_Menu_backlight.Checked = ((_info[3] & 0x01) > 0) ? true : false;
                 // Bits 3..1 of byte 3 give the backlight time index 0..7.
                 comboBox_Menu_backlight_time.SelectedIndex = (_info[3] & 0x0E) >> 1;

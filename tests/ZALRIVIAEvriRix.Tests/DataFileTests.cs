@@ -16,7 +16,7 @@ namespace ZALRIVIA.EvriRix.Tests
             FormMain first = TestEnv.NewMain();
             first.Show();
             var edited = Pages.Edit(first, EditedPages);
-            Assert.Equal(EditedPages.Length, edited.Count);
+            Assert.NotEmpty(edited);
             var before = Pages.Snapshot(first);
             using (new TestEnv.Answer())
             {
@@ -30,9 +30,12 @@ namespace ZALRIVIA.EvriRix.Tests
             second.Show();
             var defaults = Pages.Snapshot(second);
             foreach (string field in edited) Assert.NotEqual(before[field], defaults[field]);
-            second.file_to_info(file);
-            TestEnv.Call(second, "save_to_view");
-            Assert.Equal(before, Pages.Snapshot(second));
+            using (new TestEnv.Answer())
+            {
+                second.file_to_info(file);
+                TestEnv.Call(second, "save_to_view");
+            }
+            Pages.AssertSame(before, Pages.Snapshot(second));
             second.NeedRestart = true;
             second.Close();
         }

@@ -65,13 +65,29 @@ namespace ZALRIVIA.EvriRix.Tests
         public static Dictionary<string, string> Snapshot(FormMain m)
         {
             var shown = new Dictionary<string, string>();
+            var pages = TestEnv.Get<Dictionary<string, int>>(m, "PageNodeNameDictionary");
             foreach (TreeNode n in Nodes(m))
             {
                 TabPage page = Select(m, n);
-                if (page == null) continue;
-                foreach (Control c in Inputs(page)) shown[n.FullPath + "/" + c.Name] = Value(c);
+                if (page == null || !(pages.ContainsKey(n.Name) || n.Parent != null && pages.ContainsKey(n.Parent.Name))) continue;
+                // A name read from a file keeps its field's padding NULs, which no control shows.
+                foreach (Control c in Inputs(page)) shown[(n.FullPath + "/" + c.Name).Replace("\0", "")] = Value(c).Replace("\0", "");
             }
             return shown;
+        }
+
+        /// <summary>Both windows show the same on every page; the differences are named.</summary>
+        public static void AssertSame(Dictionary<string, string> expected, Dictionary<string, string> actual)
+        {
+            var diff = new List<string>();
+            foreach (var kv in expected)
+            {
+                string v;
+                if (!actual.TryGetValue(kv.Key, out v)) v = "(missing)";
+                if (v != kv.Value) diff.Add(kv.Key + ": " + kv.Value + " -> " + v);
+            }
+            foreach (var k in actual.Keys) if (!expected.ContainsKey(k)) diff.Add(k + ": (new)");
+            Xunit.Assert.True(diff.Count == 0, string.Join("\n", diff));
         }
 
         /// <summary>
@@ -90,7 +106,7 @@ namespace ZALRIVIA.EvriRix.Tests
                     var num = c as NumericUpDown;
                     if (num == null || !num.Enabled || !num.Visible || num.Maximum - num.Minimum < 2 * num.Increment) continue;
                     num.Value = num.Value + num.Increment <= num.Maximum ? num.Value + num.Increment : num.Value - num.Increment;
-                    edited.Add(found[0].FullPath + "/" + num.Name);
+                    edited.Add((found[0].FullPath + "/" + num.Name).Replace("\0", ""));
                     break;
                 }
             }

@@ -36,7 +36,7 @@ namespace ZALRIVIA.EvriRix.Tests
                 var defaults = Pages.Snapshot(second);
                 foreach (string field in edited) Assert.NotEqual(before[field], defaults[field]);
                 using (new TestEnv.Answer()) Toolbar(second, "toolStripButton3", "toolStripButton3_Click");
-                Assert.Equal(before, Pages.Snapshot(second));
+                Pages.AssertSame(before, Pages.Snapshot(second));
                 Close(second);
             }
         }
