@@ -39,5 +39,22 @@ namespace ZALRIVIA.EvriRix.Tests
             second.NeedRestart = true;
             second.Close();
         }
-    }
+    
+
+        // Opening a file that isn't a data file ends in the program's message, not a crash.
+        [Fact]
+        public void OpeningAnotherFileShowsTheProgramsMessage()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "evririx-tests", "not-a-data-file.dat");
+            File.WriteAllText(file, "这不是数据文件\n[COMMONBASEINFO]\nNONE=ZZ 12\n");
+            FormMain m = TestEnv.NewMain();
+            using (var answer = new TestEnv.Answer())
+            {
+                if ((bool)TestEnv.Call(m, "check_current_dig_protocol_type_change_fromFile", new byte[1], file))
+                    m.file_to_info(file);
+                Assert.NotEmpty(answer.Texts);
+            }
+            m.Dispose();
+        }
+}
 }
