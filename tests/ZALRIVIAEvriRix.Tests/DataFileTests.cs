@@ -39,7 +39,6 @@ namespace ZALRIVIA.EvriRix.Tests
             second.NeedRestart = true;
             second.Close();
         }
-    
 
         // Opening a file that isn't a data file ends in the program's message, not a crash.
         [Fact]
@@ -56,5 +55,5 @@ namespace ZALRIVIA.EvriRix.Tests
             }
             m.Dispose();
         }
-}
+    }
 }
