@@ -215,6 +215,7 @@ namespace ZALRIVIA.EvriRix
             }
             comport_name = ((ToolStripMenuItem)sender).Text;
             serialPort.PortName = comport_name;
+            commport_reselect();
 
             // Rebuilds the menu so the check image moves to the newly selected port.
             cOMPortToolStripMenuItem_Click(cOMPortToolStripMenuItem, e);
