@@ -3614,13 +3614,13 @@ namespace ZALRIVIA.EvriRix
             this.button_write_time.Name = "button_write_time";
             this.button_write_time.SetBounds(8, 20, 150, 23);
             this.button_write_time.MouseClick += new MouseEventHandler(this.button_write_time_MouseClick);
-            this.button_write_time.Click += (s, e) => write_time();
+            this.button_write_time.Click += (s, e) => { if (select_commport()) write_time(); };
             resources.ApplyResources(this.button_write_time, "button_write_time");
             this.button_read_time.UseVisualStyleBackColor = true;
             this.button_read_time.Name = "button_read_time";
             this.button_read_time.SetBounds(164, 20, 150, 23);
             this.button_read_time.MouseClick += new MouseEventHandler(this.button_read_time_MouseClick);
-            this.button_read_time.Click += (s, e) => read_time_click();
+            this.button_read_time.Click += (s, e) => { if (select_commport()) read_time_click(); };
             resources.ApplyResources(this.button_read_time, "button_read_time");
             this.textBox_read_time.Name = "textBox_read_time";
             this.textBox_read_time.SetBounds(476, 20, 150, 21);
