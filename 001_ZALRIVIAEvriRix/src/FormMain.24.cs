@@ -131,6 +131,8 @@ namespace ZALRIVIA.EvriRix
                 process_dispose();
                 return;
             }
+            byte[] t = PC_Now_datetime[0][0];
+            textBox_read_time.Text = string.Format("20{0:D2}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}", t[0], t[1], t[2], t[3], t[4], t[5]);
 			// The control command is retried up to ctl_repeattimes and stops at the first
 			// acknowledgement. The port is closed whether or not it succeeded.
 			for (int i = 0; i < device.ctl_repeattimes; i++)
