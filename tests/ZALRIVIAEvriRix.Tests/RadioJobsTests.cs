@@ -51,12 +51,12 @@ namespace ZALRIVIA.EvriRix.Tests
         {
             readonly Timer timer = new Timer { Interval = 50 };
             bool busy;
-            public OnDialog(Action<T> act)
+            public OnDialog(Action<T> act, Func<T, bool> which = null)
             {
                 timer.Tick += (s, e) =>
                 {
                     if (busy) return;
-                    T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
+                    T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal && (which == null || which(x)));
                     if (f == null) return;
                     busy = true;
                     try { act(f); } finally { busy = false; }
@@ -153,6 +153,168 @@ namespace ZALRIVIA.EvriRix.Tests
                 using (new TestEnv.Answer()) Press(second, "button_read_channel_zone", "button_read_channel_zone_Click");
                 Pages.AssertSame(before, ChannelsAndZones(Pages.Snapshot(second)));
                 Close(second);
+            }
+        }
+            // The radio's clock: the time button shows it, the sync button sets it to the PC's.
+        [Fact]
+        public void RadioTimeSyncedThenRead()
+        {
+            string state = Path.Combine(Path.GetTempPath(), "evririx-tests", "radio-time.json");
+            File.WriteAllText(state, "{\"clock_offset\": 259200}");
+            using (new Radio("--state " + state))
+            {
+                FormMain m = Shown();
+                var shown = TestEnv.Get<TextBox>(m, "textBox_read_time");
+                using (new TestEnv.Answer()) Click(m, "button_read_time");
+                Assert.InRange((DateTime.Parse(shown.Text) - DateTime.Now).TotalHours, 71.9, 72.1);
+                using (new TestEnv.Answer()) Click(m, "button_write_time");
+                using (new TestEnv.Answer()) Click(m, "button_read_time");
+                Assert.InRange((DateTime.Parse(shown.Text) - DateTime.Now).TotalSeconds, -5, 5);
+                Close(m);
+            }
+        }
+
+        static Dictionary<string, string> Under(FormMain m, Dictionary<string, string> shown, params string[] nodes)
+        {
+            // The node's page and its children's, without the test panel's hex dumps (textBoxN).
+            var paths = nodes.Select(n => TestEnv.Get<TreeView>(m, "treeView").Nodes.Find(n, true)[0].FullPath).ToList();
+            return shown.Where(kv => paths.Any(p => kv.Key.StartsWith(p + "/") || kv.Key.StartsWith(p + "\\"))
+                && !System.Text.RegularExpressions.Regex.IsMatch(kv.Key, "/textBox[0-9]+$")).ToDictionary(kv => kv.Key, kv => kv.Value);
+        }
+
+        // The RF build's debug pages: written with one protocol's button, read with another's.
+        [Fact]
+        public void DebugParametersWrittenThenRead()
+        {
+            string[] debug = { "DMR参数节点", "模拟参数节点" };     // the common analog page is the external-RF build's
+            try
+            {
+                using (new Radio())
+                {
+                    TestEnv.Start();
+                    FormMain.runningVP.debugRF = 1;
+                    FormMain.rfVersion = true;
+                    var first = new FormMain(LanguageEnum.CHS);
+                    first.Show();
+                    Pages.Edit(first, debug);
+                    var before = Under(first, Pages.Snapshot(first), "调试参数节点");
+                    using (new TestEnv.Answer()) Press(first, "button_write_debug_param_dmr", "button_write_debug_param_dmr_Click");
+                    Close(first);
+
+                    var second = new FormMain(LanguageEnum.CHS);
+                    second.Show();
+                    Assert.NotEqual(before, Under(second, Pages.Snapshot(second), "调试参数节点"));
+                    using (new TestEnv.Answer()) Press(second, "button_read_debug_param_ana", "button_read_debug_param_ana_Click");
+                    Pages.AssertSame(before, Under(second, Pages.Snapshot(second), "调试参数节点"));
+                    Close(second);
+                }
+            }
+            finally
+            {
+                FormMain.rfVersion = false;
+            }
+        }
+
+        static string NodeOf(FormMain m, string control)
+        {
+            Control c = TestEnv.Get<Control>(m, control);
+            return Pages.Nodes(m).Where(n => { TabPage p = Pages.Select(m, n); return p != null && p.Contains(c); }).OrderBy(n => -n.Level).First().Name;
+        }
+
+        // The test panel, on the port chosen in the COM menu: VFO A, dual band, wait zone, menu
+        // and digital alarm written by their send buttons and read back by their read buttons.
+        [Fact]
+        public void TestPanelWritesAndReads()
+        {
+            string[] send = { "button_SEND_VFOA:button3_Click", "button_SEND_DUAL_BAND:button5_Click_1", "button_SEND_WAIT:button6_Click", "button_SEND_MENU:button8_Click", "button_DIG_alarm_tx:button_DIG_alarm_tx_Click" };
+            string[] read = { "button_READ_VFOA:button2_Click", "button_READ_DUAL_BAND:button7_Click", "button_READ_WAIT:button10_Click", "button_READ_MENU:button9_Click", "button_DIG_alarm_rx:button_DIG_alarm_rx_Click" };
+            using (var radio = new Radio())
+            {
+                FormMain first = Shown();
+                string[] nodes = send.Select(b => NodeOf(first, b.Split(':')[0])).Distinct().ToArray();
+                Pages.Edit(first, nodes.Where(n => n != "数字紧急报警节点").ToArray());
+                TestEnv.Get<NumericUpDown>(first, "numericUpDown_DIG_alarm_retries_num").Value++;
+                var before = Under(first, Pages.Snapshot(first), nodes);
+                ChoosePort(first, radio.Port);
+                using (var a = new TestEnv.Answer())
+                {
+                    foreach (string b in send) Press(first, b.Split(':')[0], b.Split(':')[1]);
+                    Assert.Empty(a.Texts);
+                }
+                Close(first);
+
+                FormMain second = Shown();
+                Assert.NotEqual(before, Under(second, Pages.Snapshot(second), nodes));
+                ChoosePort(second, radio.Port);
+                using (var a = new TestEnv.Answer())
+                {
+                    foreach (string b in read) Press(second, b.Split(':')[0], b.Split(':')[1]);
+                    Assert.Empty(a.Texts);
+                }
+                Pages.AssertSame(before, Under(second, Pages.Snapshot(second), nodes));
+                Close(second);
+            }
+        }
+
+        // Channel mapping: an entry set with one button is shown by the other.
+        [Fact]
+        public void ChannelMappingSetThenShown()
+        {
+            using (var radio = new Radio())
+            {
+                FormMain m = Shown();
+                ChoosePort(m, radio.Port);
+                var entry = TestEnv.Get<NumericUpDown>(m, "numericUpDown_module_chmappingsetting");
+                entry.Value = 3;
+                using (var a = new TestEnv.Answer())
+                {
+                    Press(m, "button_getchvalue", "button_chmappingsetting_Click");
+                    Assert.Equal(4, entry.Value);
+                    Press(m, "button_chmappingsetting", "button_chmappingsetting_Click_1");
+                    Assert.Contains("successful", Assert.Single(a.Texts));
+                }
+                Assert.Equal("3", TestEnv.Get<TextBox>(m, "textBox_module_chmappingbuff2").Text);
+                Assert.Equal("0", TestEnv.Get<TextBox>(m, "textBox_module_chmappingbuff3").Text);
+                Close(m);
+            }
+        }
+
+        // Firmware update from the ISP menu: the image reaches the radio by the device's own
+        // download path and, with the cps settings' ST_ISP option and its box ticked, by the STM32
+        // serial bootloader.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void FirmwareImageReachesTheRadio(bool stm32)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "evririx-tests");
+            string image = Path.Combine(dir, "fw.bin"), got = Path.Combine(dir, "fw-got.bin");
+            var bytes = new byte[5000];
+            new Random(1).NextBytes(bytes);
+            File.WriteAllBytes(image, bytes);
+            File.Delete(got);
+            using (var radio = new Radio("--isp-out " + got))
+            {
+                FormMain m = Shown();
+                if (stm32) new UseIniFile(FormMain.cpsFilePath).WriteString("Option", "ST_ISP", "true");
+                ChoosePort(m, radio.Port);
+                bool done = false;
+                using (new OnDialog<Form>(f => f.Close(), f => !(f is FormISP)))    // the update's result box
+                using (new OnDialog<FormISP>(f =>
+                {
+                    done = true;
+                    TestEnv.Get<TextBox>(f, "textBox_PragramFileName_ISP").Text = image;
+                    var box = TestEnv.Get<CheckBox>(f, "checkBox_isp_stispenalbe");
+                    Assert.Equal(stm32, box.Visible);
+                    box.Checked = stm32;
+                    TestEnv.Call(f, "button_Update_Click", TestEnv.Get<Button>(f, "button_ispUpdate"), EventArgs.Empty);
+                    TestEnv.Call(f, "button_exit_Click", f, EventArgs.Empty);
+                }))
+                    Press(m, "iSPToolStripMenuItem", "iSPToolStripMenuItem1_Click");
+                File.Delete(FormMain.cpsFilePath);
+                Assert.True(done);
+                Assert.Equal(bytes, File.ReadAllBytes(got));
+                Close(m);
             }
         }
     }
