@@ -10864,10 +10864,12 @@ namespace ZALRIVIA.EvriRix
             this.button_SEND_VFOB.UseVisualStyleBackColor = true;
             this.button_SEND_VFOB.Name = "button_SEND_VFOB";
             this.button_SEND_VFOB.SetBounds(6, 550, 150, 23);
+            this.button_SEND_VFOB.Click += new EventHandler(this.button_SEND_VFOB_Click);
             resources.ApplyResources(this.button_SEND_VFOB, "button_SEND_VFOB");
             this.button_READ_VFOB.UseVisualStyleBackColor = true;
             this.button_READ_VFOB.Name = "button_READ_VFOB";
             this.button_READ_VFOB.SetBounds(162, 550, 150, 23);
+            this.button_READ_VFOB.Click += new EventHandler(this.button_READ_VFOB_Click);
             resources.ApplyResources(this.button_READ_VFOB, "button_READ_VFOB");
             this.label960.Name = "label960";
             this.label960.SetBounds(318, 552, 150, 21);
