@@ -221,13 +221,13 @@ namespace ZALRIVIA.EvriRix.Tests
             return Pages.Nodes(m).Where(n => { TabPage p = Pages.Select(m, n); return p != null && p.Contains(c); }).OrderBy(n => -n.Level).First().Name;
         }
 
-        // The test panel, on the port chosen in the COM menu: VFO A, dual band, wait zone, menu
+        // The test panel, on the port chosen in the COM menu: VFO A and B, dual band, wait zone, menu
         // and digital alarm written by their send buttons and read back by their read buttons.
         [Fact]
         public void TestPanelWritesAndReads()
         {
-            string[] send = { "button_SEND_VFOA:button3_Click", "button_SEND_DUAL_BAND:button5_Click_1", "button_SEND_WAIT:button6_Click", "button_SEND_MENU:button8_Click", "button_DIG_alarm_tx:button_DIG_alarm_tx_Click" };
-            string[] read = { "button_READ_VFOA:button2_Click", "button_READ_DUAL_BAND:button7_Click", "button_READ_WAIT:button10_Click", "button_READ_MENU:button9_Click", "button_DIG_alarm_rx:button_DIG_alarm_rx_Click" };
+            string[] send = { "button_SEND_VFOA:button3_Click", "button_SEND_VFOB:button_SEND_VFOB_Click", "button_SEND_DUAL_BAND:button5_Click_1", "button_SEND_WAIT:button6_Click", "button_SEND_MENU:button8_Click", "button_DIG_alarm_tx:button_DIG_alarm_tx_Click" };
+            string[] read = { "button_READ_VFOA:button2_Click", "button_READ_VFOB:button_READ_VFOB_Click", "button_READ_DUAL_BAND:button7_Click", "button_READ_WAIT:button10_Click", "button_READ_MENU:button9_Click", "button_DIG_alarm_rx:button_DIG_alarm_rx_Click" };
             using (var radio = new Radio())
             {
                 FormMain first = Shown();
