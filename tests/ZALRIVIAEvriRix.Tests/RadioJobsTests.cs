@@ -297,21 +297,28 @@ namespace ZALRIVIA.EvriRix.Tests
             {
                 FormMain m = Shown();
                 if (stm32) new UseIniFile(FormMain.cpsFilePath).WriteString("Option", "ST_ISP", "true");
-                ChoosePort(m, radio.Port);
                 bool done = false;
-                using (new OnDialog<Form>(f => f.Close(), f => !(f is FormISP)))    // the update's result box
-                using (new OnDialog<FormISP>(f =>
+                try
                 {
-                    done = true;
-                    TestEnv.Get<TextBox>(f, "textBox_PragramFileName_ISP").Text = image;
-                    var box = TestEnv.Get<CheckBox>(f, "checkBox_isp_stispenalbe");
-                    Assert.Equal(stm32, box.Visible);
-                    box.Checked = stm32;
-                    TestEnv.Call(f, "button_Update_Click", TestEnv.Get<Button>(f, "button_ispUpdate"), EventArgs.Empty);
-                    TestEnv.Call(f, "button_exit_Click", f, EventArgs.Empty);
-                }))
-                    Press(m, "iSPToolStripMenuItem", "iSPToolStripMenuItem1_Click");
-                File.Delete(FormMain.cpsFilePath);
+                    ChoosePort(m, radio.Port);
+                    using (new OnDialog<Form>(f => f.Close(), f => !(f is FormISP)))    // the update's result box
+                    using (new OnDialog<FormISP>(f =>
+                    {
+                        done = true;
+                        TestEnv.Get<TextBox>(f, "textBox_PragramFileName_ISP").Text = image;
+                        var box = TestEnv.Get<CheckBox>(f, "checkBox_isp_stispenalbe");
+                        Assert.Equal(stm32, box.Visible);
+                        box.Checked = stm32;
+                        Assert.Equal(stm32, TestEnv.Get<bool>(f, "_sTm32ISP_en"));
+                        TestEnv.Call(f, "button_Update_Click", TestEnv.Get<Button>(f, "button_ispUpdate"), EventArgs.Empty);
+                        TestEnv.Call(f, "button_exit_Click", f, EventArgs.Empty);
+                    }))
+                        Press(m, "iSPToolStripMenuItem", "iSPToolStripMenuItem1_Click");
+                }
+                finally
+                {
+                    File.Delete(FormMain.cpsFilePath);
+                }
                 Assert.True(done);
                 Assert.Equal(bytes, File.ReadAllBytes(got));
                 Close(m);
