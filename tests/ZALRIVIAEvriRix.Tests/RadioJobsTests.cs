@@ -131,31 +131,27 @@ namespace ZALRIVIA.EvriRix.Tests
             }
         }
 
-        static Dictionary<string, string> ChannelsAndZones(Dictionary<string, string> shown)
-        {
-            return shown.Where(kv => kv.Key.Contains("信道") || kv.Key.Contains("区域")).ToDictionary(kv => kv.Key, kv => kv.Value);
-        }
-
         // Reading channels and zones only brings back the channel and zone pages written.
         [Fact]
         public void ChannelsAndZonesReadAlone()
         {
+            string[] pages = { "DMR数字信道节点", "模拟信道节点", "混合信道节点", "区域节点" };
             using (new Radio())
             {
                 FormMain first = Shown();
                 Pages.Edit(first, "区域节点1", "DMR数字信道节点1");
-                var before = ChannelsAndZones(Pages.Snapshot(first));
+                var before = Under(first, Pages.Snapshot(first), pages);
                 using (new TestEnv.Answer()) Press(first, "toolStripButton4", "toolStripButton4_Click");
                 Close(first);
 
                 FormMain second = Shown();
-                Assert.NotEqual(before, ChannelsAndZones(Pages.Snapshot(second)));
+                Assert.NotEqual(before, Under(second, Pages.Snapshot(second), pages));
                 using (new TestEnv.Answer()) Press(second, "button_read_channel_zone", "button_read_channel_zone_Click");
-                Pages.AssertSame(before, ChannelsAndZones(Pages.Snapshot(second)));
+                Pages.AssertSame(before, Under(second, Pages.Snapshot(second), pages));
                 Close(second);
             }
         }
-            // The radio's clock: the time button shows it, the sync button sets it to the PC's.
+        // The radio's clock: the time button shows it, the sync button sets it to the PC's.
         [Fact]
         public void RadioTimeSyncedThenRead()
         {
