@@ -356,7 +356,6 @@ namespace ZALRIVIA.EvriRix
             if ((this.tabControl.Visible) == false)
             {
                 this.tabControl.Visible = true;
-                this.CurrentSelcetNode = e.Node;
             }
 
             //鼠标选中对讲机主界面后，需要判断是否为开机选项节点，进而跳转开机选项页面并保存主界面信息
