@@ -350,9 +350,7 @@ namespace ZALRIVIA.EvriRix
         //选中某个页面
         private void treeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            // On the first selection the tab control becomes visible, and CurrentSelcetNode is set
-            // to the new node before the save below runs. That save then reads the new node rather
-            // than a previous one.
+            // On the first selection the tab control becomes visible.
             if ((this.tabControl.Visible) == false)
             {
                 this.tabControl.Visible = true;
