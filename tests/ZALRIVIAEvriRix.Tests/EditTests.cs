@@ -1,0 +1,189 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZALRIVIA.EvriRix.Tests
+{
+    public class EditTests
+    {
+        static TreeNode Node(FormMain m, string name)
+        {
+            return TestEnv.Get<TreeView>(m, "treeView").Nodes.Find(name, true)[0];
+        }
+
+        static T Ctl<T>(FormMain m, string name) { return TestEnv.Get<T>(m, name); }
+
+        // Save (view_to_save, info_to_file) and open in a fresh window (file_to_info,
+        // save_to_view): every page shows what the edited window showed.
+        static FormMain Reopen(FormMain first)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "evririx-tests", "edited.dat");
+            Pages.Select(first, TestEnv.Get<TreeView>(first, "treeView").Nodes[0]);
+            var before = Pages.Snapshot(first);
+            using (new TestEnv.Answer())
+            {
+                TestEnv.Call(first, "view_to_save");
+                first.info_to_file(file);
+            }
+            first.NeedRestart = true;
+            first.Close();
+            FormMain second = TestEnv.NewMain();
+            second.Show();
+            using (new TestEnv.Answer())
+            {
+                second.file_to_info(file);
+                TestEnv.Call(second, "save_to_view");
+            }
+            Pages.AssertSame(before, Pages.Snapshot(second));
+            return second;
+        }
+
+        // A click on the named button: its handler with the button as sender.
+        static void Press(FormMain m, string button, string handler = null)
+        {
+            TestEnv.Call(m, handler ?? button + "_Click", Ctl<Button>(m, button), System.EventArgs.Empty);
+        }
+
+        static void Close(FormMain m) { m.NeedRestart = true; m.Close(); }
+
+        // The tree's menus: add, add several (the count asked in Form_number_input), copy and
+        // paste, insert after, delete, on channels and zones.
+        [Fact]
+        public void TreeMenusAddCopyInsertDeleteEntries()
+        {
+            FormMain m = TestEnv.NewMain();
+            m.Show();
+            TreeNode dmr = Node(m, "DMR数字信道节点");
+            Pages.Select(m, dmr);
+            TestEnv.Click(m, "ToolStripMenuItem_increament_Click");
+            TestEnv.Click(m, "ToolStripMenuItem_multiincreament_Click");
+            Form input = Application.OpenForms.OfType<Form_number_input>().Single();
+            TestEnv.Get<NumericUpDown>(input, "numericUpDown_number").Value = 3;
+            TestEnv.Click(input, "button_number_ok_Click");
+            Assert.Equal(5, dmr.Nodes.Count);
+
+            Pages.Select(m, dmr.Nodes[0]);
+            NumericUpDown rx = Ctl<NumericUpDown>(m, "numericUpDown_dmr_rxfreq");
+            rx.Value = rx.Value + rx.Increment;
+            decimal edited = rx.Value;
+            TestEnv.Click(m, "toolStripMenuItem_copy_Click");
+            Pages.Select(m, dmr.Nodes[2]);
+            Assert.NotEqual(edited, rx.Value);
+            TestEnv.Click(m, "ToolStripMenuItem_paste_Click");
+            Assert.Equal(edited, rx.Value);
+
+            Pages.Select(m, dmr.Nodes[1]);
+            TestEnv.Click(m, "编辑ToolStripMenuItem1_Click");
+            Assert.Equal(6, dmr.Nodes.Count);
+            Pages.Select(m, dmr.Nodes[4]);
+            TestEnv.Click(m, "删除ToolStripMenuItem_Click_1");
+            Assert.Equal(5, dmr.Nodes.Count);
+
+            TreeNode zones = Node(m, "区域节点");
+            Pages.Select(m, zones);
+            TestEnv.Click(m, "contentMenuStrip_level4_item_add_Click");
+            TestEnv.Click(m, "contentMenuStrip_level4_item_add_Click");
+            Pages.Select(m, zones.Nodes[0]);
+            TestEnv.Click(m, "编辑ToolStripMenuItem1_Click");
+            Pages.Select(m, zones.Nodes[2]);
+            TestEnv.Click(m, "删除ToolStripMenuItem_Click_1");
+            Assert.Equal(3, zones.Nodes.Count);
+            Close(Reopen(m));
+        }
+
+        // Picks row r of a grid as the user's click does: current and selected.
+        static void Pick(DataGridView g, int r)
+        {
+            g.CurrentCell = g.Rows[r].Cells[g.Columns.Count - 1];
+            g.Rows[r].Selected = true;
+        }
+
+        static string Col(DataGridView g, int c)
+        {
+            return string.Join(",", g.Rows.Cast<DataGridViewRow>().Select(r => ("" + r.Cells[c].Value).TrimEnd('\0')));
+        }
+
+        // A zone's and a scan list's channels: moved from the available grid into the chosen one,
+        // up, down and back out.
+        [Fact]
+        public void ZoneAndScanListMembersMove()
+        {
+            FormMain m = TestEnv.NewMain();
+            m.Show();
+            Pages.Select(m, Node(m, "DMR数字信道节点"));
+            TestEnv.Click(m, "ToolStripMenuItem_increament_Click");
+            TestEnv.Click(m, "ToolStripMenuItem_increament_Click");
+            foreach (string list in new[] { "zone", "scan" })
+            {
+                Pages.Select(m, Node(m, list == "zone" ? "区域节点1" : "扫描列表节点1"));
+                DataGridView total = Ctl<DataGridView>(m, "dataGridView_" + list + "_totalch"), chosen = Ctl<DataGridView>(m, "dataGridView_" + list + "_en_ch");
+                int n = chosen.Rows.Count;
+                string first = "" + total.Rows[0].Cells[0].Value, second = "" + total.Rows[1].Cells[0].Value;
+                Pick(total, 0);
+                Press(m, "button_" + list + "_increament");
+                Pick(total, 0);
+                Press(m, "button_" + list + "_increament");
+                Assert.Equal(n + 2, chosen.Rows.Count);
+                Pick(chosen, n + 1);
+                Press(m, "button_" + list + "_up");
+                Assert.Equal(second, "" + chosen.Rows[n].Cells[1].Value);
+                Pick(chosen, 0);
+                Press(m, "button_" + list + "_down");
+                Pick(chosen, n + 1);
+                Press(m, "button_" + list + "_remove");
+                Assert.Equal(n + 1, chosen.Rows.Count);
+            }
+            Close(Reopen(m));
+        }
+
+        // SMS texts: add at the end, insert before the chosen row, remove it; contacts: add.
+        [Fact]
+        public void TextsAndContactsAddInsertRemove()
+        {
+            FormMain m = TestEnv.NewMain();
+            m.Show();
+            Pages.Select(m, Node(m, "短信文本节点"));
+            DataGridView sms = Ctl<DataGridView>(m, "dataGridView_smsg");
+            int n = sms.Rows.Count;
+            sms.Rows[0].Cells[1].Value = "first";
+            Pick(sms, 0);
+            Press(m, "button_smsg_add");
+            Pick(sms, 0);
+            Press(m, "button_smsginsert");
+            Assert.Equal(n + 2, sms.Rows.Count);
+            Assert.Equal("first", ("" + sms.Rows[1].Cells[1].Value).TrimEnd('\0'));
+            Pick(sms, n + 1);
+            Press(m, "button_smsgremove");
+            Assert.Equal(n + 1, sms.Rows.Count);
+
+            Pages.Select(m, Node(m, "DMR联系人节点"));
+            DataGridView ids = Ctl<DataGridView>(m, "dataGridView_idlist");
+            n = ids.Rows.Count;
+            Pick(ids, 0);
+            Press(m, "button_callidlist_creat");
+            Assert.Equal(n + 1, ids.Rows.Count);
+            Close(Reopen(m));
+        }
+
+        // Frequency copy: RX becomes TX plus the offset on the DMR and the analog channel page.
+        [Fact]
+        public void FrequencyCopySetsReceiveFromTransmit()
+        {
+            FormMain m = TestEnv.NewMain();
+            m.Show();
+            foreach (string p in new[] { "dmr", "ANA" })
+            {
+                Pages.Select(m, Node(m, p == "dmr" ? "DMR数字信道节点1" : "模拟信道节点1"));
+                NumericUpDown tx = Ctl<NumericUpDown>(m, "numericUpDown_" + p + "_txfreq"), rx = Ctl<NumericUpDown>(m, "numericUpDown_" + p + "_rxfreq");
+                NumericUpDown offset = Ctl<NumericUpDown>(m, "numericUpDown_" + p + "_freq_offset");
+                offset.Value = 1;
+                Press(m, "button_" + p + "_freqcopy");
+                Assert.Equal(tx.Value + 1, rx.Value);
+                offset.Value = 0;   // an input of the page only: no record keeps it
+            }
+            Close(Reopen(m));
+        }
+    }
+}
