@@ -185,5 +185,28 @@ namespace ZALRIVIA.EvriRix.Tests
             }
             Close(Reopen(m));
         }
+
+        // A channel name typed in Chinese on its page: the record keeps it in its first half and
+        // its converted copy (getConvertString) in the second, and the tree shows it.
+        [Fact]
+        public void ChineseNameIsKeptWithItsConvertedCopy()
+        {
+            FormMain m = TestEnv.NewMain();
+            m.Show();
+            TreeNode ch = Node(m, "模拟信道节点1");
+            Pages.Select(m, ch);
+            TextBox alias = Ctl<TextBox>(m, "textBox_ANACH_ALIAS");
+            alias.Text = "银行一";
+            TestEnv.Call(m, "textBox_ANACH_ALIAS_Leave", alias, System.EventArgs.Empty);
+            Pages.Select(m, Node(m, "设置节点"));
+            Assert.Equal("银行一", ch.Text);
+            FormMain second = Reopen(m);
+            byte[] rec = TestEnv.Get<List<Dictionary<byte, byte[]>>>(second, "RadioAnalogChInfoList")[0][0];
+            byte[] copy = System.Text.Encoding.Unicode.GetBytes((string)TestEnv.Call(second, "getConvertString", "银行一"));
+            Assert.NotEqual(System.Text.Encoding.Unicode.GetBytes("银行一"), copy);
+            Assert.Equal(copy.Length, rec[rec.Length / 2]);
+            Assert.Equal(copy, rec.Skip(rec.Length / 2 + 1).Take(copy.Length).ToArray());
+            Close(second);
+        }
     }
 }
