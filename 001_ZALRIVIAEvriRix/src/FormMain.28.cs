@@ -350,13 +350,10 @@ namespace ZALRIVIA.EvriRix
         //选中某个页面
         private void treeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            // On the first selection the tab control becomes visible, and CurrentSelcetNode is set
-            // to the new node before the save below runs. That save then reads the new node rather
-            // than a previous one.
+            // On the first selection the tab control becomes visible.
             if ((this.tabControl.Visible) == false)
             {
                 this.tabControl.Visible = true;
-                this.CurrentSelcetNode = e.Node;
             }
 
             //鼠标选中对讲机主界面后，需要判断是否为开机选项节点，进而跳转开机选项页面并保存主界面信息
