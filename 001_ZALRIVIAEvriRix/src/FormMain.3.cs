@@ -79,7 +79,7 @@ namespace ZALRIVIA.EvriRix
         // 退出应用程序
         private void 关闭ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
         // 新建配置文件
         private void newToolStripMenuItem_Click(object sender, EventArgs e)
