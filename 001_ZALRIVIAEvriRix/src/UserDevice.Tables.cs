@@ -53,12 +53,12 @@ namespace UserDevice
         public byte[] CommonDPMRBaseInfoLenTable = new byte[] { 4, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
         public byte[] CommonNXDNBaseInfoLenTable = new byte[] { 4, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
         public byte[] CommonDFRBaseInfoLenTable = new byte[] { 4, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
-        // DigParaCH_Enum: name 2x17 (a count byte and 8 UTF-16 characters each: the readers decode Length / 2 - 1 bytes, "a 34-byte field gives 16 bytes"), vocoder, option bits 4, RX/TX colour code 4, RX/TX freq 4 (Hz, big-endian), ..., key 3.
-        public byte[] DigChParaLenTable = new byte[] { 34, 1, 4, 4, 4, 4, 4, 1, 1, 1, 1, 1, 1, 3, 1, 1 };
-        // AalogParaCH_Enum: name 2x17 (a count byte and 8 UTF-16 characters each: the readers decode Length / 2 - 1 bytes, "a 34-byte field gives 16 bytes"), option bits 4, RX/TX freq 4, ..., RX/TX sub-audio 8.
-        public byte[] AnalogChParaLenTable = new byte[] { 34, 4, 4, 4, 1, 1, 1, 1, 1, 1, 8, 8 };
-        // Misc channels: name 2x17 (a count byte and 8 UTF-16 characters each: the readers decode Length / 2 - 1 bytes, "a 34-byte field gives 16 bytes"), digital type, digital and analog channel numbers 2; the builders write keys 0..5.
-        public byte[] MiscChParaLenTable = new byte[] { 34, 1, 2, 2, 1, 1 };
+        // DigParaCH_Enum: name 2x35 (a count byte and up to 17 UTF-16 characters each: the readers decode Length / 2 - 1 bytes, so Length / 2 is odd; the default names, e.g. "Analog Channel" + 500, fit), vocoder, option bits 4, RX/TX colour code 4, RX/TX freq 4 (Hz, big-endian), ..., key 3.
+        public byte[] DigChParaLenTable = new byte[] { 70, 1, 4, 4, 4, 4, 4, 1, 1, 1, 1, 1, 1, 3, 1, 1 };
+        // AalogParaCH_Enum: name 2x35 (a count byte and up to 17 UTF-16 characters each: the readers decode Length / 2 - 1 bytes, so Length / 2 is odd; the default names, e.g. "Analog Channel" + 500, fit), option bits 4, RX/TX freq 4, ..., RX/TX sub-audio 8.
+        public byte[] AnalogChParaLenTable = new byte[] { 70, 4, 4, 4, 1, 1, 1, 1, 1, 1, 8, 8 };
+        // Misc channels: name 2x35 (a count byte and up to 17 UTF-16 characters each: the readers decode Length / 2 - 1 bytes, so Length / 2 is odd; the default names, e.g. "Analog Channel" + 500, fit), digital type, digital and analog channel numbers 2; the builders write keys 0..5.
+        public byte[] MiscChParaLenTable = new byte[] { 70, 1, 2, 2, 1, 1 };
         // Lists: name 33, count, members (zone and scan: List_ch_max_leng x 3 bytes; group: 1 byte each).
         public byte[] CommonZoneLenTable = new byte[] { 33, 1, 48 };
         public byte[] CommonScanListLenTable = new byte[] { 33, 1, 48, 1, 2, 1, 1 };

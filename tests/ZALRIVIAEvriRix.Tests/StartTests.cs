@@ -19,7 +19,7 @@ namespace ZALRIVIA.EvriRix.Tests
                 Assert.Equal("OK", ok.Text);
                 TestEnv.Click(preload, "toolStripMenuItem_traditional_chinese_Click");
                 Assert.Equal("確定", ok.Text);
-                TestEnv.Click(preload, "toolStripMenuItem_chinese_Click");
+                TestEnv.Click(preload, "toolStripMenuItem_english_Click");   // the main window opens in English
 
                 preload.Show();
                 TestEnv.Click(preload, "button_mode_cfm_Click");
