@@ -1890,6 +1890,7 @@ namespace ZALRIVIA.EvriRix
             // The help pane opens the radio-information page under the help folder for the current
             // language.
             webBrowser1.Url = new Uri("file:///" + Application.StartupPath + help_dir + "/HTML/01_Radio Information/00_Radio_Information.htm");
+            AboutBoxVersion.setLanguage(lang);
         }
     }
 }
