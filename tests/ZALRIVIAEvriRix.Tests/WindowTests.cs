@@ -126,18 +126,19 @@ namespace ZALRIVIA.EvriRix.Tests
             Assert.True(preload.IsDisposed, "preload");
         }
 
-        // About shows the [About] settings of the cps settings file.
+        // About shows the [About] settings of the cps settings file, in the window's language.
         [Fact]
         public void AboutShowsTheAboutSettings()
         {
             FormMain m = TestEnv.NewMain();
             m.Show();
             new UseIniFile(FormMain.cpsFilePath).WriteString("About", "AssemblyCompany", "Test Company");
+            TestEnv.Click(m, "英文ToolStripMenuItem_Click");
             using (var about = new Close<AboutBoxVersion>())
             {
                 TestEnv.Click(m, "关于ToolStripMenuItem_Click");
                 Assert.Contains("Test Company", about.Texts);
-                Assert.Contains("ZalriviaCps", about.Texts);
+                Assert.StartsWith("About ZalriviaCps", about.Texts);
             }
             m.NeedRestart = true;
             m.Close();
