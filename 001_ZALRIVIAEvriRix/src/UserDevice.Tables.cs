@@ -35,7 +35,7 @@ namespace UserDevice
 
         #region length tables
         // CommonBaseInfo_Enum: SN 17, name 8, number 9, type, area, baseband 11, host 9, option bits 2,
-        // alias 33, ..., sound option 2, back light 2, quick call 5x3, record password 6,
+        // alias 35 (the English default "Pro Two Way Radio" is 34 bytes), ..., sound option 2, back light 2, quick call 5x3, record password 6,
         // lone work 4, security tip 3 + 2x50 text, protocol, keys 5..8.
         public byte[] CommonBaseInfoLenTable = new byte[] {
             17, 8, 9, 1, 1, 11, 9, 2, 35, 1,
@@ -53,12 +53,12 @@ namespace UserDevice
         public byte[] CommonDPMRBaseInfoLenTable = new byte[] { 4, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
         public byte[] CommonNXDNBaseInfoLenTable = new byte[] { 4, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
         public byte[] CommonDFRBaseInfoLenTable = new byte[] { 4, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
-        // DigParaCH_Enum: name 2x17 (a count byte and 8 UTF-16 characters each: the readers decode Length / 2 - 1 bytes, "a 34-byte field gives 16 bytes"), vocoder, option bits 4, RX/TX colour code 4, RX/TX freq 4 (Hz, big-endian), ..., key 3.
-        public byte[] DigChParaLenTable = new byte[] { 66, 1, 4, 4, 4, 4, 4, 1, 1, 1, 1, 1, 1, 3, 1, 1 };
-        // AalogParaCH_Enum: name 2x17 (a count byte and 8 UTF-16 characters each: the readers decode Length / 2 - 1 bytes, "a 34-byte field gives 16 bytes"), option bits 4, RX/TX freq 4, ..., RX/TX sub-audio 8.
-        public byte[] AnalogChParaLenTable = new byte[] { 66, 4, 4, 4, 1, 1, 1, 1, 1, 1, 8, 8 };
-        // Misc channels: name 2x17 (a count byte and 8 UTF-16 characters each: the readers decode Length / 2 - 1 bytes, "a 34-byte field gives 16 bytes"), digital type, digital and analog channel numbers 2; the builders write keys 0..5.
-        public byte[] MiscChParaLenTable = new byte[] { 66, 1, 2, 2, 1, 1 };
+        // DigParaCH_Enum: name 2x35 (a count byte and up to 17 UTF-16 characters each: the readers decode Length / 2 - 1 bytes, so Length / 2 is odd; the default names, e.g. "Analog Channel" + 500, fit), vocoder, option bits 4, RX/TX colour code 4, RX/TX freq 4 (Hz, big-endian), ..., key 3.
+        public byte[] DigChParaLenTable = new byte[] { 70, 1, 4, 4, 4, 4, 4, 1, 1, 1, 1, 1, 1, 3, 1, 1 };
+        // AalogParaCH_Enum: name 2x35 (a count byte and up to 17 UTF-16 characters each: the readers decode Length / 2 - 1 bytes, so Length / 2 is odd; the default names, e.g. "Analog Channel" + 500, fit), option bits 4, RX/TX freq 4, ..., RX/TX sub-audio 8.
+        public byte[] AnalogChParaLenTable = new byte[] { 70, 4, 4, 4, 1, 1, 1, 1, 1, 1, 8, 8 };
+        // Misc channels: name 2x35 (a count byte and up to 17 UTF-16 characters each: the readers decode Length / 2 - 1 bytes, so Length / 2 is odd; the default names, e.g. "Analog Channel" + 500, fit), digital type, digital and analog channel numbers 2; the builders write keys 0..5.
+        public byte[] MiscChParaLenTable = new byte[] { 70, 1, 2, 2, 1, 1 };
         // Lists: name 33, count, members (zone and scan: List_ch_max_leng x 3 bytes; group: 1 byte each).
         public byte[] CommonZoneLenTable = new byte[] { 33, 1, 48 };
         public byte[] CommonScanListLenTable = new byte[] { 33, 1, 48, 1, 2, 1, 1 };
