@@ -35,10 +35,10 @@ namespace UserDevice
 
         #region length tables
         // CommonBaseInfo_Enum: SN 17, name 8, number 9, type, area, baseband 11, host 9, option bits 2,
-        // alias 33, ..., sound option 2, back light 2, quick call 5x3, record password 6,
+        // alias 35 (the English default "Pro Two Way Radio" is 34 bytes), ..., sound option 2, back light 2, quick call 5x3, record password 6,
         // lone work 4, security tip 3 + 2x50 text, protocol, keys 5..8.
         public byte[] CommonBaseInfoLenTable = new byte[] {
-            17, 8, 9, 1, 1, 11, 9, 2, 33, 1,
+            17, 8, 9, 1, 1, 11, 9, 2, 35, 1,
             1, 1, 1, 1, 1, 1, 1, 1, 1, 1,
             1, 1, 1, 1, 2, 1, 1, 1, 2, 1,
             15, 6, 4, 103, 1, 1, 1, 1, 1 };
