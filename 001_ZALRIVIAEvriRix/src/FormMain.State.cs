@@ -311,6 +311,10 @@ namespace ZALRIVIA.EvriRix
             foreach (string code in runningVP.deviceFreqRanges.Split(','))
                 selectedFreqRangeList.Add(freqRangeDictionary[byte.Parse(code)]);
             freq_range = (byte)selectedFreqRangeList[0].getFreqRangeIndex();
+            // ApplyResource selects the saved custom range before it fills the band box, and that
+            // selection picks the band holding the range: the box holds the bands from the start.
+            foreach (BaseFreqRangeModel freq in selectedFreqRangeList)
+                comboBox_baseinfo_freq_range.Items.Add(freq.freqRangeString);
 
             CommonBaseInfo_InitSet(CommonBaseInfo);
             CommonBSBaseInfo_InitSet(CommonBSBaseInfo);
