@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -207,6 +209,88 @@ namespace ZALRIVIA.EvriRix.Tests
             Assert.Equal(copy.Length, rec[rec.Length / 2]);
             Assert.Equal(copy, rec.Skip(rec.Length / 2 + 1).Take(copy.Length).ToArray());
             Close(second);
+        }
+
+        /// <summary>Answers Mono's file dialog d with the file name given while it lives.</summary>
+        static Timer FileAnswer(FileDialog d, string file)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Private<Form>(d, "form");
+                if (form == null || !form.Visible) return;
+                Private<ComboBox>(d, "fileNameComboBox").Text = file;
+                Private<Button>(d, "openSaveButton").PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static T Private<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            return default(T);
+        }
+
+        // The version-parameter page (its node shows in the RF version only, behind FormPreload's
+        // password; its handlers are run here on the plain build's page): custom frequency ranges
+        // added and deleted, the parameters exported (encoded), and the update-config-file menu
+        // taking that file: the window closes and FormPreload opens a new one with the new settings.
+        [Fact]
+        public void VersionParametersExportAndUpdateRestartTheWindow()
+        {
+            string vp = VersionParameter.getVersionParameterPath(), kept = vp + ".kept";
+            if (File.Exists(vp)) File.Copy(vp, kept, true);
+            string export = Path.Combine(Path.GetTempPath(), "evririx-tests", "exported.ini");
+            File.Delete(export);   // else the save dialog asks to overwrite
+            TestEnv.Start();
+            var preload = new FormPreload();
+            preload.Show();
+            TestEnv.Click(preload, "button_mode_cfm_Click");
+            FormMain m = Application.OpenForms.OfType<FormMain>().Single();
+            var said = new TestEnv.Answer();
+            try
+            {
+                DataGridView ranges = Ctl<DataGridView>(m, "dataGridView_custom_freq");
+                int n = ranges.Rows.Count;
+                Ctl<TextBox>(m, "textBox_param_model_name").Text = "JEDIT-1";
+                foreach (int min in new[] { 401, 402 })
+                {
+                    Ctl<NumericUpDown>(m, "numericUpDown_custom_minfreq").Value = min;
+                    Ctl<NumericUpDown>(m, "numericUpDown_custom_maxfreq").Value = 450;
+                    Press(m, "button_custom_add_freq");
+                }
+                Assert.Equal(n + 2, ranges.Rows.Count);
+                Pick(ranges, n);
+                Press(m, "button_custom_freq_delete");
+                Assert.Equal(n + 1, ranges.Rows.Count);
+                using (FileAnswer(Ctl<SaveFileDialog>(m, "saveFileDialog"), export))
+                    Press(m, "button_param_export");
+                Assert.DoesNotContain("JEDIT-1", File.ReadAllText(export));
+                // The test host is not the program's folder: the new settings' icons are beside the tests.
+                m.FormClosing += (s, e) =>
+                {
+                    FormMain.logoIconName = FormMain.logoIconName.Replace(Application.StartupPath, TestEnv.Dir);
+                    FormMain.brandIconName = FormMain.brandIconName.Replace(Application.StartupPath, TestEnv.Dir);
+                };
+                using (FileAnswer(Ctl<OpenFileDialog>(m, "openFileDialog"), export))
+                    TestEnv.Click(m, "更新配置文件ToolStripMenuItem_Click");
+                FormMain first = m;
+                m = Application.OpenForms.OfType<FormMain>().Single();
+                Assert.NotSame(first, m);
+                Assert.Equal("JEDIT-1", Ctl<TextBox>(m, "textBox_param_model_name").Text);
+                Assert.Equal("402", Ctl<DataGridView>(m, "dataGridView_custom_freq").Rows[n].Cells[0].Value);
+            }
+            finally
+            {
+                said.Dispose();
+                using (new TestEnv.Answer(DialogResult.Cancel)) m.Close();
+                if (File.Exists(kept)) File.Copy(kept, vp, true); else File.Delete(vp);
+            }
         }
     }
 }
