@@ -11339,11 +11339,13 @@ namespace ZALRIVIA.EvriRix
             this.button_dig_encryption_keyList_remove.Name = "button_dig_encryption_keyList_remove";
             this.button_dig_encryption_keyList_remove.SetBounds(8, 20, 150, 23);
             this.button_dig_encryption_keyList_remove.MouseClick += new MouseEventHandler(this.button_dig_encryption_keyList_remove_MouseClick);
+            this.button_dig_encryption_keyList_remove.Click += new EventHandler(this.button_dig_encryption_keyList_remove_Click);
             resources.ApplyResources(this.button_dig_encryption_keyList_remove, "button_dig_encryption_keyList_remove");
             this.button_dig_encryption_keyList_add.UseVisualStyleBackColor = true;
             this.button_dig_encryption_keyList_add.Name = "button_dig_encryption_keyList_add";
             this.button_dig_encryption_keyList_add.SetBounds(164, 20, 150, 23);
             this.button_dig_encryption_keyList_add.MouseClick += new MouseEventHandler(this.button_dig_encryption_keyList_add_MouseClick);
+            this.button_dig_encryption_keyList_add.Click += new EventHandler(this.button_dig_encryption_keyList_add_Click);
             resources.ApplyResources(this.button_dig_encryption_keyList_add, "button_dig_encryption_keyList_add");
             this.dataGridView_digital_encryption_keyList.AllowUserToAddRows = false;
             this.dataGridView_digital_encryption_keyList.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -11366,11 +11368,13 @@ namespace ZALRIVIA.EvriRix
             this.button_dig_encryption_keyList_export.Name = "button_dig_encryption_keyList_export";
             this.button_dig_encryption_keyList_export.SetBounds(746, 20, 150, 23);
             this.button_dig_encryption_keyList_export.MouseClick += new MouseEventHandler(this.button_dig_encryption_keyList_export_MouseClick);
+            this.button_dig_encryption_keyList_export.Click += new EventHandler(this.button_dig_encryption_keyList_export_Click);
             resources.ApplyResources(this.button_dig_encryption_keyList_export, "button_dig_encryption_keyList_export");
             this.button_dig_encryption_keyList_import.UseVisualStyleBackColor = true;
             this.button_dig_encryption_keyList_import.Name = "button_dig_encryption_keyList_import";
             this.button_dig_encryption_keyList_import.SetBounds(8, 246, 150, 23);
             this.button_dig_encryption_keyList_import.MouseClick += new MouseEventHandler(this.button_dig_encryption_keyList_import_MouseClick);
+            this.button_dig_encryption_keyList_import.Click += new EventHandler(this.button_dig_encryption_keyList_import_Click);
             resources.ApplyResources(this.button_dig_encryption_keyList_import, "button_dig_encryption_keyList_import");
             this.tabPage35.Controls.AddRange(new Control[] { this.groupBox89 });
             this.tabPage35.AutoScroll = true;
