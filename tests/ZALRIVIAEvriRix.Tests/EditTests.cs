@@ -292,5 +292,33 @@ namespace ZALRIVIA.EvriRix.Tests
                 if (File.Exists(kept)) File.Copy(kept, vp, true); else File.Delete(vp);
             }
         }
+
+        // The encryption key list: add, remove, export to a key file and import it back.
+        [Fact]
+        public void KeyListAddRemoveExportImport()
+        {
+            string keys = Path.Combine(Path.GetTempPath(), "evririx-tests", "keys.ini");
+            File.Delete(keys);
+            FormMain m = TestEnv.NewMain();
+            m.Show();
+            Pages.Select(m, Node(m, "数字加密密钥列表节点"));
+            DataGridView grid = Ctl<DataGridView>(m, "dataGridView_digital_encryption_keyList");
+            Press(m, "button_dig_encryption_keyList_add");
+            Press(m, "button_dig_encryption_keyList_add");
+            Assert.Equal(3, grid.Rows.Count);
+            Pick(grid, 1);
+            Press(m, "button_dig_encryption_keyList_remove");
+            grid.Rows[1].Cells[1].Value = "K3";
+            string shown = Pages.Value(grid).Replace("\0", "");
+            using (FileAnswer(Ctl<SaveFileDialog>(m, "exportKeyFileDialog"), keys))
+                Press(m, "button_dig_encryption_keyList_export");
+            Pick(grid, 1);
+            Press(m, "button_dig_encryption_keyList_remove");
+            Assert.Equal(1, grid.Rows.Count);
+            using (FileAnswer(Ctl<OpenFileDialog>(m, "importKeyFileDialog"), keys))
+                Press(m, "button_dig_encryption_keyList_import");
+            Assert.Equal(shown, Pages.Value(grid).Replace("\0", ""));
+            Close(Reopen(m));
+        }
     }
 }
