@@ -5894,11 +5894,13 @@ namespace ZALRIVIA.EvriRix
             this.button_rxgrouplist_down.Name = "button_rxgrouplist_down";
             this.button_rxgrouplist_down.SetBounds(320, 20, 150, 23);
             this.button_rxgrouplist_down.MouseClick += new MouseEventHandler(this.button_rxgrouplist_down_MouseClick);
+            this.button_rxgrouplist_down.Click += new EventHandler(this.button_rxgrouplist_down_Click);
             resources.ApplyResources(this.button_rxgrouplist_down, "button_rxgrouplist_down");
             this.button_rxgrouplist_up.UseVisualStyleBackColor = true;
             this.button_rxgrouplist_up.Name = "button_rxgrouplist_up";
             this.button_rxgrouplist_up.SetBounds(476, 20, 150, 23);
             this.button_rxgrouplist_up.MouseClick += new MouseEventHandler(this.button_rxgrouplist_up_MouseClick);
+            this.button_rxgrouplist_up.Click += new EventHandler(this.button_rxgrouplist_up_Click);
             resources.ApplyResources(this.button_rxgrouplist_up, "button_rxgrouplist_up");
             this.dataGridView_rxgrouplist_en_ch.AllowUserToAddRows = false;
             this.dataGridView_rxgrouplist_en_ch.MultiSelect = false;
@@ -5916,11 +5918,13 @@ namespace ZALRIVIA.EvriRix
             this.button_rxgrouplist_remove.Name = "button_rxgrouplist_remove";
             this.button_rxgrouplist_remove.SetBounds(434, 49, 150, 23);
             this.button_rxgrouplist_remove.MouseClick += new MouseEventHandler(this.button_rxgrouplist_remove_MouseClick);
+            this.button_rxgrouplist_remove.Click += new EventHandler(this.button_rxgrouplist_remove_Click);
             resources.ApplyResources(this.button_rxgrouplist_remove, "button_rxgrouplist_remove");
             this.button_rxgrouplist_increament.UseVisualStyleBackColor = true;
             this.button_rxgrouplist_increament.Name = "button_rxgrouplist_increament";
             this.button_rxgrouplist_increament.SetBounds(590, 49, 150, 23);
             this.button_rxgrouplist_increament.MouseClick += new MouseEventHandler(this.button_rxgrouplist_increament_MouseClick);
+            this.button_rxgrouplist_increament.Click += new EventHandler(this.button_rxgrouplist_increament_Click);
             resources.ApplyResources(this.button_rxgrouplist_increament, "button_rxgrouplist_increament");
             this.dataGridView_rxgrouplist_totalch.AllowUserToAddRows = false;
             this.dataGridView_rxgrouplist_totalch.MultiSelect = false;
