@@ -320,5 +320,38 @@ namespace ZALRIVIA.EvriRix.Tests
             Assert.Equal(shown, Pages.Value(grid).Replace("\0", ""));
             Close(Reopen(m));
         }
+
+        // An RX group list's members: group contacts moved from the available grid into the
+        // chosen one, up, down and back out.
+        [Fact]
+        public void RxGroupMembersMove()
+        {
+            FormMain m = TestEnv.NewMain();
+            m.Show();
+            Pages.Select(m, Node(m, "DMR联系人节点"));
+            Pick(Ctl<DataGridView>(m, "dataGridView_idlist"), 0);
+            Press(m, "button_callidlist_creat");
+            Press(m, "button_callidlist_creat");
+            Pages.Select(m, Node(m, "DMR接收组列表节点1"));
+            DataGridView total = Ctl<DataGridView>(m, "dataGridView_rxgrouplist_totalch"), chosen = Ctl<DataGridView>(m, "dataGridView_rxgrouplist_en_ch");
+            int n = chosen.Rows.Count;
+            string second = "" + total.Rows[1].Cells[0].Value;
+            Pick(total, 0);
+            Press(m, "button_rxgrouplist_increament");
+            Pick(total, 0);
+            Press(m, "button_rxgrouplist_increament");
+            Assert.Equal(n + 2, chosen.Rows.Count);
+            Pick(chosen, n + 1);
+            Press(m, "button_rxgrouplist_up");
+            Assert.Equal(second, "" + chosen.Rows[n].Cells[1].Value);
+            Pick(chosen, n);
+            Press(m, "button_rxgrouplist_down");
+            Assert.Equal(second, "" + chosen.Rows[n + 1].Cells[1].Value);
+            Pick(chosen, n + 1);
+            Press(m, "button_rxgrouplist_remove");
+            Assert.Equal(n + 1, chosen.Rows.Count);
+            Assert.Contains(second, Col(total, 0).Split(','));
+            Close(Reopen(m));
+        }
     }
 }
