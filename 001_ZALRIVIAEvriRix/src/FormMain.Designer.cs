@@ -5847,6 +5847,8 @@ namespace ZALRIVIA.EvriRix
             this.button_callidlist_creat.Name = "button_callidlist_creat";
             this.button_callidlist_creat.SetBounds(320, 20, 150, 23);
             this.button_callidlist_creat.Click += new EventHandler(this.button_callidlist_creat_Click);
+            this.button_callidlist_insert.Click += new EventHandler(this.button_callidlist_insert_Click);
+            this.button_callidlist_remove.Click += new EventHandler(this.button_callidlist_remove_Click);
             resources.ApplyResources(this.button_callidlist_creat, "button_callidlist_creat");
             this.dataGridView_idlist.AllowUserToAddRows = false;
             this.dataGridView_idlist.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
