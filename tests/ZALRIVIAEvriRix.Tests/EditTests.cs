@@ -140,7 +140,8 @@ namespace ZALRIVIA.EvriRix.Tests
             Close(Reopen(m));
         }
 
-        // SMS texts: add at the end, insert before the chosen row, remove it; contacts: add.
+        // SMS texts and contacts: add at the end, insert before the chosen row, remove it; the
+        // channel's contact follows the insert and the remove.
         [Fact]
         public void TextsAndContactsAddInsertRemove()
         {
@@ -166,6 +167,19 @@ namespace ZALRIVIA.EvriRix.Tests
             Pick(ids, 0);
             Press(m, "button_callidlist_creat");
             Assert.Equal(n + 1, ids.Rows.Count);
+            string name = "" + ids.Rows[0].Cells[1].Value;
+            Press(m, "button_callidlist_insert");
+            Assert.Equal(name, "" + ids.Rows[1].Cells[1].Value);
+            ComboBox callList = Ctl<ComboBox>(m, "comboBox_DMR_CALLLIST_NUM");
+            Pages.Select(m, Node(m, "DMR数字信道节点1"));
+            Assert.Equal(1, callList.SelectedIndex);   // the channel's contact moved down with it
+            Pages.Select(m, Node(m, "DMR联系人节点"));
+            Pick(ids, 0);
+            Press(m, "button_callidlist_remove");
+            Assert.Equal(n + 1, ids.Rows.Count);
+            Assert.Equal(name, "" + ids.Rows[0].Cells[1].Value);
+            Pages.Select(m, Node(m, "DMR数字信道节点1"));
+            Assert.Equal(0, callList.SelectedIndex);
             Close(Reopen(m));
         }
 
