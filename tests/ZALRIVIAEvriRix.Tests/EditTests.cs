@@ -43,9 +43,9 @@ namespace ZALRIVIA.EvriRix.Tests
         }
 
         // A click on the named button: its handler with the button as sender.
-        static void Press(FormMain m, string button, string handler = null)
+        static void Press(FormMain m, string button)
         {
-            TestEnv.Call(m, handler ?? button + "_Click", Ctl<Button>(m, button), System.EventArgs.Empty);
+            TestEnv.Call(m, button + "_Click", Ctl<Button>(m, button), EventArgs.Empty);
         }
 
         static void Close(FormMain m) { m.NeedRestart = true; m.Close(); }
@@ -213,7 +213,7 @@ namespace ZALRIVIA.EvriRix.Tests
             Pages.Select(m, ch);
             TextBox alias = Ctl<TextBox>(m, "textBox_ANACH_ALIAS");
             alias.Text = "银行一";
-            TestEnv.Call(m, "textBox_ANACH_ALIAS_Leave", alias, System.EventArgs.Empty);
+            TestEnv.Call(m, "textBox_ANACH_ALIAS_Leave", alias, EventArgs.Empty);
             Pages.Select(m, Node(m, "设置节点"));
             Assert.Equal("银行一", ch.Text);
             FormMain second = Reopen(m);
