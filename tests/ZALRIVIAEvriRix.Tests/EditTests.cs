@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -41,9 +43,9 @@ namespace ZALRIVIA.EvriRix.Tests
         }
 
         // A click on the named button: its handler with the button as sender.
-        static void Press(FormMain m, string button, string handler = null)
+        static void Press(FormMain m, string button)
         {
-            TestEnv.Call(m, handler ?? button + "_Click", Ctl<Button>(m, button), System.EventArgs.Empty);
+            TestEnv.Call(m, button + "_Click", Ctl<Button>(m, button), EventArgs.Empty);
         }
 
         static void Close(FormMain m) { m.NeedRestart = true; m.Close(); }
@@ -138,7 +140,8 @@ namespace ZALRIVIA.EvriRix.Tests
             Close(Reopen(m));
         }
 
-        // SMS texts: add at the end, insert before the chosen row, remove it; contacts: add.
+        // SMS texts and contacts: add at the end, insert before the chosen row, remove it; the
+        // channel's contact follows the insert and the remove.
         [Fact]
         public void TextsAndContactsAddInsertRemove()
         {
@@ -164,6 +167,19 @@ namespace ZALRIVIA.EvriRix.Tests
             Pick(ids, 0);
             Press(m, "button_callidlist_creat");
             Assert.Equal(n + 1, ids.Rows.Count);
+            string name = "" + ids.Rows[0].Cells[1].Value;
+            Press(m, "button_callidlist_insert");
+            Assert.Equal(name, "" + ids.Rows[1].Cells[1].Value);
+            ComboBox callList = Ctl<ComboBox>(m, "comboBox_DMR_CALLLIST_NUM");
+            Pages.Select(m, Node(m, "DMR数字信道节点1"));
+            Assert.Equal(1, callList.SelectedIndex);   // the channel's contact moved down with it
+            Pages.Select(m, Node(m, "DMR联系人节点"));
+            Pick(ids, 0);
+            Press(m, "button_callidlist_remove");
+            Assert.Equal(n + 1, ids.Rows.Count);
+            Assert.Equal(name, "" + ids.Rows[0].Cells[1].Value);
+            Pages.Select(m, Node(m, "DMR数字信道节点1"));
+            Assert.Equal(0, callList.SelectedIndex);
             Close(Reopen(m));
         }
 
@@ -197,7 +213,7 @@ namespace ZALRIVIA.EvriRix.Tests
             Pages.Select(m, ch);
             TextBox alias = Ctl<TextBox>(m, "textBox_ANACH_ALIAS");
             alias.Text = "银行一";
-            TestEnv.Call(m, "textBox_ANACH_ALIAS_Leave", alias, System.EventArgs.Empty);
+            TestEnv.Call(m, "textBox_ANACH_ALIAS_Leave", alias, EventArgs.Empty);
             Pages.Select(m, Node(m, "设置节点"));
             Assert.Equal("银行一", ch.Text);
             FormMain second = Reopen(m);
@@ -207,6 +223,149 @@ namespace ZALRIVIA.EvriRix.Tests
             Assert.Equal(copy.Length, rec[rec.Length / 2]);
             Assert.Equal(copy, rec.Skip(rec.Length / 2 + 1).Take(copy.Length).ToArray());
             Close(second);
+        }
+
+        /// <summary>Answers Mono's file dialog d with the file name given while it lives.</summary>
+        static Timer FileAnswer(FileDialog d, string file)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Private<Form>(d, "form");
+                if (form == null || !form.Visible) return;
+                Private<ComboBox>(d, "fileNameComboBox").Text = file;
+                Private<Button>(d, "openSaveButton").PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static T Private<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            return default(T);
+        }
+
+        // The version-parameter page (its node shows in the RF version only, behind FormPreload's
+        // password; its handlers are run here on the plain build's page): custom frequency ranges
+        // added and deleted, the parameters exported (encoded), and the update-config-file menu
+        // taking that file: the window closes and FormPreload opens a new one with the new settings.
+        [Fact]
+        public void VersionParametersExportAndUpdateRestartTheWindow()
+        {
+            string vp = VersionParameter.getVersionParameterPath(), kept = vp + ".kept";
+            if (File.Exists(vp)) File.Copy(vp, kept, true);
+            string export = Path.Combine(Path.GetTempPath(), "evririx-tests", "exported.ini");
+            File.Delete(export);   // else the save dialog asks to overwrite
+            TestEnv.Start();
+            var preload = new FormPreload();
+            preload.Show();
+            TestEnv.Click(preload, "button_mode_cfm_Click");
+            FormMain m = Application.OpenForms.OfType<FormMain>().Single();
+            var said = new TestEnv.Answer();
+            try
+            {
+                DataGridView ranges = Ctl<DataGridView>(m, "dataGridView_custom_freq");
+                int n = ranges.Rows.Count;
+                Ctl<TextBox>(m, "textBox_param_model_name").Text = "JEDIT-1";
+                foreach (int min in new[] { 401, 402 })
+                {
+                    Ctl<NumericUpDown>(m, "numericUpDown_custom_minfreq").Value = min;
+                    Ctl<NumericUpDown>(m, "numericUpDown_custom_maxfreq").Value = 450;
+                    Press(m, "button_custom_add_freq");
+                }
+                Assert.Equal(n + 2, ranges.Rows.Count);
+                Pick(ranges, n);
+                Press(m, "button_custom_freq_delete");
+                Assert.Equal(n + 1, ranges.Rows.Count);
+                using (FileAnswer(Ctl<SaveFileDialog>(m, "saveFileDialog"), export))
+                    Press(m, "button_param_export");
+                Assert.DoesNotContain("JEDIT-1", File.ReadAllText(export));
+                // The test host is not the program's folder: the new settings' icons are beside the tests.
+                m.FormClosing += (s, e) =>
+                {
+                    FormMain.logoIconName = FormMain.logoIconName.Replace(Application.StartupPath, TestEnv.Dir);
+                    FormMain.brandIconName = FormMain.brandIconName.Replace(Application.StartupPath, TestEnv.Dir);
+                };
+                using (FileAnswer(Ctl<OpenFileDialog>(m, "openFileDialog"), export))
+                    TestEnv.Click(m, "更新配置文件ToolStripMenuItem_Click");
+                FormMain first = m;
+                m = Application.OpenForms.OfType<FormMain>().Single();
+                Assert.NotSame(first, m);
+                Assert.Equal("JEDIT-1", Ctl<TextBox>(m, "textBox_param_model_name").Text);
+                Assert.Equal("402", Ctl<DataGridView>(m, "dataGridView_custom_freq").Rows[n].Cells[0].Value);
+            }
+            finally
+            {
+                said.Dispose();
+                using (new TestEnv.Answer(DialogResult.Cancel)) m.Close();
+                if (File.Exists(kept)) File.Copy(kept, vp, true); else File.Delete(vp);
+            }
+        }
+
+        // The encryption key list: add, remove, export to a key file and import it back.
+        [Fact]
+        public void KeyListAddRemoveExportImport()
+        {
+            string keys = Path.Combine(Path.GetTempPath(), "evririx-tests", "keys.ini");
+            File.Delete(keys);
+            FormMain m = TestEnv.NewMain();
+            m.Show();
+            Pages.Select(m, Node(m, "数字加密密钥列表节点"));
+            DataGridView grid = Ctl<DataGridView>(m, "dataGridView_digital_encryption_keyList");
+            Press(m, "button_dig_encryption_keyList_add");
+            Press(m, "button_dig_encryption_keyList_add");
+            Assert.Equal(3, grid.Rows.Count);
+            Pick(grid, 1);
+            Press(m, "button_dig_encryption_keyList_remove");
+            grid.Rows[1].Cells[1].Value = "K3";
+            string shown = Pages.Value(grid).Replace("\0", "");
+            using (FileAnswer(Ctl<SaveFileDialog>(m, "exportKeyFileDialog"), keys))
+                Press(m, "button_dig_encryption_keyList_export");
+            Pick(grid, 1);
+            Press(m, "button_dig_encryption_keyList_remove");
+            Assert.Equal(1, grid.Rows.Count);
+            using (FileAnswer(Ctl<OpenFileDialog>(m, "importKeyFileDialog"), keys))
+                Press(m, "button_dig_encryption_keyList_import");
+            Assert.Equal(shown, Pages.Value(grid).Replace("\0", ""));
+            Close(Reopen(m));
+        }
+
+        // An RX group list's members: group contacts moved from the available grid into the
+        // chosen one, up, down and back out.
+        [Fact]
+        public void RxGroupMembersMove()
+        {
+            FormMain m = TestEnv.NewMain();
+            m.Show();
+            Pages.Select(m, Node(m, "DMR联系人节点"));
+            Pick(Ctl<DataGridView>(m, "dataGridView_idlist"), 0);
+            Press(m, "button_callidlist_creat");
+            Press(m, "button_callidlist_creat");
+            Pages.Select(m, Node(m, "DMR接收组列表节点1"));
+            DataGridView total = Ctl<DataGridView>(m, "dataGridView_rxgrouplist_totalch"), chosen = Ctl<DataGridView>(m, "dataGridView_rxgrouplist_en_ch");
+            int n = chosen.Rows.Count;
+            string second = "" + total.Rows[1].Cells[0].Value;
+            Pick(total, 0);
+            Press(m, "button_rxgrouplist_increament");
+            Pick(total, 0);
+            Press(m, "button_rxgrouplist_increament");
+            Assert.Equal(n + 2, chosen.Rows.Count);
+            Pick(chosen, n + 1);
+            Press(m, "button_rxgrouplist_up");
+            Assert.Equal(second, "" + chosen.Rows[n].Cells[1].Value);
+            Pick(chosen, n);
+            Press(m, "button_rxgrouplist_down");
+            Assert.Equal(second, "" + chosen.Rows[n + 1].Cells[1].Value);
+            Pick(chosen, n + 1);
+            Press(m, "button_rxgrouplist_remove");
+            Assert.Equal(n + 1, chosen.Rows.Count);
+            Assert.Contains(second, Col(total, 0).Split(','));
+            Close(Reopen(m));
         }
     }
 }
