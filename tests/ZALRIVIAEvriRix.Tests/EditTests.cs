@@ -264,8 +264,10 @@ namespace ZALRIVIA.EvriRix.Tests
             TestEnv.Start();
             var preload = new FormPreload();
             preload.Show();
+            var open = Application.OpenForms.OfType<FormMain>().ToList();   // other tests' windows
             TestEnv.Click(preload, "button_mode_cfm_Click");
-            FormMain m = Application.OpenForms.OfType<FormMain>().Single();
+            FormMain m = Application.OpenForms.OfType<FormMain>().Except(open).Single();
+            open.Add(m);
             var said = new TestEnv.Answer();
             try
             {
@@ -294,7 +296,7 @@ namespace ZALRIVIA.EvriRix.Tests
                 using (FileAnswer(Ctl<OpenFileDialog>(m, "openFileDialog"), export))
                     TestEnv.Click(m, "更新配置文件ToolStripMenuItem_Click");
                 FormMain first = m;
-                m = Application.OpenForms.OfType<FormMain>().Single();
+                m = Application.OpenForms.OfType<FormMain>().Except(open).Single();
                 Assert.NotSame(first, m);
                 Assert.Equal("JEDIT-1", Ctl<TextBox>(m, "textBox_param_model_name").Text);
                 Assert.Equal("402", Ctl<DataGridView>(m, "dataGridView_custom_freq").Rows[n].Cells[0].Value);
