@@ -11441,6 +11441,7 @@ namespace ZALRIVIA.EvriRix
             this.button_NXDN_freqcopy.Name = "button_NXDN_freqcopy";
             this.button_NXDN_freqcopy.SetBounds(315, 3, 150, 23);
             this.button_NXDN_freqcopy.MouseClick += new MouseEventHandler(this.button_NXDN_freqcopy_MouseClick);
+            this.button_NXDN_freqcopy.Click += new System.EventHandler(this.button_NXDN_freqcopy_Click);
             resources.ApplyResources(this.button_NXDN_freqcopy, "button_NXDN_freqcopy");
             this.groupBox_nxdn_channel_common_setting.Controls.AddRange(new Control[] { this.label_nxdn_channel_vox, this.checkBox_NXDN_vox_en, this.label_nxdn_channel_autoscan, this.checkBox_NXDN_autoscan_en, this.label_nxdn_channel_talkaround, this.checkBox_NXDN_levenet, this.comboBox_NXDN_SCANLISTNUM, this.label_nxdn_channel_scanlist_num, this.comboBox_NXDN_VOCSEL, this.label_nxdn_channel_alias, this.textBox_NXDNCH_ALIAS, this.label_nxdn_channel_vocoder, this.label_nxdn_channel_rxonly, this.checkBox_NXDN_rxonly });
             this.groupBox_nxdn_channel_common_setting.Name = "groupBox_nxdn_channel_common_setting";

@@ -183,7 +183,7 @@ namespace ZALRIVIA.EvriRix.Tests
             Close(Reopen(m));
         }
 
-        // Frequency copy: RX becomes TX plus the offset on the DMR and the analog channel page.
+        // Frequency copy: RX becomes TX plus the offset on the DMR, analog and NXDN channel pages.
         [Fact]
         public void FrequencyCopySetsReceiveFromTransmit()
         {
@@ -200,6 +200,19 @@ namespace ZALRIVIA.EvriRix.Tests
                 offset.Value = 0;   // an input of the page only: no record keeps it
             }
             Close(Reopen(m));
+
+            FormPreload.preload_protocol = PreloadProtocol.PRO_NXDN_AND_ANA;   // the NXDN build's channel page
+            try
+            {
+                m = TestEnv.NewMain();
+                m.Show();
+                Pages.Select(m, Node(m, "NXDN数字信道节点1"));
+                Ctl<NumericUpDown>(m, "numericUpDown_NXDN_freq_offset").Value = 1;
+                Press(m, "button_NXDN_freqcopy");
+                Assert.Equal(Ctl<NumericUpDown>(m, "numericUpDown_NXDN_txfreq").Value + 1, Ctl<NumericUpDown>(m, "numericUpDown_NXDN_rxfreq").Value);
+                Close(m);
+            }
+            finally { FormPreload.preload_protocol = PreloadProtocol.PRO_DMR_AND_ANA; }
         }
 
         // A channel name typed in Chinese on its page: the record keeps it in its first half and
