@@ -12,30 +12,14 @@ namespace ZALRIVIA.EvriRix.Tests
         [Fact]
         public void SavedFileOpensWithTheSameValuesOnEveryPage()
         {
-            string file = Path.Combine(Path.GetTempPath(), "evririx-tests", "saved.dat");
             FormMain first = TestEnv.NewMain();
             first.Show();
+            var defaults = Pages.Snapshot(first);
             var edited = Pages.Edit(first, EditedPages);
             Assert.NotEmpty(edited);
-            var before = Pages.Snapshot(first);
-            using (new TestEnv.Answer())
-            {
-                TestEnv.Call(first, "view_to_save");
-                first.info_to_file(file);
-            }
-            first.NeedRestart = true;
-            first.Close();
-
-            FormMain second = TestEnv.NewMain();
-            second.Show();
-            var defaults = Pages.Snapshot(second);
-            foreach (string field in edited) Assert.NotEqual(before[field], defaults[field]);
-            using (new TestEnv.Answer())
-            {
-                second.file_to_info(file);
-                TestEnv.Call(second, "save_to_view");
-            }
-            Pages.AssertSame(before, Pages.Snapshot(second));
+            FormMain second = Pages.Reopen(first);
+            var reopened = Pages.Snapshot(second);
+            foreach (string field in edited) Assert.NotEqual(defaults[field], reopened[field]);
             second.NeedRestart = true;
             second.Close();
         }

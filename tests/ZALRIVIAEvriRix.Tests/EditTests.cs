@@ -17,31 +17,6 @@ namespace ZALRIVIA.EvriRix.Tests
 
         static T Ctl<T>(FormMain m, string name) { return TestEnv.Get<T>(m, name); }
 
-        // Save (view_to_save, info_to_file) and open in a fresh window (file_to_info,
-        // save_to_view): every page shows what the edited window showed.
-        static FormMain Reopen(FormMain first)
-        {
-            string file = Path.Combine(Path.GetTempPath(), "evririx-tests", "edited.dat");
-            Pages.Select(first, TestEnv.Get<TreeView>(first, "treeView").Nodes[0]);
-            var before = Pages.Snapshot(first);
-            using (new TestEnv.Answer())
-            {
-                TestEnv.Call(first, "view_to_save");
-                first.info_to_file(file);
-            }
-            first.NeedRestart = true;
-            first.Close();
-            FormMain second = TestEnv.NewMain();
-            second.Show();
-            using (new TestEnv.Answer())
-            {
-                second.file_to_info(file);
-                TestEnv.Call(second, "save_to_view");
-            }
-            Pages.AssertSame(before, Pages.Snapshot(second));
-            return second;
-        }
-
         // A click on the named button: its handler with the button as sender.
         static void Press(FormMain m, string button)
         {
@@ -92,7 +67,7 @@ namespace ZALRIVIA.EvriRix.Tests
             Pages.Select(m, zones.Nodes[2]);
             TestEnv.Click(m, "删除ToolStripMenuItem_Click_1");
             Assert.Equal(3, zones.Nodes.Count);
-            Close(Reopen(m));
+            Close(Pages.Reopen(m));
         }
 
         // Picks row r of a grid as the user's click does: current and selected.
@@ -137,7 +112,7 @@ namespace ZALRIVIA.EvriRix.Tests
                 Press(m, "button_" + list + "_remove");
                 Assert.Equal(n + 1, chosen.Rows.Count);
             }
-            Close(Reopen(m));
+            Close(Pages.Reopen(m));
         }
 
         // SMS texts and contacts: add at the end, insert before the chosen row, remove it; the
@@ -180,7 +155,7 @@ namespace ZALRIVIA.EvriRix.Tests
             Assert.Equal(name, "" + ids.Rows[0].Cells[1].Value);
             Pages.Select(m, Node(m, "DMR数字信道节点1"));
             Assert.Equal(0, callList.SelectedIndex);
-            Close(Reopen(m));
+            Close(Pages.Reopen(m));
         }
 
         // Frequency copy: RX becomes TX plus the offset on the DMR, analog and NXDN channel pages.
@@ -199,7 +174,7 @@ namespace ZALRIVIA.EvriRix.Tests
                 Assert.Equal(tx.Value + 1, rx.Value);
                 offset.Value = 0;   // an input of the page only: no record keeps it
             }
-            Close(Reopen(m));
+            Close(Pages.Reopen(m));
 
             FormPreload.preload_protocol = PreloadProtocol.PRO_NXDN_AND_ANA;   // the NXDN build's channel page
             try
@@ -229,7 +204,7 @@ namespace ZALRIVIA.EvriRix.Tests
             TestEnv.Call(m, "textBox_ANACH_ALIAS_Leave", alias, EventArgs.Empty);
             Pages.Select(m, Node(m, "设置节点"));
             Assert.Equal("银行一", ch.Text);
-            FormMain second = Reopen(m);
+            FormMain second = Pages.Reopen(m);
             byte[] rec = TestEnv.Get<List<Dictionary<byte, byte[]>>>(second, "RadioAnalogChInfoList")[0][0];
             byte[] copy = System.Text.Encoding.Unicode.GetBytes((string)TestEnv.Call(second, "getConvertString", "银行一"));
             Assert.NotEqual(System.Text.Encoding.Unicode.GetBytes("银行一"), copy);
@@ -347,7 +322,7 @@ namespace ZALRIVIA.EvriRix.Tests
             using (FileAnswer(Ctl<OpenFileDialog>(m, "importKeyFileDialog"), keys))
                 Press(m, "button_dig_encryption_keyList_import");
             Assert.Equal(shown, Pages.Value(grid).Replace("\0", ""));
-            Close(Reopen(m));
+            Close(Pages.Reopen(m));
         }
 
         // An RX group list's members: group contacts moved from the available grid into the
@@ -380,7 +355,7 @@ namespace ZALRIVIA.EvriRix.Tests
             Press(m, "button_rxgrouplist_remove");
             Assert.Equal(n + 1, chosen.Rows.Count);
             Assert.Contains(second, Col(total, 0).Split(','));
-            Close(Reopen(m));
+            Close(Pages.Reopen(m));
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 
 namespace ZALRIVIA.EvriRix.Tests
@@ -112,6 +113,31 @@ namespace ZALRIVIA.EvriRix.Tests
             }
             Select(m, TestEnv.Get<TreeView>(m, "treeView").Nodes[0]);   // leaving the page keeps the edit
             return edited;
+        }
+
+        // Save (view_to_save, info_to_file) and open in a fresh window (file_to_info,
+        // save_to_view): every page shows what the edited window showed.
+        public static FormMain Reopen(FormMain first)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "evririx-tests", "saved.dat");
+            Select(first, TestEnv.Get<TreeView>(first, "treeView").Nodes[0]);
+            var before = Snapshot(first);
+            using (new TestEnv.Answer())
+            {
+                TestEnv.Call(first, "view_to_save");
+                first.info_to_file(file);
+            }
+            first.NeedRestart = true;
+            first.Close();
+            FormMain second = TestEnv.NewMain();
+            second.Show();
+            using (new TestEnv.Answer())
+            {
+                second.file_to_info(file);
+                TestEnv.Call(second, "save_to_view");
+            }
+            AssertSame(before, Snapshot(second));
+            return second;
         }
     }
 }
