@@ -121,7 +121,7 @@ namespace ZALRIVIA.EvriRix
                     checkBox_VFOB_rxonly.Checked = ((info0[0] & 0x02) > 0) ? true : false;
                 }
                 checkBox_VFOB_Urgencycall.Checked = ((info0[0] & 0x08) > 0) ? true : false;
-                checkBox_VFOB_extencrypt.Checked = ((info0[0] & 0x20) > 0) ? true : false;
+                checkBox_VFOB_encrypt_en.Checked = ((info0[0] & 0x20) > 0) ? true : false;
                 checkBox_VFOB_csbk.Checked = ((info0[0] & 0x04) > 0) ? true : false;
                 checkBox_VFOB_autoscan_en.Checked = ((info0[0] & 0x01) > 0) ? true : false;
                 // Bits 7..6 of byte 0 give the slot index 0..3, so the combo needs at least four
@@ -160,8 +160,7 @@ namespace ZALRIVIA.EvriRix
                 }
                 if (this.checkBox_VFOB_extencrypt.Enabled)
                 {
-                    // With extencrypt enabled, this bit 0x10 overrides the 0x20 value written a
-                    // few lines above.
+                    // With extencrypt enabled, bit 0x10 sets its state.
                     checkBox_VFOB_extencrypt.Checked = ((info0[0] & 0x10) > 0) ? true : false;
                 }
                 if (this.checkBox_VFOB_duplexvoice.Enabled)
@@ -281,7 +280,7 @@ namespace ZALRIVIA.EvriRix
                 this.numericUpDown_VFOB_tx_resumetime.Value = info0[0];
             }
             rec = RadioVFOBDIGChInfoList[0].TryGetValue(14, out info0);
-            // Key 13 is read only when the encryption box is already checked from earlier state.
+            // Key 13 is read only when the encryption box is ticked (bit 0x20 of key 2, above).
             // The key-14 lookup result is replaced right after and never used.
             if (checkBox_VFOB_encrypt_en.Checked)
             {

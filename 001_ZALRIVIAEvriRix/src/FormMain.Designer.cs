@@ -5341,7 +5341,7 @@ namespace ZALRIVIA.EvriRix
             this.label184.SetBounds(320, 76, 150, 21);
             resources.ApplyResources(this.label184, "label184");
             this.comboBox_analog_sqlevel.DropDownStyle = ComboBoxStyle.DropDownList;
-            for (int i = 0; i <= 9; i++) this.comboBox_analog_sqlevel.Items.Add(i.ToString());
+            for (int i = 0; i <= 4; i++) this.comboBox_analog_sqlevel.Items.Add(i.ToString());
             this.comboBox_analog_sqlevel.Name = "comboBox_analog_sqlevel";
             this.comboBox_analog_sqlevel.SetBounds(162, 335, 150, 20);
             this.label354.Name = "label354";

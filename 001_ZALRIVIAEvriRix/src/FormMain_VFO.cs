@@ -124,7 +124,7 @@ namespace ZALRIVIA.EvriRix
                 }
 
                 this.checkBox_VFOA_Urgencycall.Checked = ((value[0] & 0x08) > 0) ? true : false;
-                this.checkBox_VFOA_extencrypt.Checked = ((value[0] & 0x20) > 0) ? true : false;
+                this.checkBox_VFOA_encrypt_en.Checked = ((value[0] & 0x20) > 0) ? true : false;
                 this.checkBox_VFOA_csbk.Checked = ((value[0] & 0x04) > 0) ? true : false;
                 this.checkBox_VFOA_autoscan_en.Checked = ((value[0] & 0x01) > 0) ? true : false;
                 // Bits 6-7 of byte 0 give the slot combo index, 0 to 3.
@@ -166,8 +166,7 @@ namespace ZALRIVIA.EvriRix
 
                 if (this.checkBox_VFOA_extencrypt.Enabled)
                 {
-                    // When this box is enabled, bit 0x10 sets its final state and replaces the bit
-                    // 0x20 value written above.
+                    // When this box is enabled, bit 0x10 sets its state.
                     this.checkBox_VFOA_extencrypt.Checked = ((value[0] & 0x10) > 0) ? true : false;
                 }
 
@@ -304,8 +303,7 @@ namespace ZALRIVIA.EvriRix
                 this.numericUpDown_VFOA_tx_resumetime.Value = (int)value[0];
             }
 
-            // The key is read only if the encryption box is already ticked when this runs. This
-            // method never sets that box.
+            // The key is read only if the encryption box is ticked (bit 0x20 of key 2, above).
             if (this.checkBox_VFOA_encrypt_en.Checked == true)
             {
                 ret = this.RadioVFOADIGChInfoList[0].TryGetValue(13, out value);

@@ -36,11 +36,11 @@ namespace UserDevice
         #region length tables
         // CommonBaseInfo_Enum: SN 17, name 8, number 9, type, area, baseband 11, host 9, option bits 2,
         // alias 35 (the English default "Pro Two Way Radio" is 34 bytes), ..., sound option 2, back light 2, quick call 5x3, record password 6,
-        // lone work 4, security tip 3 + 2x50 text, protocol, keys 5..8.
+        // combination keys 18..23 6 (a count and up to 5 key codes), lone work 4, security tip 3 + 2x50 text, protocol, keys 5..8.
         public byte[] CommonBaseInfoLenTable = new byte[] {
             17, 8, 9, 1, 1, 11, 9, 2, 35, 1,
-            1, 1, 1, 1, 1, 1, 1, 1, 1, 1,
-            1, 1, 1, 1, 2, 1, 1, 1, 2, 1,
+            1, 1, 1, 1, 1, 1, 1, 1, 6, 6,
+            6, 6, 6, 6, 2, 1, 1, 1, 2, 1,
             15, 6, 4, 103, 1, 1, 1, 1, 1 };
         // CommonBSBaseInfo_Enum: 0..8 as above (name 6), device id 4, RX/TX tone 8, RX/TX freq 4, call id 4.
         public byte[] CommonBSBaseInfoLenTable = new byte[] {
@@ -59,10 +59,10 @@ namespace UserDevice
         public byte[] AnalogChParaLenTable = new byte[] { 70, 4, 4, 4, 1, 1, 1, 1, 1, 1, 8, 8 };
         // Misc channels: name 2x35 (a count byte and up to 17 UTF-16 characters each: the readers decode Length / 2 - 1 bytes, so Length / 2 is odd; the default names, e.g. "Analog Channel" + 500, fit), digital type, digital and analog channel numbers 2; the builders write keys 0..5.
         public byte[] MiscChParaLenTable = new byte[] { 70, 1, 2, 2, 1, 1 };
-        // Lists: name 33, count, members (zone and scan: List_ch_max_leng x 3 bytes; group: 1 byte each).
+        // Lists: name 33 (RX group 35: the English default "DPMRRXGroupList32" is 34 bytes), count, members (zone and scan: List_ch_max_leng x 3 bytes; group: 1 byte each).
         public byte[] CommonZoneLenTable = new byte[] { 33, 1, 48 };
         public byte[] CommonScanListLenTable = new byte[] { 33, 1, 48, 1, 2, 1, 1 };
-        public byte[] CommonRxGroupListLenTable = new byte[] { 33, 1, 32 };
+        public byte[] CommonRxGroupListLenTable = new byte[] { 35, 1, 32 };
         public byte[] CommonCallIdListLenTable = new byte[] { 33, 1, 4 };
         public byte[] CommonSMSGListLenTable = new byte[] { 1, 128 };
         // DigEncryptionKeyList_Enum: name, type, id, key (up to 32 bytes).

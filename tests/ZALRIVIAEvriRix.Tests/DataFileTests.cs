@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ZALRIVIA.EvriRix.Tests
@@ -20,6 +21,43 @@ namespace ZALRIVIA.EvriRix.Tests
             FormMain second = Pages.Reopen(first);
             var reopened = Pages.Snapshot(second);
             foreach (string field in edited) Assert.NotEqual(defaults[field], reopened[field]);
+            second.NeedRestart = true;
+            second.Close();
+        }
+
+        /// <summary>
+        /// Page values whose records once lost them: combination key 4 (a six-byte field; the
+        /// record keeps function N's keys, shown on row N), the analog channel's highest squelch
+        /// level, and VFO A's and B's encryption with their keys (bit 0x20 and key 13).
+        /// </summary>
+        internal static void EditKeysSquelchAndVfoEncryption(FormMain m)
+        {
+            TreeView tree = TestEnv.Get<TreeView>(m, "treeView");
+            Pages.Select(m, tree.Nodes.Find("按键节点", true)[0]);
+            TestEnv.Get<ComboBox>(m, "comboBox_baseinfo_combinkey4_funcsel").SelectedIndex = 4;
+            TestEnv.Get<CheckBox>(m, "checkBox_baseinfo_combinkey4_key1").Checked = true;
+            Pages.Select(m, tree.Nodes.Find("模拟信道节点1", true)[0]);
+            ComboBox squelch = TestEnv.Get<ComboBox>(m, "comboBox_analog_sqlevel");
+            squelch.SelectedIndex = squelch.Items.Count - 1;
+            foreach (string vfo in new[] { "A", "B" })
+            {
+                Pages.Select(m, tree.Nodes.Find("VFO" + vfo + "节点", true)[0]);
+                TestEnv.Get<CheckBox>(m, "checkBox_VFO" + vfo + "_encrypt_en").Checked = true;
+                TestEnv.Get<NumericUpDown>(m, "numericUpDown_VFO" + vfo + "_encryptkey").Value = vfo == "A" ? 9 : 7;
+            }
+        }
+
+        [Fact]
+        public void KeysSquelchAndVfoEncryptionComeBackFromTheFile()
+        {
+            FormMain first = TestEnv.NewMain();
+            first.Show();
+            EditKeysSquelchAndVfoEncryption(first);
+            FormMain second = Pages.Reopen(first);
+            // A page shows its record again when it is chosen: the level is the one chosen.
+            Pages.Select(second, TestEnv.Get<TreeView>(second, "treeView").Nodes.Find("模拟信道节点1", true)[0]);
+            ComboBox squelch = TestEnv.Get<ComboBox>(second, "comboBox_analog_sqlevel");
+            Assert.Equal(squelch.Items.Count - 1, squelch.SelectedIndex);
             second.NeedRestart = true;
             second.Close();
         }

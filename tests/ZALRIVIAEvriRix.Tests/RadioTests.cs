@@ -27,6 +27,7 @@ namespace ZALRIVIA.EvriRix.Tests
                 FormMain first = TestEnv.NewMain();
                 first.Show();
                 var edited = Pages.Edit(first, "设置节点", "DMR数字信道节点1", "模拟信道节点1", "区域节点1");
+                DataFileTests.EditKeysSquelchAndVfoEncryption(first);
                 var before = Pages.Snapshot(first);
                 using (new TestEnv.Answer()) Toolbar(first, "toolStripButton4", "toolStripButton4_Click");
                 Close(first);

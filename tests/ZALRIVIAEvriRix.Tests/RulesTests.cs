@@ -68,5 +68,16 @@ namespace ZALRIVIA.EvriRix.Tests
             Assert.Equal("HANG2", new ChineseChar(converted[2]).Pinyins[0]);
             m.Dispose();
         }
+
+        // The default RX group list names fit their field in the longest language: list 32 of
+        // each protocol (DPMR 0, DMR 1, NXDN 5) in English.
+        [Fact]
+        public void DefaultRxGroupListNamesFitTheirField()
+        {
+            FormMain m = TestEnv.NewMain(LanguageEnum.EN);
+            foreach (byte type in new byte[] { 0, 1, 5 })
+                TestEnv.Call(m, "CommonRxGroupListinfo_InitSet", new System.Collections.Generic.Dictionary<byte, byte[]>(), type, 32);
+            m.Dispose();
+        }
     }
 }
