@@ -36,7 +36,11 @@ namespace ZALRIVIA.EvriRix.Tests
                 second.Show();
                 var defaults = Pages.Snapshot(second);
                 foreach (string field in edited) Assert.NotEqual(before[field], defaults[field]);
-                using (new TestEnv.Answer()) Toolbar(second, "toolStripButton3", "toolStripButton3_Click");
+                using (var a = new TestEnv.Answer())
+                {
+                    Toolbar(second, "toolStripButton3", "toolStripButton3_Click");
+                    Assert.Contains("确定要读取对讲机的数据吗？", a.Texts[0]);   // the plain read confirmation
+                }
                 Pages.AssertSame(before, Pages.Snapshot(second));
                 Close(second);
             }
