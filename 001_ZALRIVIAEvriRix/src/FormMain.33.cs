@@ -416,7 +416,9 @@ namespace ZALRIVIA.EvriRix
                                         // text form, so the duplicate check compares like with
                                         // like.
                                         contactid_str2byte = device.StrIDToBytes(dataGridView.CurrentCell.Value.ToString(), dmr_or_dpmr);
-                                        dataGridView.CurrentCell.Value = device.BytesIDToString(contactid_str2byte, dmr_or_dpmr);
+                                        // Mono raises CellValueChanged for an equal text too: only a changed ID is set again.
+                                        String id_canonical = device.BytesIDToString(contactid_str2byte, dmr_or_dpmr);
+                                        if (dataGridView.CurrentCell.Value.ToString() != id_canonical) dataGridView.CurrentCell.Value = id_canonical;
                                         // An ID counts as a duplicate only when another row has
                                         // the same ID and the same call type. The current row is
                                         // excluded.
@@ -470,7 +472,8 @@ namespace ZALRIVIA.EvriRix
                                             Boolean dmr_or_dpmr = (CurrentSelcetNode.Parent.Name == "DMR服务节点") ? true : false;
 
                                             contactid_str2byte = device.StrIDToBytes(dataGridView.CurrentCell.Value.ToString(), dmr_or_dpmr);
-                                            dataGridView.CurrentCell.Value = device.BytesIDToString(contactid_str2byte, dmr_or_dpmr);
+                                            String id_canonical = device.BytesIDToString(contactid_str2byte, dmr_or_dpmr);
+                                            if (dataGridView.CurrentCell.Value.ToString() != id_canonical) dataGridView.CurrentCell.Value = id_canonical;
                                             if (isexistCtacatIDfromIDLISTDG(dataGridView.CurrentCell.Value.ToString(),
                                             dataGridView.CurrentRow.Cells[2].Value.ToString(), dataGridView.CurrentCell.RowIndex))
                                             {
@@ -516,7 +519,8 @@ namespace ZALRIVIA.EvriRix
                                             Boolean dmr_or_dpmr = (CurrentSelcetNode.Parent.Name == "DMR服务节点") ? true : false;
 
                                             contactid_str2byte = device.StrIDToBytes(dataGridView.CurrentCell.Value.ToString(), dmr_or_dpmr);
-                                            dataGridView.CurrentCell.Value = device.BytesIDToString(contactid_str2byte, dmr_or_dpmr);
+                                            String id_canonical = device.BytesIDToString(contactid_str2byte, dmr_or_dpmr);
+                                            if (dataGridView.CurrentCell.Value.ToString() != id_canonical) dataGridView.CurrentCell.Value = id_canonical;
                                             if (isexistCtacatIDfromIDLISTDG(dataGridView.CurrentCell.Value.ToString(),
                                             dataGridView.CurrentRow.Cells[2].Value.ToString(), dataGridView.CurrentCell.RowIndex))
                                             {
@@ -559,7 +563,8 @@ namespace ZALRIVIA.EvriRix
                                         contactid_str2byte = device.StrIDToBytes(dataGridView.CurrentCell.Value.ToString(), true);
                                         // DFR uses its own byte-to-text conversion, so its
                                         // canonical form can differ from DMR's.
-                                        dataGridView.CurrentCell.Value = device.DFR_BytesIDToString(contactid_str2byte);
+                                        String id_canonical = device.DFR_BytesIDToString(contactid_str2byte);
+                                        if (dataGridView.CurrentCell.Value.ToString() != id_canonical) dataGridView.CurrentCell.Value = id_canonical;
                                         if (isexistCtacatIDfromIDLISTDG(dataGridView.CurrentCell.Value.ToString(),
                                             dataGridView.CurrentRow.Cells[2].Value.ToString(), dataGridView.CurrentCell.RowIndex))
                                         {

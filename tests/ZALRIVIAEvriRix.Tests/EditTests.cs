@@ -158,6 +158,36 @@ namespace ZALRIVIA.EvriRix.Tests
             Close(Pages.Reopen(m));
         }
 
+        // A contact's ID typed in its cell is checked once an edit (the handler sets the cell
+        // again only with another text: Mono raises the change for an equal one too): its
+        // canonical form, the range message, the duplicate message and a free ID instead.
+        [Fact]
+        public void ContactIdIsCheckedOnceAnEdit()
+        {
+            FormMain m = TestEnv.NewMain();
+            m.Show();
+            Pages.Select(m, Node(m, "DMR联系人节点"));
+            DataGridView ids = Ctl<DataGridView>(m, "dataGridView_idlist");
+            Pick(ids, 0);
+            Press(m, "button_callidlist_creat");
+            var res = Ctl<System.ComponentModel.ComponentResourceManager>(m, "res");
+            using (var a = new TestEnv.Answer())
+            {
+                ids.CurrentCell = ids.Rows[0].Cells[3];
+                ids.CurrentCell.Value = "01234";
+                Assert.Equal("1234", ids.Rows[0].Cells[3].Value);
+                Assert.Empty(a.Texts);
+                ids.CurrentCell.Value = "99999999";
+                Assert.Equal("9999999", ids.Rows[0].Cells[3].Value);
+                Assert.Contains(res.GetString("MESSAGEBOX_STR[6]"), Assert.Single(a.Texts));
+                ids.CurrentCell = ids.Rows[1].Cells[3];
+                ids.CurrentCell.Value = "9999999";
+                Assert.Contains(res.GetString("MSG_CONTACTALERT_STR"), a.Texts[1]);
+                Assert.NotEqual("9999999", ids.Rows[1].Cells[3].Value);
+            }
+            Close(m);
+        }
+
         // Frequency copy: RX becomes TX plus the offset on the DMR, analog and NXDN channel pages.
         [Fact]
         public void FrequencyCopySetsReceiveFromTransmit()
