@@ -58,13 +58,17 @@ namespace ZALRIVIA.EvriRix
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             string[] lines = this.textBox_print.Lines;
+            // In points (k per hundredth of an inch, the margins' unit): Mono's printer graphics
+            // places text in points whatever the page unit, and lines in that unit.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            float k = 72f / 100;
             float lineHeight = this.textBox_print.Font.GetHeight(e.Graphics);
-            float y = e.MarginBounds.Top;
+            float y = e.MarginBounds.Top * k;
             StringFormat format = new StringFormat();
-            format.SetTabStops(0, new float[] { 120 });
-            while (printLine < lines.Length && y + lineHeight <= e.MarginBounds.Bottom)
+            format.SetTabStops(0, new float[] { 120 * k });
+            while (printLine < lines.Length && y + lineHeight <= e.MarginBounds.Bottom * k)
             {
-                e.Graphics.DrawString(lines[printLine], this.textBox_print.Font, Brushes.Black, new RectangleF(e.MarginBounds.Left, y, e.MarginBounds.Width, lineHeight), format);
+                e.Graphics.DrawString(lines[printLine], this.textBox_print.Font, Brushes.Black, e.MarginBounds.Left * k, y, format);
                 y += lineHeight;
                 printLine++;
             }
