@@ -223,7 +223,7 @@ namespace ZALRIVIA.EvriRix
             // and re-enables it when the handler ends.
             this.button_getchvalue.Enabled = false;
 
-            if (serialPort.IsOpen)
+            if (select_commport() && serialPort.IsOpen)
             {
                 bool ret;
                 byte[] send = new byte[3];
@@ -271,7 +271,7 @@ namespace ZALRIVIA.EvriRix
         private void button_chmappingsetting_Click_1(object sender, EventArgs e)
         {
             button_chmappingsetting.Enabled = false;
-            if (serialPort.IsOpen)
+            if (select_commport() && serialPort.IsOpen)
             {
                 bool ret;
                 byte[] send = new byte[3];

@@ -267,7 +267,7 @@ namespace ZALRIVIA.EvriRix
             programe_f1type = (uint)(ProgramFeature1Bit_Em.BIT_SMSG | ProgramFeature1Bit_Em.BIT_MISC | ProgramFeature1Bit_Em.BIT_MenuDis |
                 ProgramFeature1Bit_Em.BIT_Encryption | ProgramFeature1Bit_Em.BIT_ANALOG | ProgramFeature1Bit_Em.BIT_BOOT_AREAR |
                 ProgramFeature1Bit_Em.BIT_DIGITAL_EMERGENCY_EX | (nxdn ? ProgramFeature1Bit_Em.BIT_NXDN : ProgramFeature1Bit_Em.BIT_DMR | ProgramFeature1Bit_Em.BIT_VFO) |
-                (rfVersion ? ProgramFeature1Bit_Em.BIT_ProductPara : 0));
+                (rfVersion ? ProgramFeature1Bit_Em.BIT_ProductPara | ProgramFeature1Bit_Em.BIT_MODULE : 0));
             programe_f2type = (uint)(ProgramFeature2Bit_Em.BIT_WAIT | ProgramFeature2Bit_Em.BIT_DIGITAL_ENCRYPTION_KEYLIST);
             Debug_para_VISIBLE_contrl = rfVersion ? 1 : 0;
             TD_518 = versionType == VersionType.TD_518 ? 1 : 0;
@@ -277,12 +277,12 @@ namespace ZALRIVIA.EvriRix
             // base-station layout finds them by position.
             string[] nodeNames = { "DPMR数字信道节点", "DPMR服务节点", "DPMR参数节点", "DPMR附加参数节点", "DMR数字信道节点", "DMR服务节点", "DMR参数节点",
                 "模拟信道节点", "混合信道节点", "DFR数字信道节点", "DFR服务节点", "DFR参数节点", "NXDN数字信道节点", "NXDN服务节点", "NXDN参数节点",
-                "VFO信道节点", "调试参数节点", "版本参数节点", "BS设置节点", "DMR_BS配置节点", "ANALOG_BS配置节点", "BS调试参数节点" };
+                "VFO信道节点", "调试参数节点", "版本参数节点", "BS设置节点", "DMR_BS配置节点", "ANALOG_BS配置节点", "BS调试参数节点", "模拟公共参数节点" };
             ProgramFeature1Bit_Em[] nodeBits = { ProgramFeature1Bit_Em.BIT_DPMR, ProgramFeature1Bit_Em.BIT_DPMR, ProgramFeature1Bit_Em.BIT_DPMR, ProgramFeature1Bit_Em.BIT_DPMR,
                 ProgramFeature1Bit_Em.BIT_DMR, ProgramFeature1Bit_Em.BIT_DMR, ProgramFeature1Bit_Em.BIT_DMR, ProgramFeature1Bit_Em.BIT_ANALOG, ProgramFeature1Bit_Em.BIT_MISC,
                 ProgramFeature1Bit_Em.BIT_DFR, ProgramFeature1Bit_Em.BIT_DFR, ProgramFeature1Bit_Em.BIT_DFR, ProgramFeature1Bit_Em.BIT_NXDN, ProgramFeature1Bit_Em.BIT_NXDN,
                 ProgramFeature1Bit_Em.BIT_NXDN, ProgramFeature1Bit_Em.BIT_VFO, ProgramFeature1Bit_Em.BIT_ProductPara, ProgramFeature1Bit_Em.BIT_ProductPara,
-                ProgramFeature1Bit_Em.BIT_BS, ProgramFeature1Bit_Em.BIT_BS, ProgramFeature1Bit_Em.BIT_BS, ProgramFeature1Bit_Em.BIT_BS };
+                ProgramFeature1Bit_Em.BIT_BS, ProgramFeature1Bit_Em.BIT_BS, ProgramFeature1Bit_Em.BIT_BS, ProgramFeature1Bit_Em.BIT_BS, ProgramFeature1Bit_Em.BIT_EXTERNALRF };
             for (int i = 0; i < nodeNames.Length; i++)
             {
                 if ((programe_f1type & (uint)nodeBits[i]) == 0)
@@ -290,6 +290,9 @@ namespace ZALRIVIA.EvriRix
             }
             if ((programe_f2type & (uint)ProgramFeature2Bit_Em.BIT_DIGITAL_ENCRYPTION_KEYLIST) == 0)
                 foreach (TreeNode node in treeView.Nodes.Find("数字加密节点", true)) node.Remove();
+            // The analog debug page is one layout or the other (bit 0x80, as debugParamSaveToView chooses).
+            if ((programe_f1type & (uint)ProgramFeature1Bit_Em.BIT_EXTERNALRF) != 0)
+                foreach (TreeNode node in treeView.Nodes.Find("模拟参数节点", true)) node.Remove();
 
             // Page positions are those of the TabPages in declaration order (the base-station
             // layout's fixed positions 0, 23..26 and 33 among them).

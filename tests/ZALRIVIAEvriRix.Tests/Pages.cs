@@ -116,8 +116,9 @@ namespace ZALRIVIA.EvriRix.Tests
         }
 
         // Save (view_to_save, info_to_file) and open in a fresh window (file_to_info,
-        // save_to_view): every page shows what the edited window showed.
-        public static FormMain Reopen(FormMain first)
+        // save_to_view; made by make, else as the start makes it): every page shows what the
+        // edited window showed.
+        public static FormMain Reopen(FormMain first, System.Func<FormMain> make = null)
         {
             string file = Path.Combine(Path.GetTempPath(), "evririx-tests", "saved.dat");
             Select(first, TestEnv.Get<TreeView>(first, "treeView").Nodes[0]);
@@ -129,7 +130,7 @@ namespace ZALRIVIA.EvriRix.Tests
             }
             first.NeedRestart = true;
             first.Close();
-            FormMain second = TestEnv.NewMain();
+            FormMain second = make != null ? make() : TestEnv.NewMain();
             second.Show();
             using (new TestEnv.Answer())
             {

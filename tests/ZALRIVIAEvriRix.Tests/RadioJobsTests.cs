@@ -178,11 +178,13 @@ namespace ZALRIVIA.EvriRix.Tests
                 && !System.Text.RegularExpressions.Regex.IsMatch(kv.Key, "/textBox[0-9]+$")).ToDictionary(kv => kv.Key, kv => kv.Value);
         }
 
-        // The RF build's debug pages: written with one protocol's button, read with another's.
+        // The RF build's debug pages: written with one protocol's button, read with another's;
+        // its module settings (功能控制) go with the toolbar write and read, and with the data file.
         [Fact]
         public void DebugParametersWrittenThenRead()
         {
             string[] debug = { "DMR参数节点", "模拟参数节点" };     // the common analog page is the external-RF build's
+            string[] pages = { "调试参数节点", "功能控制节点" };
             try
             {
                 using (new Radio())
@@ -192,17 +194,29 @@ namespace ZALRIVIA.EvriRix.Tests
                     FormMain.rfVersion = true;
                     var first = new FormMain(LanguageEnum.CHS);
                     first.Show();
+                    Assert.Empty(TestEnv.Get<TreeView>(first, "treeView").Nodes.Find("模拟公共参数节点", true));
                     Pages.Edit(first, debug);
-                    var before = Under(first, Pages.Snapshot(first), "调试参数节点");
-                    using (new TestEnv.Answer()) Press(first, "button_write_debug_param_dmr", "button_write_debug_param_dmr_Click");
+                    Pages.Select(first, TestEnv.Get<TreeView>(first, "treeView").Nodes.Find("功能控制节点", true)[0]);
+                    TestEnv.Get<ComboBox>(first, "comboBox_ModuleSetupInfo_transmitrate").SelectedIndex = 1;
+                    TestEnv.Get<NumericUpDown>(first, "numericUpDown_ModuleSetupInfo_transmode_packetlength").Value++;
+                    var before = Under(first, Pages.Snapshot(first), pages);
+                    using (new TestEnv.Answer())
+                    {
+                        Press(first, "button_write_debug_param_dmr", "button_write_debug_param_dmr_Click");
+                        Press(first, "toolStripButton4", "toolStripButton4_Click");
+                    }
                     Close(first);
 
                     var second = new FormMain(LanguageEnum.CHS);
                     second.Show();
-                    Assert.NotEqual(before, Under(second, Pages.Snapshot(second), "调试参数节点"));
-                    using (new TestEnv.Answer()) Press(second, "button_read_debug_param_ana", "button_read_debug_param_ana_Click");
-                    Pages.AssertSame(before, Under(second, Pages.Snapshot(second), "调试参数节点"));
-                    Close(second);
+                    Assert.NotEqual(before, Under(second, Pages.Snapshot(second), pages));
+                    using (new TestEnv.Answer())
+                    {
+                        Press(second, "button_read_debug_param_ana", "button_read_debug_param_ana_Click");
+                        Press(second, "toolStripButton3", "toolStripButton3_Click");
+                    }
+                    Pages.AssertSame(before, Under(second, Pages.Snapshot(second), pages));
+                    Close(Pages.Reopen(second, () => new FormMain(LanguageEnum.CHS)));
                 }
             }
             finally
@@ -252,14 +266,14 @@ namespace ZALRIVIA.EvriRix.Tests
             }
         }
 
-        // Channel mapping: an entry set with one button is shown by the other.
+        // Channel mapping, on the port closed (as after a read or write): an entry set with one
+        // button is shown by the other, in the boxes placed in entry order.
         [Fact]
         public void ChannelMappingSetThenShown()
         {
             using (var radio = new Radio())
             {
                 FormMain m = Shown();
-                ChoosePort(m, radio.Port);
                 var entry = TestEnv.Get<NumericUpDown>(m, "numericUpDown_module_chmappingsetting");
                 entry.Value = 3;
                 using (var a = new TestEnv.Answer())
@@ -271,6 +285,8 @@ namespace ZALRIVIA.EvriRix.Tests
                 }
                 Assert.Equal("3", TestEnv.Get<TextBox>(m, "textBox_module_chmappingbuff2").Text);
                 Assert.Equal("0", TestEnv.Get<TextBox>(m, "textBox_module_chmappingbuff3").Text);
+                var boxes = TestEnv.Get<Panel>(m, "panel31").Controls.OfType<TextBox>().OrderBy(b => b.Top).ThenBy(b => b.Left);
+                Assert.Equal(Enumerable.Range(0, 16).Select(i => "textBox_module_chmappingbuff" + i), boxes.Select(b => b.Name));
                 Close(m);
             }
         }
