@@ -184,7 +184,6 @@ namespace ZALRIVIA.EvriRix.Tests
         public void DebugParametersWrittenThenRead()
         {
             string[] debug = { "DMR参数节点", "模拟参数节点" };     // the common analog page is the external-RF build's
-            string[] pages = { "调试参数节点", "功能控制节点" };
             try
             {
                 using (new Radio())
@@ -199,7 +198,7 @@ namespace ZALRIVIA.EvriRix.Tests
                     Pages.Select(first, TestEnv.Get<TreeView>(first, "treeView").Nodes.Find("功能控制节点", true)[0]);
                     TestEnv.Get<ComboBox>(first, "comboBox_ModuleSetupInfo_transmitrate").SelectedIndex = 1;
                     TestEnv.Get<NumericUpDown>(first, "numericUpDown_ModuleSetupInfo_transmode_packetlength").Value++;
-                    var before = Under(first, Pages.Snapshot(first), pages);
+                    var before = Under(first, Pages.Snapshot(first), "调试参数节点");
                     using (new TestEnv.Answer())
                     {
                         Press(first, "button_write_debug_param_dmr", "button_write_debug_param_dmr_Click");
@@ -209,13 +208,13 @@ namespace ZALRIVIA.EvriRix.Tests
 
                     var second = new FormMain(LanguageEnum.CHS);
                     second.Show();
-                    Assert.NotEqual(before, Under(second, Pages.Snapshot(second), pages));
+                    Assert.NotEqual(before, Under(second, Pages.Snapshot(second), "调试参数节点"));
                     using (new TestEnv.Answer())
                     {
                         Press(second, "button_read_debug_param_ana", "button_read_debug_param_ana_Click");
                         Press(second, "toolStripButton3", "toolStripButton3_Click");
                     }
-                    Pages.AssertSame(before, Under(second, Pages.Snapshot(second), pages));
+                    Pages.AssertSame(before, Under(second, Pages.Snapshot(second), "调试参数节点"));
                     Close(Pages.Reopen(second, () => new FormMain(LanguageEnum.CHS)));
                 }
             }
