@@ -182,6 +182,7 @@ namespace ZALRIVIA.EvriRix
             isp_start_byte[4] = (byte)(isp_file_content.Length & 0xff);
             //分块下载
             isp_length = isp_file_content.Length / 100;
+            if (isp_length == 0) isp_length = isp_file_content.Length;
             isp_buff = this._device.ISP_WRITE(isp_start_byte, 10000);
             if (isp_buff != null)
             {
