@@ -406,7 +406,7 @@ namespace ZALRIVIA.EvriRix
 			{
 				// The frequency is a big-endian 32-bit value in hertz, converted to MHz. For
 				// example, 18 BC 65 C0 is 415000000, shown as 415.
-				double num5 = (double)((int)array[0] << 24 | (int)array[1] << 16 | (int)array[2] << 8 | (int)array[3]);
+				double num5 = (double)((uint)array[0] << 24 | (uint)array[1] << 16 | (uint)array[2] << 8 | (uint)array[3]);
 				num5 /= 1000000.0;
 				bool flag23 = (decimal)num5 < this.numericUpDown_bsbaseinfo_rxfreq.Minimum || (decimal)num5 > this.numericUpDown_bsbaseinfo_rxfreq.Maximum;
 				if (flag23)
@@ -420,7 +420,7 @@ namespace ZALRIVIA.EvriRix
 			flag = info.TryGetValue(26, out array);
 			if (flag)
 			{
-				double num6 = (double)((int)array[0] << 24 | (int)array[1] << 16 | (int)array[2] << 8 | (int)array[3]);
+				double num6 = (double)((uint)array[0] << 24 | (uint)array[1] << 16 | (uint)array[2] << 8 | (uint)array[3]);
 				num6 /= 1000000.0;
 				bool flag24 = (decimal)num6 < this.numericUpDown_bsbaseinfo_txfreq.Minimum || (decimal)num6 > this.numericUpDown_bsbaseinfo_txfreq.Maximum;
 				if (flag24)
@@ -695,25 +695,25 @@ namespace ZALRIVIA.EvriRix
                     if (quicklycallmode == 1)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist1.Items.Clear();
-                        for (int b = 0; b < ccidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist1.Items.Add(ccidlist[b]); }
+                        for (int b = 0; b < ccidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist1.Items.Add(ccidlist[b] ?? ""); }
                         // A stored contact index past the end of the list is clamped to the last
                         // entry. The clamped value is written back into the record bytes.
-                        if (list[1] >= ccidlist.Length) { list[1] = (byte)(ccidlist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist1.SelectedIndex = list[1];
+                        if (ccidlist.Length > 0 && list[1] >= ccidlist.Length) { list[1] = (byte)(ccidlist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist1.SelectedIndex = (ccidlist.Length > 0) ? list[1] : -1;
                     }
                     else if (quicklycallmode == 0)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist1.Items.Clear();
-                        for (int b = 0; b < gcidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist1.Items.Add(gcidlist[b]); }
-                        if (list[1] >= gcidlist.Length) { list[1] = (byte)(gcidlist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist1.SelectedIndex = list[1];
+                        for (int b = 0; b < gcidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist1.Items.Add(gcidlist[b] ?? ""); }
+                        if (gcidlist.Length > 0 && list[1] >= gcidlist.Length) { list[1] = (byte)(gcidlist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist1.SelectedIndex = (gcidlist.Length > 0) ? list[1] : -1;
                     }
                     else if (quicklycallmode == 5)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist1.Items.Clear();
-                        for (int b = 0; b < cdsctcsslist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist1.Items.Add(cdsctcsslist[b]); }
-                        if (list[1] >= cdsctcsslist.Length) { list[1] = (byte)(cdsctcsslist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist1.SelectedIndex = list[1];
+                        for (int b = 0; b < cdsctcsslist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist1.Items.Add(cdsctcsslist[b] ?? ""); }
+                        if (cdsctcsslist.Length > 0 && list[1] >= cdsctcsslist.Length) { list[1] = (byte)(cdsctcsslist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist1.SelectedIndex = (cdsctcsslist.Length > 0) ? list[1] : -1;
                     }
                     else
                     {
@@ -727,23 +727,23 @@ namespace ZALRIVIA.EvriRix
                     if (quicklycallmode == 1)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist2.Items.Clear();
-                        for (int b = 0; b < ccidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist2.Items.Add(ccidlist[b]); }
-                        if (list[4] >= ccidlist.Length) { list[4] = (byte)(ccidlist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist2.SelectedIndex = list[4];
+                        for (int b = 0; b < ccidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist2.Items.Add(ccidlist[b] ?? ""); }
+                        if (ccidlist.Length > 0 && list[4] >= ccidlist.Length) { list[4] = (byte)(ccidlist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist2.SelectedIndex = (ccidlist.Length > 0) ? list[4] : -1;
                     }
                     else if (quicklycallmode == 0)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist2.Items.Clear();
-                        for (int b = 0; b < gcidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist2.Items.Add(gcidlist[b]); }
-                        if (list[4] >= gcidlist.Length) { list[4] = (byte)(gcidlist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist2.SelectedIndex = list[4];
+                        for (int b = 0; b < gcidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist2.Items.Add(gcidlist[b] ?? ""); }
+                        if (gcidlist.Length > 0 && list[4] >= gcidlist.Length) { list[4] = (byte)(gcidlist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist2.SelectedIndex = (gcidlist.Length > 0) ? list[4] : -1;
                     }
                     else if (quicklycallmode == 5)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist2.Items.Clear();
-                        for (int b = 0; b < cdsctcsslist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist2.Items.Add(cdsctcsslist[b]); }
-                        if (list[4] >= cdsctcsslist.Length) { list[4] = (byte)(cdsctcsslist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist2.SelectedIndex = list[4];
+                        for (int b = 0; b < cdsctcsslist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist2.Items.Add(cdsctcsslist[b] ?? ""); }
+                        if (cdsctcsslist.Length > 0 && list[4] >= cdsctcsslist.Length) { list[4] = (byte)(cdsctcsslist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist2.SelectedIndex = (cdsctcsslist.Length > 0) ? list[4] : -1;
                     }
                     else
                     {
@@ -757,23 +757,23 @@ namespace ZALRIVIA.EvriRix
                     if (quicklycallmode == 1)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist3.Items.Clear();
-                        for (int b = 0; b < ccidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist3.Items.Add(ccidlist[b]); }
-                        if (list[7] >= ccidlist.Length) { list[7] = (byte)(ccidlist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist3.SelectedIndex = list[7];
+                        for (int b = 0; b < ccidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist3.Items.Add(ccidlist[b] ?? ""); }
+                        if (ccidlist.Length > 0 && list[7] >= ccidlist.Length) { list[7] = (byte)(ccidlist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist3.SelectedIndex = (ccidlist.Length > 0) ? list[7] : -1;
                     }
                     else if (quicklycallmode == 0)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist3.Items.Clear();
-                        for (int b = 0; b < gcidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist3.Items.Add(gcidlist[b]); }
-                        if (list[7] >= gcidlist.Length) { list[7] = (byte)(gcidlist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist3.SelectedIndex = list[7];
+                        for (int b = 0; b < gcidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist3.Items.Add(gcidlist[b] ?? ""); }
+                        if (gcidlist.Length > 0 && list[7] >= gcidlist.Length) { list[7] = (byte)(gcidlist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist3.SelectedIndex = (gcidlist.Length > 0) ? list[7] : -1;
                     }
                     else if (quicklycallmode == 5)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist3.Items.Clear();
-                        for (int b = 0; b < cdsctcsslist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist3.Items.Add(cdsctcsslist[b]); }
-                        if (list[7] >= cdsctcsslist.Length) { list[7] = (byte)(cdsctcsslist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist3.SelectedIndex = list[7];
+                        for (int b = 0; b < cdsctcsslist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist3.Items.Add(cdsctcsslist[b] ?? ""); }
+                        if (cdsctcsslist.Length > 0 && list[7] >= cdsctcsslist.Length) { list[7] = (byte)(cdsctcsslist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist3.SelectedIndex = (cdsctcsslist.Length > 0) ? list[7] : -1;
                     }
                     else
                     {
@@ -787,23 +787,23 @@ namespace ZALRIVIA.EvriRix
                     if (quicklycallmode == 1)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist4.Items.Clear();
-                        for (int b = 0; b < ccidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist4.Items.Add(ccidlist[b]); }
-                        if (list[10] >= ccidlist.Length) { list[10] = (byte)(ccidlist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist4.SelectedIndex = list[10];
+                        for (int b = 0; b < ccidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist4.Items.Add(ccidlist[b] ?? ""); }
+                        if (ccidlist.Length > 0 && list[10] >= ccidlist.Length) { list[10] = (byte)(ccidlist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist4.SelectedIndex = (ccidlist.Length > 0) ? list[10] : -1;
                     }
                     else if (quicklycallmode == 0)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist4.Items.Clear();
-                        for (int b = 0; b < gcidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist4.Items.Add(gcidlist[b]); }
-                        if (list[10] >= gcidlist.Length) { list[10] = (byte)(gcidlist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist4.SelectedIndex = list[10];
+                        for (int b = 0; b < gcidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist4.Items.Add(gcidlist[b] ?? ""); }
+                        if (gcidlist.Length > 0 && list[10] >= gcidlist.Length) { list[10] = (byte)(gcidlist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist4.SelectedIndex = (gcidlist.Length > 0) ? list[10] : -1;
                     }
                     else if (quicklycallmode == 5)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist4.Items.Clear();
-                        for (int b = 0; b < cdsctcsslist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist4.Items.Add(cdsctcsslist[b]); }
-                        if (list[10] >= cdsctcsslist.Length) { list[10] = (byte)(cdsctcsslist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist4.SelectedIndex = list[10];
+                        for (int b = 0; b < cdsctcsslist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist4.Items.Add(cdsctcsslist[b] ?? ""); }
+                        if (cdsctcsslist.Length > 0 && list[10] >= cdsctcsslist.Length) { list[10] = (byte)(cdsctcsslist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist4.SelectedIndex = (cdsctcsslist.Length > 0) ? list[10] : -1;
                     }
                     else
                     {
@@ -817,23 +817,23 @@ namespace ZALRIVIA.EvriRix
                     if (quicklycallmode == 1)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist5.Items.Clear();
-                        for (int b = 0; b < ccidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist5.Items.Add(ccidlist[b]); }
-                        if (list[13] >= ccidlist.Length) { list[13] = (byte)(ccidlist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist5.SelectedIndex = list[13];
+                        for (int b = 0; b < ccidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist5.Items.Add(ccidlist[b] ?? ""); }
+                        if (ccidlist.Length > 0 && list[13] >= ccidlist.Length) { list[13] = (byte)(ccidlist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist5.SelectedIndex = (ccidlist.Length > 0) ? list[13] : -1;
                     }
                     else if (quicklycallmode == 0)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist5.Items.Clear();
-                        for (int b = 0; b < gcidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist5.Items.Add(gcidlist[b]); }
-                        if (list[13] >= gcidlist.Length) { list[13] = (byte)(gcidlist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist5.SelectedIndex = list[13];
+                        for (int b = 0; b < gcidlist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist5.Items.Add(gcidlist[b] ?? ""); }
+                        if (gcidlist.Length > 0 && list[13] >= gcidlist.Length) { list[13] = (byte)(gcidlist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist5.SelectedIndex = (gcidlist.Length > 0) ? list[13] : -1;
                     }
                     else if (quicklycallmode == 5)
                     {
                         this.comboBox_baseinfo_quicklycall_calllist5.Items.Clear();
-                        for (int b = 0; b < cdsctcsslist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist5.Items.Add(cdsctcsslist[b]); }
-                        if (list[13] >= cdsctcsslist.Length) { list[13] = (byte)(cdsctcsslist.Length - 1); }
-                        this.comboBox_baseinfo_quicklycall_calllist5.SelectedIndex = list[13];
+                        for (int b = 0; b < cdsctcsslist.Length; b++) { this.comboBox_baseinfo_quicklycall_calllist5.Items.Add(cdsctcsslist[b] ?? ""); }
+                        if (cdsctcsslist.Length > 0 && list[13] >= cdsctcsslist.Length) { list[13] = (byte)(cdsctcsslist.Length - 1); }
+                        this.comboBox_baseinfo_quicklycall_calllist5.SelectedIndex = (cdsctcsslist.Length > 0) ? list[13] : -1;
                     }
                     else
                     {
