@@ -69,15 +69,15 @@ namespace ZALRIVIA.EvriRix
 							comboBox_baseinfo_quicklycall_smsg1.Items.Add(cmsg[i]);
 						}
 						// Out-of-range indexes from the radio are clamped to the last message.
-						// With an empty message list this writes 255 and the SelectedIndex
-						// assignment then throws.
-						if(temp[2]>=cmsg.Length)
+						// With an empty message list the stored index is kept and nothing is
+						// selected.
+						if(cmsg.Length>0 && temp[2]>=cmsg.Length)
 						{
 							// This rewrites the byte inside the dictionary's own array, so the
 							// clamp persists even when mode is not 0.
 							temp[2]=(byte)(cmsg.Length-1);
 						}
-						comboBox_baseinfo_quicklycall_smsg1.SelectedIndex=temp[2];
+						comboBox_baseinfo_quicklycall_smsg1.SelectedIndex=cmsg.Length>0?temp[2]:-1;
 					}
 				}
 				if(mode==0 || mode==2)//快速通话2
@@ -95,11 +95,11 @@ namespace ZALRIVIA.EvriRix
 						{
 							comboBox_baseinfo_quicklycall_smsg2.Items.Add(cmsg[i]);
 						}
-						if(temp[5]>=cmsg.Length)
+						if(cmsg.Length>0 && temp[5]>=cmsg.Length)
 						{
 							temp[5]=(byte)(cmsg.Length-1);
 						}
-						comboBox_baseinfo_quicklycall_smsg2.SelectedIndex=temp[5];
+						comboBox_baseinfo_quicklycall_smsg2.SelectedIndex=cmsg.Length>0?temp[5]:-1;
 					}
 				}
 				if(mode==0 || mode==3)//快速通话3
@@ -117,11 +117,11 @@ namespace ZALRIVIA.EvriRix
 						{
 							comboBox_baseinfo_quicklycall_smsg3.Items.Add(cmsg[i]);
 						}
-						if(temp[8]>=cmsg.Length)
+						if(cmsg.Length>0 && temp[8]>=cmsg.Length)
 						{
 							temp[8]=(byte)(cmsg.Length-1);
 						}
-						comboBox_baseinfo_quicklycall_smsg3.SelectedIndex=temp[8];
+						comboBox_baseinfo_quicklycall_smsg3.SelectedIndex=cmsg.Length>0?temp[8]:-1;
 					}
 				}
 				if(mode==0 || mode==4)//快速通话4
@@ -139,11 +139,11 @@ namespace ZALRIVIA.EvriRix
 						{
 							comboBox_baseinfo_quicklycall_smsg4.Items.Add(cmsg[i]);
 						}
-						if(temp[11]>=cmsg.Length)
+						if(cmsg.Length>0 && temp[11]>=cmsg.Length)
 						{
 							temp[11]=(byte)(cmsg.Length-1);
 						}
-						comboBox_baseinfo_quicklycall_smsg4.SelectedIndex=temp[11];
+						comboBox_baseinfo_quicklycall_smsg4.SelectedIndex=cmsg.Length>0?temp[11]:-1;
 					}
 				}
 				if(mode==0 || mode==5)//快速通话5
@@ -161,11 +161,11 @@ namespace ZALRIVIA.EvriRix
 						{
 							comboBox_baseinfo_quicklycall_smsg5.Items.Add(cmsg[i]);
 						}
-						if(temp[14]>=cmsg.Length)
+						if(cmsg.Length>0 && temp[14]>=cmsg.Length)
 						{
 							temp[14]=(byte)(cmsg.Length-1);
 						}
-						comboBox_baseinfo_quicklycall_smsg5.SelectedIndex=temp[14];
+						comboBox_baseinfo_quicklycall_smsg5.SelectedIndex=cmsg.Length>0?temp[14]:-1;
 					}
 				}
 				// Only the full refresh stores the record again; Remove then Add replaces the
