@@ -282,10 +282,10 @@ namespace ZALRIVIA.EvriRix
                     }
                 }
                 // An out-of-range stored index selects the last item. If the list is empty, Count
-                // - 1 is -1, and the byte cast turns it into 255, which SelectedIndex rejects.
+                // - 1 is -1, which clears the selection.
                 if (recvbuff[0] >= comboBox_DPMR_CALLLIST_NUM.Items.Count)
                 {
-                    comboBox_DPMR_CALLLIST_NUM.SelectedIndex = (int)((byte)(comboBox_DPMR_CALLLIST_NUM.Items.Count - 1));
+                    comboBox_DPMR_CALLLIST_NUM.SelectedIndex = comboBox_DPMR_CALLLIST_NUM.Items.Count - 1;
                 }
                 else
                 {
@@ -523,11 +523,11 @@ namespace ZALRIVIA.EvriRix
                         comboBox_NXDN_CALLLIST_NUM.Items.Add(txt);
                     }
                 }
-                // An index past the end selects the last call list entry. An empty list would give
-                // an invalid index of 255.
+                // An index past the end selects the last call list entry. An empty list gives -1,
+                // which clears the selection.
                 if (recvbuff[0] >= comboBox_NXDN_CALLLIST_NUM.Items.Count)
                 {
-                    comboBox_NXDN_CALLLIST_NUM.SelectedIndex = (int)((byte)(comboBox_NXDN_CALLLIST_NUM.Items.Count - 1));
+                    comboBox_NXDN_CALLLIST_NUM.SelectedIndex = comboBox_NXDN_CALLLIST_NUM.Items.Count - 1;
                 }
                 else
                 {
@@ -599,11 +599,11 @@ namespace ZALRIVIA.EvriRix
                         comboBox_NXDN_encryption_key.Items.Add(txt);
                     }
                 }
-                // An index past the end selects the last key. An empty key list would give an
-                // invalid index of 255.
+                // An index past the end selects the last key. An empty key list gives -1, which
+                // clears the selection.
                 if (recvbuff[1] >= comboBox_NXDN_encryption_key.Items.Count)
                 {
-                    comboBox_NXDN_encryption_key.SelectedIndex = (int)((byte)(comboBox_NXDN_encryption_key.Items.Count - 1));
+                    comboBox_NXDN_encryption_key.SelectedIndex = comboBox_NXDN_encryption_key.Items.Count - 1;
                 }
                 else
                 {
