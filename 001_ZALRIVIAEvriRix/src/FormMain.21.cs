@@ -527,7 +527,7 @@ namespace ZALRIVIA.EvriRix
                 // An index past the rebuilt call list selects the last entry.
                 if (temp_dig_type[0] >= this.comboBox_DMR_CALLLIST_NUM.Items.Count)
                 {
-                    this.comboBox_DMR_CALLLIST_NUM.SelectedIndex = (byte)(this.comboBox_DMR_CALLLIST_NUM.Items.Count-1);
+                    this.comboBox_DMR_CALLLIST_NUM.SelectedIndex = this.comboBox_DMR_CALLLIST_NUM.Items.Count - 1;
                 }
                 else
                 {
@@ -603,7 +603,7 @@ namespace ZALRIVIA.EvriRix
                 // past the list selects the last key.
                 if (temp_dig_type[1] >= this.comboBox_DMR_encryption_key.Items.Count)
                 {
-                    this.comboBox_DMR_encryption_key.SelectedIndex = (byte)(this.comboBox_DMR_encryption_key.Items.Count - 1);
+                    this.comboBox_DMR_encryption_key.SelectedIndex = this.comboBox_DMR_encryption_key.Items.Count - 1;
                 }
                 else
                 {
