@@ -61,6 +61,7 @@ namespace ZALRIVIA.EvriRix
             rec = RadioVFOBDIGChInfoList[0].TryGetValue(15, out info0);
             if (rec)
             {
+                info0 = (byte[])info0.Clone();
                 comboBox_VFOB_SCANLISTNUM.Items.Clear();
                 comboBox_VFOB_SCANLISTNUM.Items.Add(res.GetString("NONE_STR[0]"));
                 int scan_list_size = 0;
@@ -234,7 +235,7 @@ namespace ZALRIVIA.EvriRix
                 // this sets -1, which clears the selection.
                 if (info0[0] >= comboBox_VFOB_CALLLIST_NUM.Items.Count)
                 {
-                    comboBox_VFOB_CALLLIST_NUM.SelectedIndex = (byte)(comboBox_VFOB_CALLLIST_NUM.Items.Count - 1);
+                    comboBox_VFOB_CALLLIST_NUM.SelectedIndex = comboBox_VFOB_CALLLIST_NUM.Items.Count - 1;
                 }
                 else
                 {
@@ -849,9 +850,9 @@ namespace ZALRIVIA.EvriRix
                 checkBox_Menu_encry.Checked = ((_info[0] & 0x40) > 0) ? true : false;
                 checkBox_Menu_VOX.Checked = ((_info[0] & 0x80) > 0) ? true : false;
                 checkBox_Menu_key_lock.Checked = ((_info[1] & 0x01) > 0) ? true : false;
-                // This reads bits 2..1 of byte 0, the same bits used above for tone hint and key
-                // tone. The result must be 0..3 to be valid for the combo.
-                comboBox_Menu_keybord_lock_time.SelectedIndex = (_info[0] & 0x06) >> 1;
+                // This reads bits 2..1 of byte 1, beside the key lock bit. The result must be
+                // 0..3 to be valid for the combo.
+                comboBox_Menu_keybord_lock_time.SelectedIndex = (_info[1] & 0x06) >> 1;
                 checkBox_Menu_Ch_Dis.Checked = ((_info[2] & 0x01) > 0) ? true : false;
                 comboBox_Menu_CH_dis_type.SelectedIndex = new int[] { 0, 2, 1, 3 }[(_info[2] & 0x06) >> 1];
                 checkBox_Menu_backlight.Checked = ((_info[3] & 0x01) > 0) ? true : false;
