@@ -56,6 +56,7 @@ namespace ZALRIVIA.EvriRix
             flag = info.TryGetValue(15, out value);
             if (flag == true)
             {
+                value = (Byte[])value.Clone();
                 comboBox_DFR_SCANLISTNUM.Items.Clear();
                 comboBox_DFR_SCANLISTNUM.Items.Add(res.GetString("NONE_STR[0]"));
 
@@ -198,7 +199,7 @@ namespace ZALRIVIA.EvriRix
                 // the last call list entry.
                 if (value[0] >= comboBox_DFR_CALLLIST_NUM.Items.Count)
                 {
-                    comboBox_DFR_CALLLIST_NUM.SelectedIndex = (Byte)(comboBox_DFR_CALLLIST_NUM.Items.Count - 1);
+                    comboBox_DFR_CALLLIST_NUM.SelectedIndex = comboBox_DFR_CALLLIST_NUM.Items.Count - 1;
 
                 }
                 else
@@ -976,9 +977,8 @@ namespace ZALRIVIA.EvriRix
 
             flag = info.TryGetValue(1, out value);
 
-            // This reads value[0] before the flag is checked. If key 1 is missing, value is null
-            // and this line throws.
-            System.Console.WriteLine("MiscCHinfo_SaveToView, DIGCH_TYPE:{0}", value[0]);
+            // The type is logged only when key 1 is present.
+            if (flag == true) System.Console.WriteLine("MiscCHinfo_SaveToView, DIGCH_TYPE:{0}", value[0]);
 
             Byte model_type_byte = 0;
             Byte count = 0;
@@ -1068,9 +1068,9 @@ namespace ZALRIVIA.EvriRix
                 int chindex = ((value[0] << 8) | (value[1] & 0xff));
                 if (chindex >= comboBox_MISC_DIGCHNUM.Items.Count)
                 {
-                    // An index past the end selects the last item. An empty list gives a cast of
-                    // -1 to Byte, which is 255, and setting that as SelectedIndex throws.
-                    comboBox_MISC_DIGCHNUM.SelectedIndex = (Byte)(comboBox_MISC_DIGCHNUM.Items.Count - 1);
+                    // An index past the end selects the last item. An empty list gives -1, which
+                    // leaves nothing selected.
+                    comboBox_MISC_DIGCHNUM.SelectedIndex = comboBox_MISC_DIGCHNUM.Items.Count - 1;
                 }
                 else
                 {
@@ -1089,7 +1089,7 @@ namespace ZALRIVIA.EvriRix
                 int chindex = ((value[0] << 8) | (value[1] & 0xff));
                 if (chindex >= comboBox_MISC_ANACHNUM.Items.Count)
                 {
-                    comboBox_MISC_ANACHNUM.SelectedIndex = (Byte)(comboBox_MISC_ANACHNUM.Items.Count - 1);
+                    comboBox_MISC_ANACHNUM.SelectedIndex = comboBox_MISC_ANACHNUM.Items.Count - 1;
                 }
                 else
                 {
