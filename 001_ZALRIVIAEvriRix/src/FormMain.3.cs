@@ -189,7 +189,7 @@ namespace ZALRIVIA.EvriRix
         private void toolstrip_Click(object sender, EventArgs e)
         {
             // Closes the previously selected port before switching. If the close throws, the user
-            // is told the port was disconnected and the switch still goes ahead.
+            // is told the port was disconnected; the switch goes on only if the port is closed.
             if (comport_name != "")
             {
                 try
@@ -211,6 +211,7 @@ namespace ZALRIVIA.EvriRix
                     {
                         MsgboxShow_NoCancel("Port disconnected", "Error");
                     }
+                    if (serialPort.IsOpen) return;
                 }
             }
             comport_name = ((ToolStripMenuItem)sender).Text;
@@ -235,10 +236,10 @@ namespace ZALRIVIA.EvriRix
                     {
                         string tmp = device.Properties["Name"].Value.ToString();
 
-                        int index1 = tmp.IndexOf("(");
+                        int index1 = tmp.LastIndexOf("(");
                         int index2 = tmp.IndexOf(")");
 
-                        // Keeps the text between the first "(" and the last character, assuming
+                        // Keeps the text between the last "(" and the last character, assuming
                         // the name ends in ")". For "USB Serial Port (COM3)" this gives "COM3",
                         // and the device name before it is "USB Serial Port" without the trailing
                         // space.
