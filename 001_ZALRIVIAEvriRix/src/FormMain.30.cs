@@ -65,9 +65,8 @@ namespace ZALRIVIA.EvriRix
                     {
                         if (i != 0)
                         {
-                            // This branch adds the source array itself, with no Clone call, unlike
-                            // the DPMR branch above.
-                            object tmp = RadioDMRChInfoList[NodePastIndex][(byte)i];
+                            // The byte array is cloned, as in the DPMR branch above.
+                            object tmp = RadioDMRChInfoList[NodePastIndex][(byte)i].Clone();
                             RadioDMRChInfoList[treeView.SelectedNode.Index].Remove((byte)i);
                             RadioDMRChInfoList[treeView.SelectedNode.Index].Add((byte)i, (byte[])tmp);
                         }
@@ -112,7 +111,7 @@ namespace ZALRIVIA.EvriRix
                     {
                         if (i != 0)
                         {
-                            object tmp = RadioDFRChInfoList[NodePastIndex][(byte)i];
+                            object tmp = RadioDFRChInfoList[NodePastIndex][(byte)i].Clone();
                             RadioDFRChInfoList[treeView.SelectedNode.Index].Remove((byte)i);
                             RadioDFRChInfoList[treeView.SelectedNode.Index].Add((byte)i, (byte[])tmp);
                         }
