@@ -558,14 +558,14 @@ namespace ZALRIVIA.EvriRix
                 }
                 else
                 {
-                    this.comboBox_MISC_DIGCHNUM.SelectedIndex = (byte)(this.comboBox_MISC_DIGCHNUM.Items.Count-1);
+                    this.comboBox_MISC_DIGCHNUM.SelectedIndex = this.comboBox_MISC_DIGCHNUM.Items.Count-1;
                 }
             }
         }
        
         /// <summary>
-        /// Custom drawing that takes text and font from the digital-channel combo, not the type
-        /// combo, and always uses image 14. The fill width is set to Left + 20.
+        /// Custom drawing that takes text and font from the type combo itself and always uses
+        /// image 14. The fill width is set to Left + 20.
         /// </summary>
         private void comboBox_MISC_DIGTYPE_DrawItem(object sender, DrawItemEventArgs e)
         {
@@ -575,8 +575,8 @@ namespace ZALRIVIA.EvriRix
             rect.Width = rect.Left + 20;
             if (e.Index >= 0)
             {
-                Font font = this.comboBox_MISC_DIGCHNUM.Font;
-                string text = (string)this.comboBox_MISC_DIGCHNUM.Items[e.Index];
+                Font font = this.comboBox_MISC_DIGTYPE.Font;
+                string text = this.comboBox_MISC_DIGTYPE.Items[e.Index].ToString();
                 StringFormat format = new StringFormat();
                 format.Alignment = StringAlignment.Near;
                 // The red fill applies only when the state is exactly this flag pair, not merely
