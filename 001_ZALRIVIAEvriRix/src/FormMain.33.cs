@@ -395,7 +395,8 @@ namespace ZALRIVIA.EvriRix
                                 // The cell holds only digits, because of the key filter, so this
                                 // converts directly. The tests below run on the numeric value, and
                                 // the text edits run on the string.
-                                int id_cur = Convert.ToInt32(dataGridView.CurrentCell.Value);
+                                long id_cur;
+                                if (!long.TryParse(dataGridView.CurrentCell.Value.ToString(), out id_cur)) id_cur = long.MaxValue;
                                 if (CurrentSelcetNode.Parent.Name == "DMR服务节点")
                                 {
                                     // DMR IDs must be between 1 and 16776415. An out-of-range
@@ -863,7 +864,7 @@ namespace ZALRIVIA.EvriRix
         private void button_callidlist_creat_Click(object sender, EventArgs e)
         {
             ((Button)sender).Enabled = false;
-            int currentindex = dataGridView_idlist.CurrentRow.Index;
+            int currentindex = dataGridView_idlist.CurrentRow != null ? dataGridView_idlist.CurrentRow.Index : -1;
             if (CurrentSelcetNode.Parent.Name == "DMR服务节点")
             {
                 int currentleng = CommonDMRCallIdList.Count;
@@ -935,7 +936,8 @@ namespace ZALRIVIA.EvriRix
             }
             // The grid is rebuilt from the saved data, so the cursor goes back to the row that was
             // current before the add.
-            dataGridView_idlist.CurrentCell = dataGridView_idlist.Rows[currentindex].Cells[0];
+            if (currentindex >= 0)
+                dataGridView_idlist.CurrentCell = dataGridView_idlist.Rows[currentindex].Cells[0];
             ((Button)sender).Enabled = true;
         }
     }
