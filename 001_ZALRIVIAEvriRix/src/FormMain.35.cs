@@ -558,9 +558,15 @@ namespace ZALRIVIA.EvriRix
             }
             else
             {
-                // int.Parse accepts only text that fits an int. The Leave handlers pass the raw
-                // text box contents.
-                int num = int.Parse(idtext);
+                // Text that does not fit an int is clamped to the top when it is a positive
+                // number, and to the minimum otherwise. The Leave handlers pass the raw text box
+                // contents.
+                int num;
+                if (!int.TryParse(idtext, out num))
+                {
+                    decimal big;
+                    num = (decimal.TryParse(idtext, out big) && big > 0) ? int.MaxValue : 0;
+                }
 
                 if (num == 0)//小于最小值
                 {
@@ -919,8 +925,22 @@ namespace ZALRIVIA.EvriRix
             }
             else
             {
-                // This parses the text as base 8, so it throws if the text contains 8 or 9.
-                int num = Convert.ToInt32(ret, 8);
+                // This parses the text as base 8. Text that is not octal becomes "000", and an
+                // octal value too large for an int is clamped.
+                int num;
+                try
+                {
+                    num = Convert.ToInt32(ret, 8);
+                }
+                catch (FormatException)
+                {
+                    ret = "000";
+                    num = 0;
+                }
+                catch (OverflowException)
+                {
+                    num = 512;
+                }
                 if (num > 511)  //大于最大值
                 {
                     ret = "777";
