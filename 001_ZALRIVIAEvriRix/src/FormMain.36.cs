@@ -625,6 +625,8 @@ namespace ZALRIVIA.EvriRix
                 MCUACK = device.FWCtl(new byte[] { 0x00, 0x00, 0x00 });
                 if (MCUACK != null)
                 {
+                    try
+                    {
                     #region 数字VFO区域
                     // The zone read asks for device.zone_max_leng bytes. A null reply means
                     // nothing came back and ends with the error box.
@@ -827,8 +829,12 @@ namespace ZALRIVIA.EvriRix
                     }
                     #endregion
 
-                    ///离开前端工作模式
-                    device.FWCtl(new byte[] { 0x00, 0x00, 0x01 });
+                    }
+                    finally
+                    {
+                        ///离开前端工作模式
+                        device.FWCtl(new byte[] { 0x00, 0x00, 0x01 });
+                    }
                 }
                 else
                 {
