@@ -234,8 +234,8 @@ namespace ZALRIVIA.EvriRix
             int i = 0;
             if (serialPort.IsOpen)
             {
-                // Command {00,00,00} enters read mode. This handler never sends the closing
-                // {00,00,01}, unlike the other read handlers.
+                // Command {00,00,00} enters read mode. This handler sends the closing
+                // {00,00,01} after the read, whatever its result.
                 dataReturn = device.FWCtl(new byte[] { 0x00, 0x00, 0x00 }); //进入读模式
                 if (dataReturn != null)//成功
                 {
@@ -291,6 +291,7 @@ namespace ZALRIVIA.EvriRix
                     {
                         textBox7.Text = "NULL";
                     }
+                    device.FW_Ctl(new byte[] { 0x00, 0x00, 0x01 });
                 }
                 else
                 {
