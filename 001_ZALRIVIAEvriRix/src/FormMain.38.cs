@@ -513,6 +513,7 @@ namespace ZALRIVIA.EvriRix
             // rebuild the store with isCustom false.
             isBaseinfo_freq_rangeCodeSet = true;
             comboBox_baseinfo_freq_range.SelectedIndex = getDeviceFreqRangeSelectIndex();
+            isBaseinfo_freq_rangeCodeSet = false;
             // This call is made explicitly because the band change event above is swallowed by the
             // flag, and it may not fire at all if the index is unchanged.
             setComboBox_baseinfo_freq_rangeSelectedIndex(true);
