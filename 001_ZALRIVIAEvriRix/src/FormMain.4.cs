@@ -260,7 +260,7 @@ namespace ZALRIVIA.EvriRix
                 comboBox_bsbaseinfo_txvocietype.Items.Add(res.GetString("TXVOICETYPE_STR[1]"));
                 comboBox_bsbaseinfo_txvocietype.Items.Add(res.GetString("TXVOICETYPE_STR[2]"));
                 comboBox_bsbaseinfo_txvocietype.Items.Add(res.GetString("TXVOICETYPE_STR[3]"));
-                comboBox_bsbaseinfo_txvocietype.SelectedIndex = i3;
+                comboBox_bsbaseinfo_txvocietype.SelectedIndex = i5;
 
                 i5 = comboBox_bsbaseinfo_rxvoicetype.SelectedIndex;
                 comboBox_bsbaseinfo_rxvoicetype.Items.Clear();
@@ -268,21 +268,21 @@ namespace ZALRIVIA.EvriRix
                 comboBox_bsbaseinfo_rxvoicetype.Items.Add(res.GetString("TXVOICETYPE_STR[1]"));
                 comboBox_bsbaseinfo_rxvoicetype.Items.Add(res.GetString("TXVOICETYPE_STR[2]"));
                 comboBox_bsbaseinfo_rxvoicetype.Items.Add(res.GetString("TXVOICETYPE_STR[3]"));
-                comboBox_bsbaseinfo_rxvoicetype.SelectedIndex = i3;
+                comboBox_bsbaseinfo_rxvoicetype.SelectedIndex = i5;
 
                 i5 = comboBox_bsbaseinfo_calltype.SelectedIndex;
                 comboBox_bsbaseinfo_calltype.Items.Clear();
                 comboBox_bsbaseinfo_calltype.Items.Add(res.GetString("PTTCALLTYPE_STR[0]"));
                 comboBox_bsbaseinfo_calltype.Items.Add(res.GetString("PTTCALLTYPE_STR[1]"));
                 comboBox_bsbaseinfo_calltype.Items.Add(res.GetString("PTTCALLTYPE_STR[2]"));
-                comboBox_bsbaseinfo_calltype.SelectedIndex = i3;
+                comboBox_bsbaseinfo_calltype.SelectedIndex = i5;
 
                 i5 = comboBox_bsbaseinfo_callpriority.SelectedIndex;
                 comboBox_bsbaseinfo_callpriority.Items.Clear();
                 comboBox_bsbaseinfo_callpriority.Items.Add(res.GetString("PTTCALLPRIORITY_STR[0]"));
                 comboBox_bsbaseinfo_callpriority.Items.Add(res.GetString("PTTCALLPRIORITY_STR[1]"));
                 comboBox_bsbaseinfo_callpriority.Items.Add(res.GetString("PTTCALLPRIORITY_STR[2]"));
-                comboBox_bsbaseinfo_callpriority.SelectedIndex = i3;
+                comboBox_bsbaseinfo_callpriority.SelectedIndex = i5;
                 #endregion
                 #region 2013-07-05 修正标题的资源
                 // Base-station title. The model, version and language suffix are appended after
