@@ -871,8 +871,8 @@ namespace ZALRIVIA.EvriRix
                 ini.WriteInteger("BrandType", "", comboBox_param_brand_type.SelectedIndex);
                 // Icon and logo are saved by their item text, not their index, and are restored
                 // through SetComboBoxIndexByValue.
-                ini.WriteString("brandIconName", "", comboBox_param_brand_icon.Items[comboBox_param_brand_icon.SelectedIndex].ToString());
-                ini.WriteString("logoName", "", comboBox_param_brand_logo.Items[comboBox_param_brand_logo.SelectedIndex].ToString());
+                ini.WriteString("brandIconName", "", comboBox_param_brand_icon.SelectedItem?.ToString() ?? "");
+                ini.WriteString("logoName", "", comboBox_param_brand_logo.SelectedItem?.ToString() ?? "");
                 ini.WriteInteger("customFreqSelectIndex", "", comboBox_custom_freq_list.SelectedIndex);
                 ini.WriteString("customFreqRange", "", VersionParameter.customFreqRangeListToString(customFreqRangeList));
                 // The file is encoded in place after all keys are written.
@@ -905,9 +905,9 @@ namespace ZALRIVIA.EvriRix
             // deviceFreqRanges is a comma list of band indices. Indices 6 and 7 are folded onto 1
             // and 2. If item 0 is already checked, index 2 is unchecked instead of checked, so the
             // result depends on the order of entries in the list.
-            for (int i = 0; i < runningVP.deviceFreqRanges.Split(',').Length; i++)
+            for (int i = 0; i < runningVP.deviceFreqRanges.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Length; i++)
             {
-                int freqIndex = int.Parse(runningVP.deviceFreqRanges.Split(',')[i]);
+                int freqIndex = int.Parse(runningVP.deviceFreqRanges.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)[i]);
                 if (freqIndex == 6) freqIndex = 1;
                 if (freqIndex == 7) freqIndex = 2;
                 if (freqIndex == 2 && checkedListBox_param_freq_range.GetItemChecked(0))
