@@ -234,7 +234,7 @@ namespace ZALRIVIA.EvriRix
                 info.Remove((byte)13);
             }
             info.Add((byte)13, tempbytes);
-            tempbytes = new byte[device.CommonBaseInfoLenTable[14]];// GROUPCHECK
+            tempbytes = new byte[device.CommonBSBaseInfoLenTable[14]];// GROUPCHECK
             tempbytes[0] = 0x00;
             if (info.ContainsKey((byte)14))
             {
