@@ -244,9 +244,9 @@ namespace ZALRIVIA.EvriRix
 			}
 			info.Add(0x05, d5);
 
-            // This array is sized from DebugDMRInfoLenTable[6], not from the DPMR table used by
+            // This array is sized from DebugDPMRInfoLenTable[6], the DPMR table used by
             // the other items.
-            byte[] d6 = new byte[device.DebugDMRInfoLenTable[6]];
+            byte[] d6 = new byte[device.DebugDPMRInfoLenTable[6]];
             d6[0] = 0x08;
             if (info.ContainsKey(0x06))
             {
@@ -349,9 +349,9 @@ namespace ZALRIVIA.EvriRix
 			}
 			info.Add(0x05, d5);
 
-            // This array is sized from DebugDMRInfoLenTable[6], not from the NXDN table used by
+            // This array is sized from DebugNXDNInfoLenTable[6], the NXDN table used by
             // the other items.
-            byte[] d6 = new byte[device.DebugDMRInfoLenTable[6]];
+            byte[] d6 = new byte[device.DebugNXDNInfoLenTable[6]];
             d6[0] = 0x08;
             if (info.ContainsKey(0x06))
             {
