@@ -624,7 +624,7 @@ namespace ZALRIVIA.EvriRix
             if (info.ContainsKey(0)) { info.Remove(0); } info.Add(0, save_temp);
             /*****************************/
             save_temp = new Byte[3];
-            if (comboBox_appoint_waitZONE_A.SelectedIndex >= 0)
+            if (comboBox_appoint_waitZONE_A.SelectedIndex >= 0 && comboBox_appoint_waitCH_A.SelectedIndex >= 0)
             {
                 ret = CommonZoneList[comboBox_appoint_waitZONE_A.SelectedIndex].TryGetValue(2, out temp_info);
                 if (ret == true)
@@ -642,7 +642,7 @@ namespace ZALRIVIA.EvriRix
             if (info.ContainsKey(2)) { info.Remove(2); } info.Add(2, save_temp);
             /*****************************/
             save_temp = new Byte[3];
-            if (comboBox_appoint_waitZONE_B.SelectedIndex >= 0)
+            if (comboBox_appoint_waitZONE_B.SelectedIndex >= 0 && comboBox_appoint_waitCH_B.SelectedIndex >= 0)
             {
                 ret = CommonZoneList[comboBox_appoint_waitZONE_B.SelectedIndex].TryGetValue(2, out temp_info);
                 if (ret == true)
