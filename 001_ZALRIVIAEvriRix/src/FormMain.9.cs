@@ -224,13 +224,12 @@ namespace ZALRIVIA.EvriRix
             for (int i = 0; i < scanlist_len; i++)
             {
                 // Entries whose byte right after the alias field is zero are skipped, except for
-                // the first entry. A skipped entry adds no dictionary and does not advance
-                // currentccpos.
+                // the first entry. A skipped entry keeps its raw fields and advances
+                // currentccpos, but its tree text is not updated.
                 if (scanlistinfo[currentccpos+device.CommonScanListLenTable[0]] > 0 || i == 0)
                 {
-                    // Entries are addressed as CommonScanList[i], so this works only while no
-                    // earlier entry has been skipped. After a skip, the dictionary count falls
-                    // behind i.
+                    // Entries are addressed as CommonScanList[i]. Every entry, skipped or not,
+                    // adds one dictionary, so the dictionary count stays equal to i.
                     CommonScanList.Add(new Dictionary<byte, byte[]>());
                     byte[] commonListalias = new byte[device.CommonScanListLenTable[0]];
                     Array.Copy(scanlistinfo, currentccpos, commonListalias, 0, commonListalias.Length);
@@ -301,6 +300,17 @@ namespace ZALRIVIA.EvriRix
                         CommonScanList[i].Remove((byte)6);
                     }
                     CommonScanList[i].Add((byte)6, commonQTlistinfo);
+                }
+                else
+                {
+                    CommonScanList.Add(new Dictionary<byte, byte[]>());
+                    for (int k = 0; k < 7; k++)
+                    {
+                        byte[] field = new byte[device.CommonScanListLenTable[k]];
+                        Array.Copy(scanlistinfo, currentccpos, field, 0, field.Length);
+                        currentccpos += field.Length;
+                        CommonScanList[i].Add((byte)k, field);
+                    }
                 }
             }
         }
