@@ -249,7 +249,7 @@ namespace ZALRIVIA.EvriRix
                 // in this list.
                 if (value[0] >= this.comboBox_VFOA_CALLLIST_NUM.Items.Count)
                 {
-                    this.comboBox_VFOA_CALLLIST_NUM.SelectedIndex = (byte)(this.comboBox_VFOA_CALLLIST_NUM.Items.Count - 1);
+                    this.comboBox_VFOA_CALLLIST_NUM.SelectedIndex = this.comboBox_VFOA_CALLLIST_NUM.Items.Count - 1;
                 }
                 else
                 {
