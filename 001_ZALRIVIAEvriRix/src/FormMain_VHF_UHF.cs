@@ -545,7 +545,7 @@ namespace ZALRIVIA.EvriRix
             {
                 buffer36[0] = 1;
             }
-            else if ((this.programe_f1type & 2) == 0)
+            else if ((this.programe_f1type & 2) != 0)
             {
                 buffer36[0] = 0;
             }
@@ -851,7 +851,7 @@ namespace ZALRIVIA.EvriRix
             {
                 buffer36[0] = 1;
             }
-            else if ((this.programe_f1type & 2) == 0)
+            else if ((this.programe_f1type & 2) != 0)
             {
                 buffer36[0] = 0;
             }
