@@ -139,9 +139,9 @@ namespace ZALRIVIA.EvriRix.Helper
         {
             if (string.IsNullOrEmpty(inputStr))
                 return false;
-            // Matches only CJK ideographs U+4E00 to U+9FA5 plus CR and LF. Digits, Latin letters
+            // Matches only CJK ideographs U+4E00 to U+9FA5. Digits, Latin letters, line breaks
             // and punctuation fail.
-            string  pattern = "^[\\u4e00-\\u9fa5\\r\\n]+$";
+            string  pattern = "^[\\u4e00-\\u9fa5]+$";
 
             if (Regex.IsMatch(inputStr, pattern))
             {
