@@ -137,9 +137,9 @@ namespace ZALRIVIA.EvriRix
             if (flag)
             {
                 // This reads a 32-bit big-endian count and divides it by one million to get the
-                // displayed unit. For example, 400000000 becomes 400.0. The shift is done in int,
-                // so a first byte of 0x80 or more yields a negative number.
-                double tmpTyFreqValue = (array[0] << 24 | array[1] << 16 | array[2] << 8 | array[3]);
+                // displayed unit. For example, 400000000 becomes 400.0. The value is unsigned, so a
+                // first byte of 0x80 or more gives a frequency above 2147 MHz.
+                double tmpTyFreqValue = ((uint)array[0] << 24 | array[1] << 16 | array[2] << 8 | array[3]);
                 tmpTyFreqValue = tmpTyFreqValue / 1000000;
                 // The value is checked against the control's own bounds before it is assigned.
                 // Assigning it directly would throw when the value is out of range. Casting to
@@ -156,7 +156,7 @@ namespace ZALRIVIA.EvriRix
                 // The upper frequency bound follows the lower one in bytes 4 to 7, with the same
                 // encoding and the same fallback. The two values are checked separately, so
                 // nothing here guarantees that the minimum is below the maximum.
-                double tmptyFreq = (array[4] << 24 | array[5] << 16 | array[6] << 8 | array[7]);
+                double tmptyFreq = ((uint)array[4] << 24 | array[5] << 16 | array[6] << 8 | array[7]);
                 tmptyFreq = tmptyFreq / 1000000;
                 if ((decimal)tmptyFreq < numericUpDown_bsdebuganalogcommon_freqrangmax.Minimum || (decimal)tmptyFreq > numericUpDown_bsdebuganalogcommon_freqrangmax.Maximum)
                 {

@@ -223,9 +223,9 @@ namespace ZALRIVIA.EvriRix
             {
                 // The frequency is stored big-endian in Hz across four bytes and shown in MHz. For
                 // example, 0x17 0xD7 0x84 0x00 = 400000000 gives 400.0. With a leading byte of
-                // 0x80 or higher the int shift result is negative, which the range check then
-                // catches.
-                double txfreq = recvbuff[0] << 24 | recvbuff[1] << 16 | recvbuff[2] << 8 | recvbuff[3];
+                // 0x80 or higher the unsigned value is above 2147 MHz, as in the 2400 MHz
+                // band.
+                double txfreq = (uint)recvbuff[0] << 24 | recvbuff[1] << 16 | recvbuff[2] << 8 | recvbuff[3];
                 txfreq /= 1000000.0;
                 ///判断频率计算结果合理
                 if ((((decimal)txfreq) < numericUpDown_dpmr_txfreq.Minimum) || (((decimal)txfreq) > numericUpDown_dpmr_txfreq.Maximum))
@@ -240,7 +240,7 @@ namespace ZALRIVIA.EvriRix
             ret = info.TryGetValue((byte)DigParaCH_Enum.RX_FREQ, out recvbuff);
             if (ret)
             {
-                double  rxfreq = recvbuff[0] << 24 | recvbuff[1] << 16 | recvbuff[2] << 8 | recvbuff[3];
+                double  rxfreq = (uint)recvbuff[0] << 24 | recvbuff[1] << 16 | recvbuff[2] << 8 | recvbuff[3];
                 rxfreq /= 1000000.0;
                 ///判断频率计算结果合理
                 if ((((decimal)rxfreq) < numericUpDown_dpmr_rxfreq.Minimum) || (((decimal)rxfreq) > numericUpDown_dpmr_rxfreq.Maximum))
@@ -471,7 +471,7 @@ namespace ZALRIVIA.EvriRix
             {
                 // The value is big-endian Hz shown as MHz, the same as the DPMR frequency
                 // conversion.
-                double txfreq = recvbuff[0] << 24 | recvbuff[1] << 16 | recvbuff[2] << 8 | recvbuff[3];
+                double txfreq = (uint)recvbuff[0] << 24 | recvbuff[1] << 16 | recvbuff[2] << 8 | recvbuff[3];
                 txfreq /= 1000000.0;
                 ///判断频率计算结果合理
                 if ((((decimal)txfreq) < numericUpDown_NXDN_txfreq.Minimum) || (((decimal)txfreq) > numericUpDown_NXDN_txfreq.Maximum))
@@ -485,7 +485,7 @@ namespace ZALRIVIA.EvriRix
             ret = info.TryGetValue((byte)DigParaCH_Enum.RX_FREQ, out recvbuff);
             if (ret)
             {
-                double rxfreq = recvbuff[0] << 24 | recvbuff[1] << 16 | recvbuff[2] << 8 | recvbuff[3];
+                double rxfreq = (uint)recvbuff[0] << 24 | recvbuff[1] << 16 | recvbuff[2] << 8 | recvbuff[3];
                 rxfreq /= 1000000.0;
                 ///判断频率计算结果合理
                 if ((((decimal)rxfreq) < numericUpDown_NXDN_rxfreq.Minimum) || (((decimal)rxfreq) > numericUpDown_NXDN_rxfreq.Maximum))

@@ -285,9 +285,8 @@ namespace ZALRIVIA.EvriRix
 
             byte[] temp26 = new byte[4];
             // The frequency in MHz is stored as an integer in Hz, big-endian, e.g. 409.75 MHz
-            // gives 409750000 (0x186C4F70). Values at or above 2147.483647 MHz overflow int, which
-            // matters for the 2400 MHz band.
-            int value1 = (int)(numericUpDown_bsbaseinfo_rxfreq.Value * 1000000);
+            // gives 409750000 (0x186C4F70). It is unsigned, so the 2400 MHz band fits.
+            uint value1 = (uint)(numericUpDown_bsbaseinfo_rxfreq.Value * 1000000);
             temp26[0] = (byte)((value1 & 0xff000000) >> 24);
             temp26[1] = (byte)((value1 & 0x00ff0000) >> 16);
             temp26[2] = (byte)((value1 & 0x0000ff00) >> 8);
@@ -296,7 +295,7 @@ namespace ZALRIVIA.EvriRix
             info.Add((byte)CommonBSBaseInfo_Enum.RX_FREQ, temp26);
 
             byte[] temp27 = new byte[4];
-            int value2 = (int)(numericUpDown_bsbaseinfo_txfreq.Value * 1000000);
+            uint value2 = (uint)(numericUpDown_bsbaseinfo_txfreq.Value * 1000000);
             temp27[0] = (byte)((value2 & 0xff000000) >> 24);
             temp27[1] = (byte)((value2 & 0x00ff0000) >> 16);
             temp27[2] = (byte)((value2 & 0x0000ff00) >> 8);

@@ -470,7 +470,7 @@ namespace ZALRIVIA.EvriRix
                 // The four bytes are read big-endian as Hz and divided to get MHz. A value outside
                 // the control's range is replaced with the control's minimum plus 0.5 MHz, because
                 // assigning an out-of-range Value to a NumericUpDown throws.
-                Double d = temp_dig_type[0] << 24 | temp_dig_type[1] << 16 | temp_dig_type[2] << 8 | temp_dig_type[3];
+                Double d = (uint)temp_dig_type[0] << 24 | temp_dig_type[1] << 16 | temp_dig_type[2] << 8 | temp_dig_type[3];
                 d = d / 1000000;
                 if ((decimal)d < this.numericUpDown_dmr_txfreq.Minimum
                     || (decimal)d > this.numericUpDown_dmr_txfreq.Maximum)
@@ -483,7 +483,7 @@ namespace ZALRIVIA.EvriRix
             success = info.TryGetValue(0x05, out temp_dig_type);
             if (success)
             {
-                Double d = temp_dig_type[0] << 24 | temp_dig_type[1] << 16 | temp_dig_type[2] << 8 | temp_dig_type[3];
+                Double d = (uint)temp_dig_type[0] << 24 | temp_dig_type[1] << 16 | temp_dig_type[2] << 8 | temp_dig_type[3];
                 d = d / 1000000;
 
                 if ((decimal)d < this.numericUpDown_dmr_rxfreq.Minimum

@@ -181,7 +181,7 @@ namespace ZALRIVIA.EvriRix
             {
                 // The four big-endian bytes are the frequency in Hz, divided down to MHz. For
                 // example, 0x1AB3F5C0 = 447000000 gives 447.0.
-                double data_tmp = (double)((info0[0]) << 24 | (info0[1]) << 16 | (info0[2]) << 8 | info0[3]);
+                double data_tmp = (double)((uint)(info0[0]) << 24 | (info0[1]) << 16 | (info0[2]) << 8 | info0[3]);
                 data_tmp = data_tmp / 1000000;
                 // An out-of-range frequency is replaced by the control minimum plus 0.5 MHz, so
                 // assigning Value does not throw. This assumes Minimum + 0.5 is still within
@@ -195,7 +195,7 @@ namespace ZALRIVIA.EvriRix
             rec = RadioVFOBDIGChInfoList[0].TryGetValue(5, out info0);
             if (rec)
             {
-                double data_tmp = (double)((info0[0]) << 24 | (info0[1]) << 16 | (info0[2]) << 8 | info0[3]);
+                double data_tmp = (double)((uint)(info0[0]) << 24 | (info0[1]) << 16 | (info0[2]) << 8 | info0[3]);
                 data_tmp = data_tmp / 1000000;
                 if ((decimal)data_tmp < this.numericUpDown_VFOB_rxfreq.Minimum || (decimal)data_tmp > this.numericUpDown_VFOB_rxfreq.Maximum)
                 {
@@ -363,7 +363,7 @@ namespace ZALRIVIA.EvriRix
             rec = RadioVFOBANAChInfoList[0].TryGetValue(3, out info0);
             if (rec)
             {
-                double data_tmp = (double)((info0[0]) << 24 | (info0[1]) << 16 | (info0[2]) << 8 | info0[3]);
+                double data_tmp = (double)((uint)(info0[0]) << 24 | (info0[1]) << 16 | (info0[2]) << 8 | info0[3]);
                 data_tmp = data_tmp / 1000000;
                 if ((decimal)data_tmp < this.numericUpDown_VFOB_txfreq.Minimum || (decimal)data_tmp > this.numericUpDown_VFOB_txfreq.Maximum)
                 {
@@ -374,7 +374,7 @@ namespace ZALRIVIA.EvriRix
             rec = RadioVFOBANAChInfoList[0].TryGetValue(2, out info0);
             if (rec)
             {
-                double data_tmp = (double)((info0[0]) << 24 | (info0[1]) << 16 | (info0[2]) << 8 | info0[3]);
+                double data_tmp = (double)((uint)(info0[0]) << 24 | (info0[1]) << 16 | (info0[2]) << 8 | info0[3]);
                 data_tmp = data_tmp / 1000000;
                 if ((decimal)data_tmp < this.numericUpDown_VFOB_rxfreq.Minimum || (decimal)data_tmp > this.numericUpDown_VFOB_rxfreq.Maximum)
                 {

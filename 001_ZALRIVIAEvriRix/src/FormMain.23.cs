@@ -745,7 +745,7 @@ namespace ZALRIVIA.EvriRix
             flag = info.TryGetValue(3, out value);
             if (flag == true)
             {
-                Double ddd = ((value[0] << 24) | (value[1] << 16) | (value[2] << 8) | value[3]);
+                Double ddd = (((uint)value[0] << 24) | (value[1] << 16) | (value[2] << 8) | value[3]);
                 ddd = ddd / 1000000;
                 if ((decimal)ddd < numericUpDown_ANA_txfreq.Minimum || (decimal)ddd > numericUpDown_ANA_txfreq.Maximum)
                 {
@@ -762,7 +762,7 @@ namespace ZALRIVIA.EvriRix
             flag = info.TryGetValue(2, out value);
             if (flag == true)
             {
-                Double ddd = ((value[0] << 24) | (value[1] << 16) | (value[2] << 8) | value[3]);
+                Double ddd = (((uint)value[0] << 24) | (value[1] << 16) | (value[2] << 8) | value[3]);
                 ddd = ddd / 1000000;
                 if ((decimal)ddd < numericUpDown_ANA_rxfreq.Minimum || (decimal)ddd > numericUpDown_ANA_rxfreq.Maximum)
                 {

@@ -243,7 +243,7 @@ namespace ZALRIVIA.EvriRix
                 byte[] data = new byte[8];
                 // The control holds MHz, and the block stores whole Hz. For example, 400.125 MHz
                 // becomes 400125000 Hz (0x17D96C48).
-                int freqmin = (int)(this.numericUpDown_bsdebuganalogcommon_freqrangmin.Value * 1000000);
+                uint freqmin = (uint)(this.numericUpDown_bsdebuganalogcommon_freqrangmin.Value * 1000000);
                 // Big-endian split: 0x17D96C48 is written as 0x17, 0xD9, 0x6C, 0x48.
                 data[0] = (byte)((freqmin & 0xFF000000) >> 24);
                 data[1] = (byte)((freqmin & 0x00FF0000) >> 16);
@@ -251,7 +251,7 @@ namespace ZALRIVIA.EvriRix
                 data[3] = (byte)((freqmin & 0x000000FF));
 
                 // The upper edge uses the same MHz-to-Hz conversion and occupies bytes 4-7.
-                int freqmax = (int)(this.numericUpDown_bsdebuganalogcommon_freqrangmax.Value * 1000000);
+                uint freqmax = (uint)(this.numericUpDown_bsdebuganalogcommon_freqrangmax.Value * 1000000);
                 data[4] = (byte)((freqmax & 0xFF000000) >> 24);
                 data[5] = (byte)((freqmax & 0x00FF0000) >> 16);
                 data[6] = (byte)((freqmax & 0x0000FF00) >> 8);

@@ -188,9 +188,9 @@ namespace ZALRIVIA.EvriRix
             if (ret == true)
             {
                 // Four bytes, most significant first, hold the frequency in Hz, which is divided
-                // down to MHz. For example, 435000000 becomes 435.0. The shift is done in int, so
-                // a first byte of 0x80 or more gives a negative value, which fails the range test.
-                Double txfreq = (value[0] << 24) | (value[1] << 16) | (value[2] << 8) | (value[3]);
+                // down to MHz. For example, 435000000 becomes 435.0. The value is unsigned, so the
+                // 2400 MHz band's frequencies above 2147 MHz keep their value.
+                Double txfreq = ((uint)value[0] << 24) | (value[1] << 16) | (value[2] << 8) | (value[3]);
                 txfreq /= 1000000.0;
                 // A value outside the control's range would make NumericUpDown throw. It is
                 // replaced with Minimum + 0.5 instead.
@@ -204,7 +204,7 @@ namespace ZALRIVIA.EvriRix
             ret = this.RadioVFOADIGChInfoList[0].TryGetValue(5, out value);
             if (ret == true)
             {
-                Double rxfreq = (value[0] << 24) | (value[1] << 16) | (value[2] << 8) | (value[3]);
+                Double rxfreq = ((uint)value[0] << 24) | (value[1] << 16) | (value[2] << 8) | (value[3]);
                 rxfreq /= 1000000.0;
                 if ((decimal)rxfreq < this.numericUpDown_VFOA_rxfreq.Minimum || (decimal)rxfreq > this.numericUpDown_VFOA_rxfreq.Maximum)
                 {
@@ -379,7 +379,7 @@ namespace ZALRIVIA.EvriRix
             ret = this.RadioVFOAANAChInfoList[0].TryGetValue(3, out value);
             if (ret == true)
             {
-                Double txfreq = (value[0] << 24) | (value[1] << 16) | (value[2] << 8) | (value[3]);
+                Double txfreq = ((uint)value[0] << 24) | (value[1] << 16) | (value[2] << 8) | (value[3]);
                 txfreq /= 1000000;
                 if ((decimal)txfreq < this.numericUpDown_VFOA_txfreq.Minimum || (decimal)txfreq > this.numericUpDown_VFOA_txfreq.Maximum)
                 {
@@ -391,7 +391,7 @@ namespace ZALRIVIA.EvriRix
             ret = this.RadioVFOAANAChInfoList[0].TryGetValue(2, out value);
             if (ret == true)
             {
-                Double rxfreq = (value[0] << 24) | (value[1] << 16) | (value[2] << 8) | (value[3]);
+                Double rxfreq = ((uint)value[0] << 24) | (value[1] << 16) | (value[2] << 8) | (value[3]);
                 rxfreq /= 1000000;
                 if ((decimal)rxfreq < this.numericUpDown_VFOA_rxfreq.Minimum || (decimal)rxfreq > this.numericUpDown_VFOA_rxfreq.Maximum)
                 {
