@@ -45,6 +45,10 @@ namespace ZALRIVIA.EvriRix.Tests
                 TestEnv.Get<CheckBox>(m, "checkBox_VFO" + vfo + "_encrypt_en").Checked = true;
                 TestEnv.Get<NumericUpDown>(m, "numericUpDown_VFO" + vfo + "_encryptkey").Value = vfo == "A" ? 9 : 7;
             }
+            // The key lock time, bits 2..1 of its own byte.
+            Pages.Select(m, tree.Nodes.Find("菜单节点", true)[0]);
+            TestEnv.Get<CheckBox>(m, "checkBox_Menu_key_lock").Checked = true;
+            TestEnv.Get<ComboBox>(m, "comboBox_Menu_keybord_lock_time").SelectedIndex = 1;
         }
 
         [Fact]
@@ -58,6 +62,8 @@ namespace ZALRIVIA.EvriRix.Tests
             Pages.Select(second, TestEnv.Get<TreeView>(second, "treeView").Nodes.Find("模拟信道节点1", true)[0]);
             ComboBox squelch = TestEnv.Get<ComboBox>(second, "comboBox_analog_sqlevel");
             Assert.Equal(squelch.Items.Count - 1, squelch.SelectedIndex);
+            Pages.Select(second, TestEnv.Get<TreeView>(second, "treeView").Nodes.Find("菜单节点", true)[0]);
+            Assert.Equal(1, TestEnv.Get<ComboBox>(second, "comboBox_Menu_keybord_lock_time").SelectedIndex);
             second.NeedRestart = true;
             second.Close();
         }

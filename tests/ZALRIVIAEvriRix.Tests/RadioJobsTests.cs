@@ -292,15 +292,16 @@ namespace ZALRIVIA.EvriRix.Tests
 
         // Firmware update from the ISP menu: the image reaches the radio by the device's own
         // download path and, with the cps settings' ST_ISP option and its box ticked, by the STM32
-        // serial bootloader.
+        // serial bootloader. An image under 100 bytes goes in one piece.
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void FirmwareImageReachesTheRadio(bool stm32)
+        [InlineData(false, 5000)]
+        [InlineData(true, 5000)]
+        [InlineData(false, 50)]
+        public void FirmwareImageReachesTheRadio(bool stm32, int size)
         {
             string dir = Path.Combine(Path.GetTempPath(), "evririx-tests");
             string image = Path.Combine(dir, "fw.bin"), got = Path.Combine(dir, "fw-got.bin");
-            var bytes = new byte[5000];
+            var bytes = new byte[size];
             new Random(1).NextBytes(bytes);
             File.WriteAllBytes(image, bytes);
             File.Delete(got);
