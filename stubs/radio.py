@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 """Stand-in radio: a plain stand-in for the two-way radio these machines lack. It is not the
-radio's firmware. It speaks the protocol of UserDevice (001_ZALRIVIAEvriRix/src/UserDevice.cs)
+radio's firmware. It speaks the protocol of UserDevice (UserDevice/UserDevice.cs)
 on one end of a pseudo-terminal pair, so the program can be run and tested without a radio.
 
 Frames: BC CB kind seq lenHi lenLo payload chk (chk = XOR of all bytes before it); kind 01 read,
