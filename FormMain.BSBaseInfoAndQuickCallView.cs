@@ -27,7 +27,7 @@ namespace ZALRIVIA.EvriRix
 			{
 				this.textBox_baseinfo_sn.Text = "";
 				string text = "";
-				for (int i = 0; i < (int)array[0]; i++)
+				for (int i = 0; i < array[0]; i++)
 				{
 					text += ((char)array[i + 1]).ToString();
 				}
@@ -38,7 +38,7 @@ namespace ZALRIVIA.EvriRix
 			if (flag)
 			{
 				this.textBox_baseinfo_radioname.Text = "";
-				for (int j = 0; j < (int)array[0]; j++)
+				for (int j = 0; j < array[0]; j++)
 				{
 					this.textBox_baseinfo_radioname.Text += ((char)array[j + 1]).ToString();
 				}
@@ -47,7 +47,7 @@ namespace ZALRIVIA.EvriRix
 			if (flag)
 			{
 				this.textBox_baseinfo_radionum.Text = "";
-				for (int k = 0; k < (int)array[0]; k++)
+				for (int k = 0; k < array[0]; k++)
 				{
 					this.textBox_baseinfo_radionum.Text += ((char)array[k + 1]).ToString();
 				}
@@ -62,7 +62,7 @@ namespace ZALRIVIA.EvriRix
 			flag = info.TryGetValue(3, out array);
 			if (flag)
 			{
-				this.textBox_baseinfo_radiotype.Text = array2[(int)array[0]];
+				this.textBox_baseinfo_radiotype.Text = array2[array[0]];
 			}
 			// Key 4 is the frequency band. It sets the limits of the TX and RX spin boxes, so it
 			// must be handled before keys 25 and 26, which check values against those limits. Band
@@ -70,8 +70,7 @@ namespace ZALRIVIA.EvriRix
 			flag = info.TryGetValue(4, out array);
 			if (flag)
 			{
-				bool flag2 = array[0] == 0;
-				if (flag2)
+				if (array[0] == 0)
 				{
 					this.textBox_baseinfo_freqarear.Text = "400MHz - 470MHz";
 					this.numericUpDown_bsbaseinfo_txfreq.Maximum = 470m;
@@ -83,8 +82,7 @@ namespace ZALRIVIA.EvriRix
 				}
 				else
 				{
-					bool flag3 = array[0] == 1;
-					if (flag3)
+					if (array[0] == 1)
 					{
 						this.textBox_baseinfo_freqarear.Text = "350MHz - 390MHz";
 						this.numericUpDown_bsbaseinfo_txfreq.Maximum = 390m;
@@ -96,8 +94,7 @@ namespace ZALRIVIA.EvriRix
 					}
 					else
 					{
-						bool flag4 = array[0] == 2;
-						if (flag4)
+						if (array[0] == 2)
 						{
 							this.textBox_baseinfo_freqarear.Text = "400MHz - 440MHz";
 							this.numericUpDown_bsbaseinfo_txfreq.Maximum = 440m;
@@ -109,8 +106,7 @@ namespace ZALRIVIA.EvriRix
 						}
 						else
 						{
-							bool flag5 = array[0] == 3;
-							if (flag5)
+							if (array[0] == 3)
 							{
 								this.textBox_baseinfo_freqarear.Text = "420MHz - 470MHz";
 								this.numericUpDown_bsbaseinfo_txfreq.Maximum = 470m;
@@ -122,8 +118,7 @@ namespace ZALRIVIA.EvriRix
 							}
 							else
 							{
-								bool flag6 = array[0] == 5;
-								if (flag6)
+								if (array[0] == 5)
 								{
 									// Band 5 is the only band whose TX and RX default values
 									// differ, at the bottom and the top of the band.
@@ -137,8 +132,7 @@ namespace ZALRIVIA.EvriRix
 								}
 								else
 								{
-									bool flag7 = array[0] == 6;
-									if (flag7)
+									if (array[0] == 6)
 									{
 										this.textBox_baseinfo_freqarear.Text = "130MHz - 890MHz";
 										this.numericUpDown_bsbaseinfo_txfreq.Maximum = 890m;
@@ -158,7 +152,7 @@ namespace ZALRIVIA.EvriRix
 			if (flag)
 			{
 				this.textBox_baseinfo_bbver.Text = "";
-				for (int l = 0; l < (int)array[0]; l++)
+				for (int l = 0; l < array[0]; l++)
 				{
 					this.textBox_baseinfo_bbver.Text += ((char)array[l + 1]).ToString();
 				}
@@ -167,7 +161,7 @@ namespace ZALRIVIA.EvriRix
 			if (flag)
 			{
 				this.textBox_baseinfo_mcuver.Text = "";
-				for (int m = 0; m < (int)array[0]; m++)
+				for (int m = 0; m < array[0]; m++)
 				{
 					this.textBox_baseinfo_mcuver.Text += ((char)array[m + 1]).ToString();
 				}
@@ -199,53 +193,49 @@ namespace ZALRIVIA.EvriRix
 			{
 				// A key-function code beyond the combo's items falls back to index 0 instead of
 				// throwing. The same rule applies to keys 13 to 16 and 27 to 34.
-				bool flag8 = (int)array[0] >= this.comboBox_bsbaseinfo_key1.Items.Count;
-				if (flag8)
+				if (array[0] >= this.comboBox_bsbaseinfo_key1.Items.Count)
 				{
 					this.comboBox_bsbaseinfo_key1.SelectedIndex = 0;
 				}
 				else
 				{
-					this.comboBox_bsbaseinfo_key1.SelectedIndex = (int)array[0];
+					this.comboBox_bsbaseinfo_key1.SelectedIndex = array[0];
 				}
 			}
 			flag = info.TryGetValue(14, out array);
 			if (flag)
 			{
-				bool flag9 = (int)array[0] >= this.comboBox_bsbaseinfo_key2.Items.Count;
-				if (flag9)
+				if (array[0] >= this.comboBox_bsbaseinfo_key2.Items.Count)
 				{
 					this.comboBox_bsbaseinfo_key2.SelectedIndex = 0;
 				}
 				else
 				{
-					this.comboBox_bsbaseinfo_key2.SelectedIndex = (int)array[0];
+					this.comboBox_bsbaseinfo_key2.SelectedIndex = array[0];
 				}
 			}
 			flag = info.TryGetValue(15, out array);
 			if (flag)
 			{
-				bool flag10 = (int)array[0] >= this.comboBox_bsbaseinfo_key3.Items.Count;
-				if (flag10)
+				if (array[0] >= this.comboBox_bsbaseinfo_key3.Items.Count)
 				{
 					this.comboBox_bsbaseinfo_key3.SelectedIndex = 0;
 				}
 				else
 				{
-					this.comboBox_bsbaseinfo_key3.SelectedIndex = (int)array[0];
+					this.comboBox_bsbaseinfo_key3.SelectedIndex = array[0];
 				}
 			}
 			flag = info.TryGetValue(16, out array);
 			if (flag)
 			{
-				bool flag11 = (int)array[0] >= this.comboBox_bsbaseinfo_key4.Items.Count;
-				if (flag11)
+				if (array[0] >= this.comboBox_bsbaseinfo_key4.Items.Count)
 				{
 					this.comboBox_bsbaseinfo_key4.SelectedIndex = 0;
 				}
 				else
 				{
-					this.comboBox_bsbaseinfo_key4.SelectedIndex = (int)array[0];
+					this.comboBox_bsbaseinfo_key4.SelectedIndex = array[0];
 				}
 			}
 			flag = info.TryGetValue(17, out array);
@@ -286,18 +276,15 @@ namespace ZALRIVIA.EvriRix
 				// Byte 1 equal to 0 means no receive tone. Otherwise bit 0x80 of byte 0 selects a
 				// digital code, with bit 0x20 choosing index 3 over index 2, and a clear bit
 				// selects an analog tone.
-				bool flag12 = array[1] == 0;
-				if (flag12)
+				if (array[1] == 0)
 				{
 					this.comboBox_bsbaseinfo_rxvoicetype.SelectedIndex = 0;
 				}
 				else
 				{
-					bool flag13 = (array[0] & 128) > 0;
-					if (flag13)
+					if ((array[0] & 128) > 0)
 					{
-						bool flag14 = (array[0] & 32) > 0;
-						if (flag14)
+						if ((array[0] & 32) > 0)
 						{
 							this.comboBox_bsbaseinfo_rxvoicetype.SelectedIndex = 3;
 						}
@@ -307,16 +294,14 @@ namespace ZALRIVIA.EvriRix
 						}
 						// The code is bytes 2 and 3, big-endian, limited to 0 to 511 and shown in
 						// octal. For example, 0x01 0xFF is 511, shown as "777".
-						int num = ((int)array[2] << 8 | (int)array[3]);
-						bool flag15 = num < 0;
-						if (flag15)
+						int num = (array[2] << 8 | array[3]);
+						if (num < 0)
 						{
 							num = 0;
 						}
 						else
 						{
-							bool flag16 = num > 511;
-							if (flag16)
+							if (num > 511)
 							{
 								num = 511;
 							}
@@ -329,15 +314,14 @@ namespace ZALRIVIA.EvriRix
 						this.comboBox_bsbaseinfo_rxvoicetype.SelectedIndex = 1;
 						// The analog tone is stored in tenths of a hertz. For example, 0x03 0x75
 						// is 885, shown as 88.5.
-						double num2 = (double)((int)array[2] << 8 | (int)array[3]);
+						double num2 = (double)(array[2] << 8 | array[3]);
 						num2 /= 10.0;
 						this.numericUpDown_bsbaseinfo_rxctcss.Value = (decimal)num2;
 					}
 				}
 				// Bits 1 and 2 of byte 0 choose the tail option. Only the pattern 01 (value 2)
 				// selects index 0; any other pattern selects index 1.
-				bool flag17 = (array[0] & 6) == 2;
-				if (flag17)
+				if ((array[0] & 6) == 2)
 				{
 					this.comboBox__bsbaseinfo_tail.SelectedIndex = 0;
 				}
@@ -350,18 +334,15 @@ namespace ZALRIVIA.EvriRix
 			if (flag)
 			{
 				// Same layout as the receive tone in key 22, but without the tail bits.
-				bool flag18 = array[1] == 0;
-				if (flag18)
+				if (array[1] == 0)
 				{
 					this.comboBox_bsbaseinfo_txvocietype.SelectedIndex = 0;
 				}
 				else
 				{
-					bool flag19 = (array[0] & 128) > 0;
-					if (flag19)
+					if ((array[0] & 128) > 0)
 					{
-						bool flag20 = (array[0] & 32) > 0;
-						if (flag20)
+						if ((array[0] & 32) > 0)
 						{
 							this.comboBox_bsbaseinfo_txvocietype.SelectedIndex = 3;
 						}
@@ -369,16 +350,14 @@ namespace ZALRIVIA.EvriRix
 						{
 							this.comboBox_bsbaseinfo_txvocietype.SelectedIndex = 2;
 						}
-						int num3 = ((int)array[2] << 8 | (int)array[3]);
-						bool flag21 = num3 < 0;
-						if (flag21)
+						int num3 = (array[2] << 8 | array[3]);
+						if (num3 < 0)
 						{
 							num3 = 0;
 						}
 						else
 						{
-							bool flag22 = num3 > 511;
-							if (flag22)
+							if (num3 > 511)
 							{
 								num3 = 511;
 							}
@@ -389,7 +368,7 @@ namespace ZALRIVIA.EvriRix
 					else
 					{
 						this.comboBox_bsbaseinfo_txvocietype.SelectedIndex = 1;
-						double num4 = (double)((int)array[2] << 8 | (int)array[3]);
+						double num4 = (double)(array[2] << 8 | array[3]);
 						num4 /= 10.0;
 						this.numericUpDown_bsbaseinfo_txctcss.Value = (decimal)num4;
 					}
@@ -399,7 +378,7 @@ namespace ZALRIVIA.EvriRix
 			if (flag)
 			{
 				// The squelch byte is used directly as the combo index, with no range check.
-				this.comboBox_bsbaseinfo_sqlevel.SelectedIndex = (int)array[0];
+				this.comboBox_bsbaseinfo_sqlevel.SelectedIndex = array[0];
 			}
 			flag = info.TryGetValue(25, out array);
 			if (flag)
@@ -408,8 +387,7 @@ namespace ZALRIVIA.EvriRix
 				// example, 18 BC 65 C0 is 415000000, shown as 415.
 				double num5 = (double)((uint)array[0] << 24 | (uint)array[1] << 16 | (uint)array[2] << 8 | (uint)array[3]);
 				num5 /= 1000000.0;
-				bool flag23 = (decimal)num5 < this.numericUpDown_bsbaseinfo_rxfreq.Minimum || (decimal)num5 > this.numericUpDown_bsbaseinfo_rxfreq.Maximum;
-				if (flag23)
+				if ((decimal)num5 < this.numericUpDown_bsbaseinfo_rxfreq.Minimum || (decimal)num5 > this.numericUpDown_bsbaseinfo_rxfreq.Maximum)
 				{
 					// A value outside the band limits set by key 4 is replaced by the band's
 					// minimum plus 0.5 MHz, so the spin box never throws.
@@ -422,8 +400,7 @@ namespace ZALRIVIA.EvriRix
 			{
 				double num6 = (double)((uint)array[0] << 24 | (uint)array[1] << 16 | (uint)array[2] << 8 | (uint)array[3]);
 				num6 /= 1000000.0;
-				bool flag24 = (decimal)num6 < this.numericUpDown_bsbaseinfo_txfreq.Minimum || (decimal)num6 > this.numericUpDown_bsbaseinfo_txfreq.Maximum;
-				if (flag24)
+				if ((decimal)num6 < this.numericUpDown_bsbaseinfo_txfreq.Minimum || (decimal)num6 > this.numericUpDown_bsbaseinfo_txfreq.Maximum)
 				{
 					num6 = (double)this.numericUpDown_bsbaseinfo_txfreq.Minimum + 0.5;
 				}
@@ -432,40 +409,37 @@ namespace ZALRIVIA.EvriRix
 			flag = info.TryGetValue(27, out array);
 			if (flag)
 			{
-				bool flag25 = (int)array[0] >= this.comboBox_bsbaseinfo_callmode.Items.Count;
-				if (flag25)
+				if (array[0] >= this.comboBox_bsbaseinfo_callmode.Items.Count)
 				{
 					this.comboBox_bsbaseinfo_callmode.SelectedIndex = 0;
 				}
 				else
 				{
-					this.comboBox_bsbaseinfo_callmode.SelectedIndex = (int)array[0];
+					this.comboBox_bsbaseinfo_callmode.SelectedIndex = array[0];
 				}
 			}
 			flag = info.TryGetValue(28, out array);
 			if (flag)
 			{
-				bool flag26 = (int)array[0] >= this.comboBox_bsbaseinfo_channelband.Items.Count;
-				if (flag26)
+				if (array[0] >= this.comboBox_bsbaseinfo_channelband.Items.Count)
 				{
 					this.comboBox_bsbaseinfo_channelband.SelectedIndex = 0;
 				}
 				else
 				{
-					this.comboBox_bsbaseinfo_channelband.SelectedIndex = (int)array[0];
+					this.comboBox_bsbaseinfo_channelband.SelectedIndex = array[0];
 				}
 			}
 			flag = info.TryGetValue(29, out array);
 			if (flag)
 			{
-				bool flag27 = (int)array[0] >= this.comboBox_bsbaseinfo_calltype.Items.Count;
-				if (flag27)
+				if (array[0] >= this.comboBox_bsbaseinfo_calltype.Items.Count)
 				{
 					this.comboBox_bsbaseinfo_calltype.SelectedIndex = 0;
 				}
 				else
 				{
-					this.comboBox_bsbaseinfo_calltype.SelectedIndex = (int)array[0];
+					this.comboBox_bsbaseinfo_calltype.SelectedIndex = array[0];
 				}
 			}
 			flag = info.TryGetValue(30, out array);
@@ -478,14 +452,13 @@ namespace ZALRIVIA.EvriRix
 			flag = info.TryGetValue(31, out array);
 			if (flag)
 			{
-				bool flag28 = (int)array[0] >= this.comboBox_bsbaseinfo_callpriority.Items.Count;
-				if (flag28)
+				if (array[0] >= this.comboBox_bsbaseinfo_callpriority.Items.Count)
 				{
 					this.comboBox_bsbaseinfo_callpriority.SelectedIndex = 0;
 				}
 				else
 				{
-					this.comboBox_bsbaseinfo_callpriority.SelectedIndex = (int)array[0];
+					this.comboBox_bsbaseinfo_callpriority.SelectedIndex = array[0];
 				}
 			}
 			flag = info.TryGetValue(32, out array);
@@ -502,14 +475,13 @@ namespace ZALRIVIA.EvriRix
 			flag = info.TryGetValue(34, out array);
 			if (flag)
 			{
-				bool flag29 = (int)array[0] >= this.comboBox_bsbaseinfo_misctxcallmode.Items.Count;
-				if (flag29)
+				if (array[0] >= this.comboBox_bsbaseinfo_misctxcallmode.Items.Count)
 				{
 					this.comboBox_bsbaseinfo_misctxcallmode.SelectedIndex = 0;
 				}
 				else
 				{
-					this.comboBox_bsbaseinfo_misctxcallmode.SelectedIndex = (int)array[0];
+					this.comboBox_bsbaseinfo_misctxcallmode.SelectedIndex = array[0];
 				}
 			}
 		}
