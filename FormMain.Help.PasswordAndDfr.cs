@@ -645,12 +645,12 @@ namespace ZALRIVIA.EvriRix
                         // other length, including 0 to 7 bytes, also ends as an error.
                         if (rtdata.Length > 8)
                         {
-                            byte[] newrtdatarun22222 = new byte[rtdata.Length - 6];
+                            byte[] rtdata_payload = new byte[rtdata.Length - 6];
                             // The first 6 bytes of the reply are dropped before parsing, so
                             // readinfo_process only sees the bytes from offset 6 on. Example: a
                             // 40-byte reply gives a 34-byte array.
-                            Array.Copy(rtdata, 6, newrtdatarun22222, 0, newrtdatarun22222.Length);
-                            if (!readinfo_process(ParameterType.ZONE_VFOA, CommonVFOAZoneList[0], device.CommonZoneLenTable, newrtdatarun22222))
+                            Array.Copy(rtdata, 6, rtdata_payload, 0, rtdata_payload.Length);
+                            if (!readinfo_process(ParameterType.ZONE_VFOA, CommonVFOAZoneList[0], device.CommonZoneLenTable, rtdata_payload))
                             {
                                 process_bottom();
                                 Console.WriteLine("10");
@@ -740,13 +740,13 @@ namespace ZALRIVIA.EvriRix
                             // Each channel reply loses its first 6 bytes, as the zone reply does.
                             // Each one is then parsed against its own length table: A is digital,
                             // B is analog and C is misc.
-                            byte[] newrtdatarun22222 = new byte[RADIO_VFOA_A_Data.Length - 6];
+                            byte[] rtdata_payload = new byte[RADIO_VFOA_A_Data.Length - 6];
                             byte[] newrtdatarun33333 = new byte[RADIO_VFOA_B_Data.Length - 6];
                             byte[] newrtdatarun44444 = new byte[RADIO_VFOA_C_Data.Length - 6];
-                            Array.Copy(RADIO_VFOA_A_Data, 6, newrtdatarun22222, 0, newrtdatarun22222.Length);
+                            Array.Copy(RADIO_VFOA_A_Data, 6, rtdata_payload, 0, rtdata_payload.Length);
                             Array.Copy(RADIO_VFOA_B_Data, 6, newrtdatarun33333, 0, newrtdatarun33333.Length);
                             Array.Copy(RADIO_VFOA_C_Data, 6, newrtdatarun44444, 0, newrtdatarun44444.Length);
-                            if (!readinfo_process(ParameterType.CHANNEL_VFOA_TYPE, RadioVFOADIGChInfoList[0], device.DigChParaLenTable, newrtdatarun22222))
+                            if (!readinfo_process(ParameterType.CHANNEL_VFOA_TYPE, RadioVFOADIGChInfoList[0], device.DigChParaLenTable, rtdata_payload))
                             {
                                 Console.WriteLine("10");
                                 string title = res.GetString("MESSAGEBOX_STR[12]");
