@@ -431,7 +431,7 @@ namespace ZALRIVIA.EvriRix
                     }
                     if (this.arbitrary_ctcssdcs == false)
                     {
-                        ConventchRxvalb[1] = (byte)(comboBox_VFOA_RX_CTCSSNUM.SelectedIndex + 1);
+                        ConventchRxvalb[1] = (byte)(comboBox_VFOA_RX_DCSNUM.SelectedIndex + 1);
                     }
                     else
                     {
@@ -672,7 +672,7 @@ namespace ZALRIVIA.EvriRix
                     }
                     if (this.arbitrary_ctcssdcs == false)
                     {
-                        ConventchRxvalb[1] = (byte)(comboBox_VFOB_RX_CTCSSNUM.SelectedIndex + 1);
+                        ConventchRxvalb[1] = (byte)(comboBox_VFOB_RX_DCSNUM.SelectedIndex + 1);
                     }
                     else
                     {

@@ -28,7 +28,8 @@ namespace ZALRIVIA.EvriRix.Tests
         /// <summary>
         /// Page values whose records once lost them: combination key 4 (a six-byte field; the
         /// record keeps function N's keys, shown on row N), the analog channel's highest squelch
-        /// level, and VFO A's and B's encryption with their keys (bit 0x20 and key 13).
+        /// level, VFO A's and B's encryption with their keys (bit 0x20 and key 13) and their receive
+        /// code.
         /// </summary>
         internal static void EditKeysSquelchAndVfoEncryption(FormMain m)
         {
@@ -44,6 +45,9 @@ namespace ZALRIVIA.EvriRix.Tests
                 Pages.Select(m, tree.Nodes.Find("VFO" + vfo + "节点", true)[0]);
                 TestEnv.Get<CheckBox>(m, "checkBox_VFO" + vfo + "_encrypt_en").Checked = true;
                 TestEnv.Get<NumericUpDown>(m, "numericUpDown_VFO" + vfo + "_encryptkey").Value = vfo == "A" ? 9 : 7;
+                // A receive code from the table: its position is the record's byte 1.
+                TestEnv.Get<ComboBox>(m, "comboBox_VFO" + vfo + "_RX_VOICETYPE").SelectedIndex = 2;
+                TestEnv.Get<ComboBox>(m, "comboBox_VFO" + vfo + "_RX_DCSNUM").SelectedIndex = 5;
             }
             // The key lock time, bits 2..1 of its own byte.
             Pages.Select(m, tree.Nodes.Find("菜单节点", true)[0]);
