@@ -661,10 +661,7 @@ namespace ZALRIVIA.EvriRix
                     {
                         temp[0]++; temp[(int)temp[0]] = 2;
                     }
-                    // Key 4 of the sixth combination reads checkBox_baseinfo_combinkey6_key4, a
-                    // control that CommonBaseInof_CombinKeyViewToBytes also reads, not a
-                    // bsbaseinfo one.
-                    if (checkBox_baseinfo_combinkey6_key4.Checked == true)
+                    if (checkBox_bsbaseinfo_combinkey6_key4.Checked == true)
                     {
                         temp[0]++; temp[(int)temp[0]] = 3;
                     }
