@@ -369,9 +369,9 @@ namespace ZALRIVIA.EvriRix
             {
                 byte[] aliasbuff = new byte[1];
 
-                // The first byte of the alias record is skipped and the remaining bytes are
-                // decoded as UTF-16 little-endian.
-                Array.Resize<byte>(ref aliasbuff, recvbuff.Length - 1);
+                // The first byte of the alias record is skipped and the whole UTF-16 characters
+                // after it (Length - 2 bytes) are decoded as little-endian.
+                Array.Resize<byte>(ref aliasbuff, recvbuff.Length - 2);
                 Array.Copy(recvbuff, 1, aliasbuff, 0, aliasbuff.Length);
                 textBox_NXDNCH_ALIAS.Text = "";
                 textBox_NXDNCH_ALIAS.Text = System.Text.Encoding.Unicode.GetString(aliasbuff);

@@ -323,11 +323,11 @@ namespace ZALRIVIA.EvriRix
                             if (bret == true)
                             {
                                 byte[] buf_name = new byte[1];
-                                // The NXDN name takes obj.Length - 1 bytes starting at byte 1. For
-                                // example, obj.Length 33 gives 32 bytes, which is 16 UTF-16
-                                // characters. This is a different length rule from the other
-                                // modes.
-                                Array.Resize(ref buf_name, obj.Length - 1);
+                                // The NXDN name takes obj.Length - 2 bytes starting at byte 1, the
+                                // whole UTF-16 characters after the count byte. For example,
+                                // obj.Length 70 gives 68 bytes, which is 34 characters. This is a
+                                // different length rule from the other modes.
+                                Array.Resize(ref buf_name, obj.Length - 2);
                                 Array.Copy(obj, 1, buf_name, 0, buf_name.Length);
                                 string pchar_name = System.Text.Encoding.Unicode.GetString(buf_name);
                                 nodess[0].Nodes[i].Text = (pchar_name);

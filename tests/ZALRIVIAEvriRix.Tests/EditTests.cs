@@ -215,7 +215,8 @@ namespace ZALRIVIA.EvriRix.Tests
                 Ctl<NumericUpDown>(m, "numericUpDown_NXDN_freq_offset").Value = 1;
                 Press(m, "button_NXDN_freqcopy");
                 Assert.Equal(Ctl<NumericUpDown>(m, "numericUpDown_NXDN_txfreq").Value + 1, Ctl<NumericUpDown>(m, "numericUpDown_NXDN_rxfreq").Value);
-                Close(m);
+                Ctl<NumericUpDown>(m, "numericUpDown_NXDN_freq_offset").Value = 0;
+                Close(Pages.Reopen(m));   // and the file keeps the NXDN channel names (whole UTF-16 characters)
             }
             finally { FormPreload.preload_protocol = PreloadProtocol.PRO_DMR_AND_ANA; }
         }
