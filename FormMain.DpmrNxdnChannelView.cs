@@ -121,9 +121,9 @@ namespace ZALRIVIA.EvriRix
             {
                 byte[] aliasbuff = new byte[1];
 
-                // This alias length is computed differently from the other alias readers, which
-                // take Length - 1. Keep it as it stands unless the stored DPMR alias layout is
-                // known.
+                // This alias length is computed differently from the NXDN alias reader, which
+                // takes Length - 2: the DPMR record keeps the alias in its first half and the
+                // converted copy in its second (DpmrCHinfo_ViewToSave).
                 Array.Resize<byte>(ref aliasbuff, recvbuff.Length / 2 - 1);
                 // The first byte of the alias record is skipped and the rest is decoded as UTF-16
                 // little-endian.
